@@ -1,0 +1,59 @@
+using AppLock.Helper.Talvavel.System2;
+using Helper.Platform;
+
+namespace Helper.TalvaVel
+{
+    public class TaskBarHelper
+    {
+        public TaskBarHelper()
+        {
+        }
+
+        /// <summary>
+        /// 設定是否隱藏工作列。
+        /// </summary>
+        /// <param name="hide"></param>
+        /// <returns></returns>
+        public static int SetTaskBarAlwaysHide(bool hide)
+        {
+            // Each wrapper passes the opposite flag to SetTaskBarAlwaysHide: hide=true ends up
+            // calling it with false, and hide=false with true.
+            if (hide)
+            {
+                return TaskBarHelper.SetTaskBarFalseTrue();
+            }
+            else
+            {
+                return TaskBarHelper.SetTaskBarTrueFalse();
+            }
+        }
+
+        
+        /// <summary>
+        /// 設定工作列"不卡"模式。
+        /// </summary>
+        public static int SetTaskBarFalseTrue()
+        {
+            EPlatformID epid = Helper.Platform.PlatformInfoHelper.GetPlatformID();
+            // Only the CE platform is handled; on every other platform -1 is returned and nothing
+            // is changed.
+            if (epid == EPlatformID.CE) {
+                return TalvavelSystemDLL.GetSystemDLL().SetTaskBarAlwaysHide(false);
+            }
+            return -1;
+        }
+
+
+        /// <summary>
+        /// 設定工作列"卡"模式。
+        /// </summary>
+        public static int SetTaskBarTrueFalse()
+        {
+            EPlatformID epid = Helper.Platform.PlatformInfoHelper.GetPlatformID();
+            if (epid == EPlatformID.CE) {
+                return TalvavelSystemDLL.GetSystemDLL().SetTaskBarAlwaysHide(true);
+            }
+            return -1;
+        }
+    }
+}
