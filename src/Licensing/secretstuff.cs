@@ -122,7 +122,7 @@ namespace Licensing
 		/// <param name="code"></param>
 		public string ReadKeyFromLicenseFile(string name,string code)
 		{
-			string lpath = Path.GetDirectoryName( Assembly.GetExecutingAssembly().GetName().CodeBase );
+			string lpath = Path.GetDirectoryName( Assembly.GetExecutingAssembly().Location );
 			lpath += StringTable.Get(0x45F6);
 			return ReadKeyFromFile(lpath , name , code);
 		}

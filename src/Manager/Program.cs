@@ -28,6 +28,11 @@ namespace Manager
         public static global::Helper.Files.MultiLanguageFileXml _LanguageAaction = LanguageAction.getInstance().MultiLanguageFile;
         public static ApplicationActionXml _ApplicationAction = ApplicationActionXml.getInstance();
         public static MainForm _MainForm = null;
+        /// <summary>
+        /// Folder under the root that holds the legacy INI application list. A constant, so it is
+        /// set before the static conversions above read it.
+        /// </summary>
+        public const string AppConfigPath = @"Application\";
         #endregion
         #region Fields
         static FileStream fs = null;

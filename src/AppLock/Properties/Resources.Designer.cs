@@ -220,6 +220,13 @@ namespace AppLock.Properties {
             }
         }
         
+        internal static System.Drawing.Icon display {
+            get {
+                object obj = ResourceManager.GetObject("display", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+        
         internal static System.Drawing.Icon edit16 {
             get {
                 object obj = ResourceManager.GetObject("edit16", resourceCulture);
@@ -283,6 +290,20 @@ namespace AppLock.Properties {
             }
         }
         
+        internal static System.Drawing.Icon indicator {
+            get {
+                object obj = ResourceManager.GetObject("indicator", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Icon Load {
+            get {
+                object obj = ResourceManager.GetObject("Load", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+        
         internal static System.Drawing.Icon Lock16 {
             get {
                 object obj = ResourceManager.GetObject("Lock16", resourceCulture);
@@ -329,6 +350,13 @@ namespace AppLock.Properties {
             get {
                 object obj = ResourceManager.GetObject("ok", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Icon password {
+            get {
+                object obj = ResourceManager.GetObject("password", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
             }
         }
         
@@ -392,6 +420,13 @@ namespace AppLock.Properties {
             get {
                 object obj = ResourceManager.GetObject("scan_right", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Icon Setting {
+            get {
+                object obj = ResourceManager.GetObject("Setting", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
             }
         }
         

@@ -166,11 +166,11 @@ namespace Helper.Files
             }
             #endregion
             /// <summary>
-            /// This is the directory part of the executing assembly's CodeBase.
+            /// This is the directory part of the executing assembly's Location.
             /// </summary>
             static string getDefaultPath()
             {
-                return Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
+                return Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
             }
             #region public Functions
             /// <summary>

@@ -18,6 +18,8 @@ namespace Helper.Files
         /// skipped, so the argument text keeps the trailing backslash.
         /// </summary>
         private const string LINK_ARGS_DIVIDER = @"#\";
+        public const string ckConst_LNK_Extension = ".lnk";
+        public const string ckConst_URL_Extension = ".url";
 
         private string _name;
         private string _fullName;

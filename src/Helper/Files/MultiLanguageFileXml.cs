@@ -194,6 +194,15 @@ namespace Helper.Files {
 			language.OpenFileDialog2_Folder = "Folder";
 			language.OpenFileDialog2_Type = "Type";
 			language.OpenFileDialog2_Date = "Date";
+			language.Common_ApplicationName = "AppLock";
+			language.MessageBoxText_NotSupportCurrentPlatform = "This platform is not supported.";
+			language.ExceptionMessage_NotSupportYetOnCurrentPlatform = "Not supported yet on this platform.";
+			language.AutoRunSequenceForm_Title = "Auto Run Sequence";
+			language.AutoRunSequenceForm_SelectApp = "Select Application";
+			language.AutoRunSequenceForm_UpButton = "Up";
+			language.AutoRunSequenceForm_DownButton = "Down";
+			language.MSG_InputFolderName = "Please enter the folder name.";
+			language.MSG_FolderAlreadyExist = "The folder \"{0}\" already exists.";
 		}
 
 		/// <summary>
@@ -269,6 +278,14 @@ namespace Helper.Files {
 			}
 
 			return default_value;
+		}
+		/// <summary>
+		/// Text of a built-in message, read from the element named after it (e.g. SCAN_DECODE);
+		/// the name itself when the file has no such element. EConstMText is the only type, so type
+		/// picks nothing.
+		/// </summary>
+		public string getMessage(Manager.DefineKey.enumMessageLanguage message, Manager.DefineKey.enumMessageType type) {
+			return this.getMessage(message.ToString(), message.ToString());
 		}
 		public bool Exist() {
 			return File.Exists(this.xmlPath);

@@ -33,7 +33,7 @@ namespace Helper.Files
         }
         public static String GetAppSelfPath()
         {
-            return System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
+            return System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
         }
         public static String getApplicationName()
         {

@@ -195,9 +195,10 @@ namespace Helper.GUI
             public const int LVM_SETBKIMAGE = LVM_FIRST + 138;
 
             /// <summary>
-            /// This is a class rather than a struct, so Marshal lays out its fields in declaration
-            /// order when StructureToPtr copies it.
+            /// Sequential layout makes Marshal lay out its fields in declaration order when
+            /// StructureToPtr copies it.
             /// </summary>
+            [StructLayout(LayoutKind.Sequential)]
             public class LVBKIMAGE
             {
                 public LVBKIF ulFlags;

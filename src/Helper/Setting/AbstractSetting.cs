@@ -47,7 +47,7 @@ namespace Helper.Setting
                 String _file = as_instance.GetLocalFile();
                 if (_file == null)
                 {
-                    throw new NullReferenceException(A.c63435727f0c4bd68304d9dcde208f3f1.c0dbeff0558ec76edf1b5f31b8e070a31(16379));
+                    throw new NullReferenceException(global::Helper.Info.StringTable.Get(16379));
                 }
                 String _defaultdata = as_instance.GetDefaultData();
                 instance = PropertyObjHelper.Load<T>(((T)instance), _file, _defaultdata);
@@ -65,7 +65,7 @@ namespace Helper.Setting
             {
                 _dirname = Helper.Info.AppInfoHelper.AppPath;
             }
-            return SettingHelper.GetLocalFile<T>(_dirname, LanguageName, A.c63435727f0c4bd68304d9dcde208f3f1.c0dbeff0558ec76edf1b5f31b8e070a31(16422), GetDefaultName());
+            return SettingHelper.GetLocalFile<T>(_dirname, LanguageName, global::Helper.Info.StringTable.Get(16422), GetDefaultName());
         }
 
         public Boolean Reload()
@@ -111,7 +111,7 @@ namespace Helper.Setting
             AbstractSetting<T> as_inst = (AbstractSetting<T>)instance;
             if (as_inst.GetDefaultData() == null)
             {
-                throw new NullReferenceException(A.c63435727f0c4bd68304d9dcde208f3f1.c0dbeff0558ec76edf1b5f31b8e070a31(16429));
+                throw new NullReferenceException(global::Helper.Info.StringTable.Get(16429));
             }
             // data is applied over the default data, so keys missing from data take default
             // values.
@@ -155,7 +155,7 @@ namespace Helper.Setting
             AbstractSetting<T> as_inst = (AbstractSetting<T>)instance;
             if (as_inst.GetDefaultData() == null)
             {
-                throw new NullReferenceException(A.c63435727f0c4bd68304d9dcde208f3f1.c0dbeff0558ec76edf1b5f31b8e070a31(16429));
+                throw new NullReferenceException(global::Helper.Info.StringTable.Get(16429));
             }
             instance = PropertyObjHelper.SetDefault<T>((T)instance, GetDefaultData(), true);
             updateSettingInstance(type, (AbstractSetting<T>)instance);

@@ -18,7 +18,7 @@ namespace Helper.WM
         /// <summary>
         /// Registered once per process, and the helper must register the same string to receive it.
         /// </summary>
-        static uint MotewReg = PInvoke.RegisterWindowMessage(A.c63435727f0c4bd68304d9dcde208f3f1.c0dbeff0558ec76edf1b5f31b8e070a31(16340));
+        static uint MotewReg = PInvoke.RegisterWindowMessage(global::Helper.Info.StringTable.Get(16340));
 
         /// <summary>
         /// Each command silently does nothing when the helper window is not found.
@@ -46,7 +46,7 @@ namespace Helper.WM
         private static IntPtr GetCEGUI_Window_Handle()
         {
             IntPtr hWnd;
-            hWnd = PInvoke.FindWindow(null, A.c63435727f0c4bd68304d9dcde208f3f1.c0dbeff0558ec76edf1b5f31b8e070a31(16266));
+            hWnd = PInvoke.FindWindow(null, global::Helper.Info.StringTable.Get(16266));
             return hWnd;
         }
 
@@ -61,7 +61,7 @@ namespace Helper.WM
             {
                 return;
             }
-            String path = GetAppPath() + A.c63435727f0c4bd68304d9dcde208f3f1.c0dbeff0558ec76edf1b5f31b8e070a31(16299);
+            String path = GetAppPath() + global::Helper.Info.StringTable.Get(16299);
             System.IO.FileInfo file = new System.IO.FileInfo(path);
             if (!file.Exists)
             {
@@ -84,9 +84,9 @@ namespace Helper.WM
 
         private static String GetAppPath()
         {
-            // On this platform CodeBase is a plain file path, so its directory can be joined with
+            // Location is a plain file path, so its directory can be joined with
             // a file name.
-            return System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
+            return System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
         }
 
         private class PInvoke

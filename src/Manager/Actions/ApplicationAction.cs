@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Helper.Files;
 using Helper.WinCE;
-using Helper.Net;
 using Helper.Platform;
 using System.Threading;
 
@@ -400,6 +399,19 @@ namespace Manager.Actions
                 removeApplicationActionItem(DefineKey.enumTabBarID.AutoStart, title);
             }
             #endregion
+        }
+        /// <summary>
+        /// 新增應用程式
+        /// </summary>
+        public void addApplicationActionItem(DefineKey.enumTabBarID tabBarID
+                                        , string title
+                                        , string programPath
+                                        , string programArgument
+                                        , ApplicationActionItem._IMAGE_TYPE imageType
+                                        , int imageIndex)
+        {
+            // Added with no image path and not started automatically.
+            this.addApplicationActionItem(tabBarID, title, programPath, programArgument, imageType, imageIndex, null, false);
         }
         #endregion
 

@@ -470,6 +470,14 @@ namespace Manager.Actions
             return bExistAndUpdate;
         }
 
+        /// <summary>
+        /// Adds an item with no image path that is not started automatically.
+        /// </summary>
+        public bool addApplicationActionItem(DefineKey.enumTabBarID tabBarID, string title, string programPath, string programArgument, ApplicationActionItem._IMAGE_TYPE imageType, int imageIndex)
+        {
+            return this.addApplicationActionItem(tabBarID, title, programPath, programArgument, imageType, imageIndex, null, false);
+        }
+
         public bool containsProgram(DefineKey.enumTabBarID tabBarID, ProgramInfo item)
         {
             return this.containsProgram(tabBarID, item.Path, item.Args);

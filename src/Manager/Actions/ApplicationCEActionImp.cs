@@ -2,10 +2,7 @@ using System;
 using System.IO;
 using Microsoft.WindowsCE.Forms;
 using Manager.Utils;
-using Manager.Utils.Log;
-using Manager.Actions.Fragment;
 using Helper.Files;
-using Manager.Utils.Config;
 
 namespace Manager.Actions
 {

@@ -1,4 +1,5 @@
 using System.Collections;
+using Helper.Info;
 using Helper.Platform;
 using Manager.Actions;
 using Microsoft.Win32;
@@ -11,7 +12,7 @@ using Microsoft.WindowsCE.Forms;
 
 namespace Manager.Actions
 {
-    public class ApplicationWMActionImp : ApplicationAction
+    public partial class ApplicationWMActionImp : ApplicationAction
     {
         /// <summary>
         /// This string ID is the group for every registry item. It is also passed explicitly to

@@ -12,18 +12,18 @@ namespace Manager.Actions
     /// Fills the Programs tab with entries built from shortcut files and executables found in the
     /// given folders.
     /// </summary>
-    public class ApplicationWMActionImp : ApplicationAction
+    public partial class ApplicationWMActionImp : ApplicationAction
     {
-        private Hashtable _cache_for_wm_exe_icon_path = null;
+        private Hashtable _disable_programsHT = null;
 
         /// <summary>
         /// Looks up a registry icon path by file name. Returns "" when the name has no entry, the
         /// stored path when that file exists, and null otherwise. Callers treat both "" and null as
         /// no icon.
         /// </summary>
-        private string _fetchExeIconPath(string exe_file_name)
+        private string getRegistryIconPath(string exe_file_name)
         {
-            Hashtable cache = this._cache_for_wm_exe_icon_path;
+            Hashtable cache = this._disable_programsHT;
             // Keys are stored lower-cased, so the lookup key must be lower-cased too.
             exe_file_name = exe_file_name.ToLower();
             object exe_icon = cache[exe_file_name];
@@ -48,7 +48,7 @@ namespace Manager.Actions
         /// Walks every subkey under HKLM\Software\Classes and records each leaf key's IconKey value
         /// in the given table.
         /// </summary>
-        private void _initFetchExeIconPath(Hashtable preLoadExe)
+        private void initDisablePrograms(Hashtable preLoadExe)
         {
             Microsoft.Win32.RegistryKey HKCR = Microsoft.Win32.Registry.LocalMachine;
             HKCR = HKCR.OpenSubKey("Software\\Classes\\");
@@ -153,7 +153,7 @@ namespace Manager.Actions
                                 linkName = linkName.Replace(".lnk", "");
                                 String fileName = item.Name;
                                 fileName = fileName.Replace(".lnk", "");
-                                String exeIconPath = _fetchExeIconPath(fileName);
+                                String exeIconPath = getRegistryIconPath(fileName);
                                 // With no registry icon, the entry falls back to the target file's
                                 // own icon.
                                 if (exeIconPath == null || exeIconPath.Length == 0)

@@ -1,12 +1,8 @@
 using System;
 using System.Collections;
-using Manager.Helper.Platform;
-using AppLock.Helper.Language;
+using Helper.Info;
 using Helper.Platform;
-using CToolsUI;
-using Manager.Helper.Talvavel.System;
 using System.Windows.Forms;
-using AppLock.Helper.Talvavel.Configuration;
 using AppLock.Helper.Talvavel.System2;
 
 namespace Manager.Actions

@@ -9,19 +9,19 @@ using Helper.Files;
 
 namespace Manager.Actions
 {
-	public class ApplicationWMActionImpXml :ApplicationActionXml
+	public partial class ApplicationWMActionImpXml :ApplicationActionXml
 	{
 		/// <summary>
 		/// key 為app name
 		/// value 為本機寫的路徑
 		/// </summary>
-		private Hashtable hash_app = null;
+		private Hashtable actionTable = null;
 		/// <summary>
 		/// 依照本機的app name來找到相同路徑的app本機路徑
 		/// </summary>
-		private string findLocalPath(string appName)
+		private string Reg2Img(string appName)
 		{
-			Hashtable hash=this.hash_app ;
+			Hashtable hash=this.actionTable ;
 			// Keys were lowercased when stored, so the lookup ignores case.
 			appName = appName.ToLower();//統一小寫
 			object tmp = hash[appName];
@@ -47,7 +47,7 @@ namespace Manager.Actions
 		/// <summary>
 		/// 初始本機註冊檔的程式位置
 		/// </summary>
-		private void init_FileShortCutInLocalPDA(Hashtable p_hash_app)
+		private void initActionTable(Hashtable p_hash_app)
 		{
 			RegistryKey localMachineKey = Registry.LocalMachine;
 			localMachineKey = localMachineKey.OpenSubKey(EnumRegistry.Folders_ApplicationHKLM);
@@ -156,7 +156,7 @@ namespace Manager.Actions
 									// The key is the shortcut's file name with only the URL
 									// extension removed, so it must match a registry key name in
 									// that form.
-									string urlImageFile = findLocalPath(appName);
+									string urlImageFile = Reg2Img(appName);
 									//沒有相同的控圖位置秀預設圖
 									if (urlImageFile == null || urlImageFile.Length == 0)
 									{

@@ -1,7 +1,3 @@
-using Manager.Collections;
-using Manager.DataInput;
-using Manager.Gui;
-using Manager.Log;
 using System;
 using System.Collections;
 using System.Windows.Forms;

@@ -1,11 +1,15 @@
 using System.IO;
-using Manager.Enums;
 using Helper.Files;
 
 namespace Manager.Actions
 {
     public class LanguageAction
     {
+        /// <summary>
+        /// Root element of a language file.
+        /// </summary>
+        public const string XML_TAG_GLOBAL = DefineKey.ROOT_ELEMENT_NAME_OF_APPLOCK_XML;
+
         private MultiLanguageFileXml m_multilangFile;
 
         private LanguageAction()

@@ -7,6 +7,11 @@ namespace Manager.Actions
     [Serializable]
     public class ProgramContainer
     {
+        /// <summary>
+        /// Root element the XmlSerializer writes for this class.
+        /// </summary>
+        public const string XML_TAG_GLOBAL = "ProgramContainer";
+
         public List<ProgramInfo> Applications { get; set; }
         public List<ProgramInfo> Settings { get; set; }
         public List<ProgramInfo> AutoRunApps{ get; set; }

@@ -20,7 +20,7 @@ namespace Manager.Button
         /// Factory equivalent to the constructor; each call creates a new wrapper over the same
         /// button.
         /// </summary>
-        public static ButtonInfo NewButtonInfo(IButton button)
+        public static ButtonInfo NewButtonInfo<T>(T button) where T : IButton
         {
             return new ButtonInfo(button);
         }

@@ -4,12 +4,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 
-using AppLock.Manager.Actions;
 using Helper;
 using Helper.GUI;
 using Manager.Utils;                
 using Microsoft.WindowsCE.Forms;
-using AppLock.Manager.DB;
 using AppLock.Manager.Setting;using Helper.Files;using Helper.Platform;
 using Manager.Actions;
 
@@ -139,14 +137,14 @@ namespace Manager.Forms
         private void InitImageList()
         {
             ILTBDialog.Images.Clear();
-            ILTBDialog.Images.Add((Bitmap)Manager.Properties.Resource.OK);
-            ILTBDialog.Images.Add((Bitmap)Manager.Properties.Resource.Cancel);
-            ILTBDialog.Images.Add((Bitmap)Manager.Properties.Resource.InputPanel);
+            ILTBDialog.Images.Add(AppLock.Properties.Resources.yes16);
+            ILTBDialog.Images.Add(AppLock.Properties.Resources.no16);
+            ILTBDialog.Images.Add(AppLock.Properties.Resources.SIP_16);
 
             ILTBDialog_VGA.Images.Clear();
-            ILTBDialog_VGA.Images.Add((Bitmap)Manager.Properties.Resource.OK32);
-            ILTBDialog_VGA.Images.Add((Bitmap)Manager.Properties.Resource.Cancel32);
-            ILTBDialog_VGA.Images.Add((Bitmap)Manager.Properties.Resource.InputPanel32);
+            ILTBDialog_VGA.Images.Add(AppLock.Properties.Resources.yes32);
+            ILTBDialog_VGA.Images.Add(AppLock.Properties.Resources.no32);
+            ILTBDialog_VGA.Images.Add(AppLock.Properties.Resources.SIP_32);
         }
         
         /// <summary>
@@ -275,8 +273,8 @@ namespace Manager.Forms
                         m_ApplicationAction = new ApplicationActionItem();
                         m_ApplicationAction.ImageType = ApplicationActionItem._IMAGE_TYPE.ByFile;
                         // The image comes from the file's position in the combo file list. The
-                        // result is cast to int before it is stored.
-                        m_ApplicationAction.ImageIndex = (int)ApplicationUtil.IndexOfFilePathInComboFileList(FullPath);
+                        // index is stored as text.
+                        m_ApplicationAction.ImageIndex = Convert.ToString((int)ApplicationUtil.IndexOfFilePathInComboFileList(FullPath));
                     }
                 }
             }

@@ -305,11 +305,11 @@ namespace Manager.Forms
             this.iL_ToolBarIcon.Images.Clear();
             // Index 0 must stay the OK icon and index 1 the Cancel icon, because
             // toolBar1_ButtonClick switches on button position.
-            this.iL_ToolBarIcon.Images.Add(AppLock.Properties.Resources.ToolBar_OK);
-            this.iL_ToolBarIcon.Images.Add(AppLock.Properties.Resources.ToolBar_Cancel);
+            this.iL_ToolBarIcon.Images.Add(AppLock.Properties.Resources.yes16);
+            this.iL_ToolBarIcon.Images.Add(AppLock.Properties.Resources.no16);
             this.iL_Em3000TitleWindowOKCancelIcon32.Images.Clear();
-            this.iL_Em3000TitleWindowOKCancelIcon32.Images.Add(AppLock.Properties.Resources.TitleWindow_OK32);
-            this.iL_Em3000TitleWindowOKCancelIcon32.Images.Add(AppLock.Properties.Resources.TitleWindow_Cancel32);
+            this.iL_Em3000TitleWindowOKCancelIcon32.Images.Add(AppLock.Properties.Resources.yes32);
+            this.iL_Em3000TitleWindowOKCancelIcon32.Images.Add(AppLock.Properties.Resources.no32);
 
         }
         #endregion
@@ -612,7 +612,7 @@ namespace Manager.Forms
                     {
                         // The import asks for confirmation first, because it overwrites the
                         // current settings and restarts the device.
-                        MessageForm frm = new MessageForm(true);
+                        AppLock.Manager.Forms.MessageForm frm = new AppLock.Manager.Forms.MessageForm(true);
                         frm.Text = AppLockLanguage.GetInstance().KeyLockForm_MSG001;
                         frm.Message = AppLockLanguage.GetInstance().KeyLockForm_MSG001;
 

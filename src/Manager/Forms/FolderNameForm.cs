@@ -179,14 +179,14 @@ namespace Manager.Forms
             
             //Toolbar images
             imgLstToolbar.Images.Clear();
-            imgLstToolbar.Images.Add(global::AppLock.Manager.Properties.Resources.action_ok); //0
-            imgLstToolbar.Images.Add(global::AppLock.Manager.Properties.Resources.action_exit); //1
-            imgLstToolbar.Images.Add(global::AppLock.Manager.Properties.Resources.action_keyboard); //2
+            imgLstToolbar.Images.Add(global::AppLock.Properties.Resources.yes16); //0
+            imgLstToolbar.Images.Add(global::AppLock.Properties.Resources.no16); //1
+            imgLstToolbar.Images.Add(global::AppLock.Properties.Resources.SIP_16); //2
 
             imgLstToolbarVGA.Images.Clear();
-            imgLstToolbarVGA.Images.Add(global::AppLock.Manager.Properties.Resources.action_ok_vga); //0
-            imgLstToolbarVGA.Images.Add(global::AppLock.Manager.Properties.Resources.action_exit_vga); //1
-            imgLstToolbarVGA.Images.Add(global::AppLock.Manager.Properties.Resources.action_keyboard_vga); //2
+            imgLstToolbarVGA.Images.Add(global::AppLock.Properties.Resources.yes32); //0
+            imgLstToolbarVGA.Images.Add(global::AppLock.Properties.Resources.no32); //1
+            imgLstToolbarVGA.Images.Add(global::AppLock.Properties.Resources.SIP_32); //2
 
         }
 

@@ -136,16 +136,16 @@ namespace Manager.Forms {
         private void InitImageList() {
             imageList1.Images.Clear();
             imageList_Small.Images.Clear();
-            imageList_Small.Images.Add( Resources.icon_24_unlock );
-            imageList_Small.Images.Add( Resources.icon_24_t_close );
-            imageList_Small.Images.Add( Resources.icon_24_list_selected );
-            imageList_Small.Images.Add( Resources.icon_24_list_uncheck );            
+            imageList_Small.Images.Add( AppLock.Properties.Resources.Unlock16 );
+            imageList_Small.Images.Add( AppLock.Properties.Resources.no16 );
+            imageList_Small.Images.Add( AppLock.Properties.Resources.Enable16 );
+            imageList_Small.Images.Add( AppLock.Properties.Resources.Disable16 );            
 
             imageList_Large.Images.Clear();
-            imageList_Large.Images.Add( Resources.icon_32_unlock );
-            imageList_Large.Images.Add( Resources.icon_32_t_close );
-            imageList_Large.Images.Add( Resources.icon_32_list_selected );
-            imageList_Large.Images.Add( Resources.icon_32_list_uncheck );   
+            imageList_Large.Images.Add( AppLock.Properties.Resources.Unlock32 );
+            imageList_Large.Images.Add( AppLock.Properties.Resources.no32 );
+            imageList_Large.Images.Add( AppLock.Properties.Resources.Enable32 );
+            imageList_Large.Images.Add( AppLock.Properties.Resources.Disable32 );   
         }
 
         /// <summary>
@@ -187,7 +187,7 @@ namespace Manager.Forms {
                     // and turned back on afterwards, whatever the answer. An exception between
                     // here and the re-enable would leave it off.
                     Program._MainForm.m_bEnableTimerPowerEventTick = false;
-                    MessageForm MessageDialog = new MessageForm( true );
+                    AppLock.Manager.Forms.MessageForm MessageDialog = new AppLock.Manager.Forms.MessageForm( true );
                     MessageDialog.Text = this.Text;
                     MessageDialog.Message = AppLock.Manager.Setting.AppLockLanguageXml.GetInstance().KeyLockForm_MSG001;
                     DialogResult result = MessageDialog.ShowDialog();

@@ -211,13 +211,13 @@ namespace Manager.Forms
         private void InitImage()
         {
             imageList16.Images.Clear();
-            imageList16.Images.Add(Program._ImageRes.OK);
-            imageList16.Images.Add(Program._ImageRes.Cancel);
-            imageList16.Images.Add(Program._ImageRes.KeyBoard);
+            imageList16.Images.Add(AppLock.Properties.Resources.yes16);
+            imageList16.Images.Add(AppLock.Properties.Resources.no16);
+            imageList16.Images.Add(AppLock.Properties.Resources.SIP_16);
             imageList32.Images.Clear();
-            imageList32.Images.Add(Program._ImageRes.OK32);
-            imageList32.Images.Add(Program._ImageRes.Cancel32);
-            imageList32.Images.Add(Program._ImageRes.KeyBoard32);
+            imageList32.Images.Add(AppLock.Properties.Resources.yes32);
+            imageList32.Images.Add(AppLock.Properties.Resources.no32);
+            imageList32.Images.Add(AppLock.Properties.Resources.SIP_32);
         }
 
         public void init_language()

@@ -17,7 +17,6 @@ using Helper.GUI;
 using Helper.WM;
 using Helper.WinCE;
 using AppLock.Helper.Talvavel.System2;
-using AppLock.Helper.Win32;
 using AppLock.Manager.Setting;
 using Microsoft.WindowsCE.Forms;
 
@@ -399,39 +398,39 @@ namespace Manager.Forms
 		private void initImageList() {
 			// main-tool-bar
 			imageList1.Images.Clear();
-			imageList1.Images.Add(AppLock.Setting.ResFileSettingXml.entry_main_tool_bar_bmp_12);
-			imageList1.Images.Add(AppLock.Setting.ResFileSettingXml.entry_main_tool_bar_bmp_13);
-			imageList1.Images.Add(AppLock.Setting.ResFileSettingXml.entry_main_tool_bar_bmp_14);
-			imageList1.Images.Add(AppLock.Setting.ResFileSettingXml.entry_main_tool_bar_bmp_15);
-			imageList1.Images.Add(AppLock.Setting.ResFileSettingXml.entry_main_tool_bar_bmp_16);
-			imageList1.Images.Add(AppLock.Setting.ResFileSettingXml.remainbattery0);
-			imageList1.Images.Add(AppLock.Setting.ResFileSettingXml.remainbattery25);
-			imageList1.Images.Add(AppLock.Setting.ResFileSettingXml.remainbattery50);
-			imageList1.Images.Add(AppLock.Setting.ResFileSettingXml.remainbattery75);
-			imageList1.Images.Add(AppLock.Setting.ResFileSettingXml.remainbattery100);
-			imageList1.Images.Add(AppLock.Setting.ResFileSettingXml.WiFi0);
-			imageList1.Images.Add(AppLock.Setting.ResFileSettingXml.WiFi25);
-			imageList1.Images.Add(AppLock.Setting.ResFileSettingXml.WiFi50);
-			imageList1.Images.Add(AppLock.Setting.ResFileSettingXml.WiFi75);
-			imageList1.Images.Add(AppLock.Setting.ResFileSettingXml.WiFi100);
+			imageList1.Images.Add(AppLock.Properties.Resources.menu16);
+			imageList1.Images.Add(AppLock.Properties.Resources.add16);
+			imageList1.Images.Add(AppLock.Properties.Resources.del16);
+			imageList1.Images.Add(AppLock.Properties.Resources.edit16);
+			imageList1.Images.Add(AppLock.Properties.Resources.refresh16);
+			imageList1.Images.Add(AppLock.Properties.Resources.Battery16_0);
+			imageList1.Images.Add(AppLock.Properties.Resources.Battery16_1);
+			imageList1.Images.Add(AppLock.Properties.Resources.Battery16_2);
+			imageList1.Images.Add(AppLock.Properties.Resources.Battery16_3);
+			imageList1.Images.Add(AppLock.Properties.Resources.Battery16_4);
+			imageList1.Images.Add(AppLock.Properties.Resources.Signal16_0);
+			imageList1.Images.Add(AppLock.Properties.Resources.Signal16_1);
+			imageList1.Images.Add(AppLock.Properties.Resources.Signal16_2);
+			imageList1.Images.Add(AppLock.Properties.Resources.Signal16_3);
+			imageList1.Images.Add(AppLock.Properties.Resources.Signal16_4);
 
             // large tool-bar icons
             imageList2.Images.Clear();
-            imageList2.Images.Add(AppLock.Setting.ResFileSettingXml.entry_main_tool_bar_large_12);
-            imageList2.Images.Add(AppLock.Setting.ResFileSettingXml.entry_main_tool_bar_large_13);
-            imageList2.Images.Add(AppLock.Setting.ResFileSettingXml.entry_main_tool_bar_large_14);
-            imageList2.Images.Add(AppLock.Setting.ResFileSettingXml.entry_main_tool_bar_large_15);
-            imageList2.Images.Add(AppLock.Setting.ResFileSettingXml.entry_main_tool_bar_large_16);
-            imageList2.Images.Add(AppLock.Setting.ResFileSettingXml.remainbattery0_large);
-            imageList2.Images.Add(AppLock.Setting.ResFileSettingXml.remainbattery25_large);
-            imageList2.Images.Add(AppLock.Setting.ResFileSettingXml.remainbattery50_large);
-            imageList2.Images.Add(AppLock.Setting.ResFileSettingXml.remainbattery75_large);
-            imageList2.Images.Add(AppLock.Setting.ResFileSettingXml.remainbattery100_large);
-            imageList2.Images.Add(AppLock.Setting.ResFileSettingXml.WiFi0_large);
-            imageList2.Images.Add(AppLock.Setting.ResFileSettingXml.WiFi25_large);
-            imageList2.Images.Add(AppLock.Setting.ResFileSettingXml.WiFi50_large);
-            imageList2.Images.Add(AppLock.Setting.ResFileSettingXml.WiFi75_large);
-            imageList2.Images.Add(AppLock.Setting.ResFileSettingXml.WiFi100_large);
+            imageList2.Images.Add(AppLock.Properties.Resources.menu32);
+            imageList2.Images.Add(AppLock.Properties.Resources.add32);
+            imageList2.Images.Add(AppLock.Properties.Resources.del32);
+            imageList2.Images.Add(AppLock.Properties.Resources.edit32);
+            imageList2.Images.Add(AppLock.Properties.Resources.refresh32);
+            imageList2.Images.Add(AppLock.Properties.Resources.Battery32_0);
+            imageList2.Images.Add(AppLock.Properties.Resources.Battery32_1);
+            imageList2.Images.Add(AppLock.Properties.Resources.Battery32_2);
+            imageList2.Images.Add(AppLock.Properties.Resources.Battery32_3);
+            imageList2.Images.Add(AppLock.Properties.Resources.Battery32_4);
+            imageList2.Images.Add(AppLock.Properties.Resources.Signal32_0);
+            imageList2.Images.Add(AppLock.Properties.Resources.Signal32_1);
+            imageList2.Images.Add(AppLock.Properties.Resources.Signal32_2);
+            imageList2.Images.Add(AppLock.Properties.Resources.Signal32_3);
+            imageList2.Images.Add(AppLock.Properties.Resources.Signal32_4);
 		}
 
 		#region InitActiveView

@@ -8,9 +8,7 @@ using ImageList = System.Windows.Forms.ImageList;
 using MenuItem = System.Windows.Forms.MenuItem;
 using Microsoft.WindowsCE.Forms;
 using Helper;
-using Helper.Win32;
 using Helper.GUI;
-using Helper.Management;
 using Helper.Platform;
 namespace Manager.Forms{
     public partial class MessageForm : System.Windows.Forms.Form{

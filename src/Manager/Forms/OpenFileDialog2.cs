@@ -106,7 +106,7 @@ namespace Manager.Forms
 				{
 					// For an empty filter nothing is added to extList, so the default entry is
 					// used when the dialog opens.
-					value =Helper.Language.LanguageTableHelper.LanguageTable[33556].ToString();
+					value =global::Helper.Info.StringTable.Get(33556).ToString();
 					
 					return;
 				}
@@ -129,7 +129,7 @@ namespace Manager.Forms
 				FileInfo fi = new FileInfo(fileName);
 				if (!fi.Exists)
 					return null;
-				else if (fi.Extension == Helper.Language.LanguageTableHelper.LanguageTable[16128].ToString())
+				else if (fi.Extension == global::Helper.Info.StringTable.Get(16128).ToString())
                 {
                     Helper.Files.LinkFileInfo lfi = Helper.Files.LinkFileInfo.getLinkFileInfo(fi);
                     return lfi.Location;
@@ -168,12 +168,12 @@ namespace Manager.Forms
 		void InitImageList()
 		{
 			toolBarImageList.Images.Clear(); 
-			toolBarImageList.Images.Add(AppLock.Properties.Resources.OpenFileDialog2_OK1);
-			toolBarImageList.Images.Add(AppLock.Properties.Resources.OpenFileDialog2_CANCEL1);
+			toolBarImageList.Images.Add(AppLock.Properties.Resources.yes16);
+			toolBarImageList.Images.Add(AppLock.Properties.Resources.no16);
 
 			ToolBarFileImageList.Images.Clear();
-			ToolBarFileImageList.Images.Add(AppLock.Properties.Resources.OpenFileDialog2_OK);
-			ToolBarFileImageList.Images.Add(AppLock.Properties.Resources.OpenFileDialog2_CANCEL);
+			ToolBarFileImageList.Images.Add(AppLock.Properties.Resources.yes32);
+			ToolBarFileImageList.Images.Add(AppLock.Properties.Resources.no32);
 		}
 
 		public void init_language()
@@ -186,7 +186,7 @@ namespace Manager.Forms
 		{
 			if(extList == null || extList.Count==0)
 			{
-				int index = comboBoxExt.Items.Add(Helper.Language.LanguageTableHelper.LanguageTable[33556].ToString());
+				int index = comboBoxExt.Items.Add(global::Helper.Info.StringTable.Get(33556).ToString());
 			}
 			else
 			{
@@ -236,7 +236,7 @@ namespace Manager.Forms
 			foreach (ListViewItem lvItem in listViewFile.Items )
 			{
 				string fname = lvItem.Text ;
-				string path = currentDirectory + Helper.Language.LanguageTableHelper.LanguageTable[16254].ToString() + fname;
+				string path = currentDirectory + global::Helper.Info.StringTable.Get(16254).ToString() + fname;
 				if (File.Exists(path))
 				{
 					lvItem.Selected = true;		
@@ -249,7 +249,7 @@ namespace Manager.Forms
 		bool _DirectoryRead(string dir,string extStr)
 		{
             if (dir == null || dir.Length == 0)
-                dir = Helper.Language.LanguageTableHelper.LanguageTable[16254].ToString();
+                dir = global::Helper.Info.StringTable.Get(16254).ToString();
             DirectoryInfo di = new DirectoryInfo(dir);
 			//是否存在本目錄
 			if (!di.Exists)
@@ -263,9 +263,9 @@ namespace Manager.Forms
 			comboBoxDir.Items.Clear();
 			// The entry for going up a level is added only when the current directory is not the
 			// root separator itself, so it is always the first combo item when present.
-			if (!dir.Equals(Helper.Language.LanguageTableHelper.LanguageTable[16254].ToString()))
+			if (!dir.Equals(global::Helper.Info.StringTable.Get(16254).ToString()))
 			{
-				int index = comboBoxDir.Items.Add(Helper.Language.LanguageTableHelper.LanguageTable[33585].ToString());
+				int index = comboBoxDir.Items.Add(global::Helper.Info.StringTable.Get(33585).ToString());
 			}
 			DirectoryInfo[] new_dirs = di.GetDirectories();
 			if (new_dirs != null && new_dirs.Length>0)
@@ -275,7 +275,7 @@ namespace Manager.Forms
 				{
 					// Subdirectory names containing this table string are left out of the folder
 					// list.
-					if (subdir.Name.IndexOf(Helper.Language.LanguageTableHelper.LanguageTable[1].ToString()) <0)
+					if (subdir.Name.IndexOf(global::Helper.Info.StringTable.Get(1).ToString()) <0)
 					{
 						dirList.Add(subdir.Name);					
 					}
@@ -293,16 +293,16 @@ namespace Manager.Forms
 		
 			if (extStr == null || extStr.Trim().Length==0)
 			{
-				extStr =Helper.Language.LanguageTableHelper.LanguageTable[33590].ToString();
+				extStr =global::Helper.Info.StringTable.Get(33590).ToString();
 			}
 			else
 			{
 				// If either marker is missing, the default pattern set below is used instead.
-				int nFirstPos = extStr.IndexOf(Helper.Language.LanguageTableHelper.LanguageTable[33597].ToString()); 
-				int nLastPos = extStr.IndexOf(Helper.Language.LanguageTableHelper.LanguageTable[33600].ToString());
+				int nFirstPos = extStr.IndexOf(global::Helper.Info.StringTable.Get(33597).ToString()); 
+				int nLastPos = extStr.IndexOf(global::Helper.Info.StringTable.Get(33600).ToString());
 				if (nFirstPos <0 || nLastPos <0)
 				{
-					extStr =Helper.Language.LanguageTableHelper.LanguageTable[33590].ToString();
+					extStr =global::Helper.Info.StringTable.Get(33590).ToString();
 				}
 				else
 				{
@@ -330,13 +330,13 @@ namespace Manager.Forms
 				string path;
 				// The root already ends in the separator, so only one is joined; other directories
 				// need one added between directory and name.
-				if (dir.Equals(Helper.Language.LanguageTableHelper.LanguageTable[16254].ToString()))
+				if (dir.Equals(global::Helper.Info.StringTable.Get(16254).ToString()))
 				{
 					path = dir + name;
 				}
 				else
 				{
-					path = dir + Helper.Language.LanguageTableHelper.LanguageTable[16254].ToString() + name;
+					path = dir + global::Helper.Info.StringTable.Get(16254).ToString() + name;
 				}
 				Icon oIcon=null; 
                 _GetFileIconInfo(path, ref oIcon);
@@ -385,13 +385,13 @@ namespace Manager.Forms
 			}
 			int index = listViewIndice[0]; 
 			ListViewItem listViewItem = listViewFile.Items[index]; 
-			if (currentDirectory == Helper.Language.LanguageTableHelper.LanguageTable[16254].ToString())
+			if (currentDirectory == global::Helper.Info.StringTable.Get(16254).ToString())
 			{
-				fileName = Helper.Language.LanguageTableHelper.LanguageTable[16254].ToString() + listViewItem.Text ;
+				fileName = global::Helper.Info.StringTable.Get(16254).ToString() + listViewItem.Text ;
 			}
 			else
 			{
-				fileName = currentDirectory + Helper.Language.LanguageTableHelper.LanguageTable[16254].ToString() + listViewItem.Text ;
+				fileName = currentDirectory + global::Helper.Info.StringTable.Get(16254).ToString() + listViewItem.Text ;
 			}
 			
 			if (_ParentForm != null)
@@ -404,34 +404,34 @@ namespace Manager.Forms
 		{
 			string selectedDir = null;
 			string curDir = (string)this.comboBoxDir.SelectedItem;
-			if (curDir.Equals (Helper.Language.LanguageTableHelper.LanguageTable[33585].ToString()))
+			if (curDir.Equals (global::Helper.Info.StringTable.Get(33585).ToString()))
 			{
 				// At the root there is no parent, so choosing the up entry does nothing.
-				if (currentDirectory.Equals( Helper.Language.LanguageTableHelper.LanguageTable[16254].ToString()))
+				if (currentDirectory.Equals( global::Helper.Info.StringTable.Get(16254).ToString()))
 				{
 					return;
 				}
 				// Going up cuts at the last separator; an index of 0 means the parent is the root,
 				// so the root separator is used instead of an empty string.
-				int index = currentDirectory.LastIndexOf( Helper.Language.LanguageTableHelper.LanguageTable[16254].ToString());
+				int index = currentDirectory.LastIndexOf( global::Helper.Info.StringTable.Get(16254).ToString());
 				if (index > 0)
 				{
 					selectedDir = currentDirectory.Substring(0, index );   
 				}
 				else
 				{
-					selectedDir =  Helper.Language.LanguageTableHelper.LanguageTable[16254].ToString();
+					selectedDir =  global::Helper.Info.StringTable.Get(16254).ToString();
 				}
 			}
 			else
 			{
-				if (currentDirectory.Equals( Helper.Language.LanguageTableHelper.LanguageTable[16254].ToString()))
+				if (currentDirectory.Equals( global::Helper.Info.StringTable.Get(16254).ToString()))
 				{
 					selectedDir = currentDirectory + curDir;
 				}
 				else
 				{
-					selectedDir = currentDirectory + Helper.Language.LanguageTableHelper.LanguageTable[16254].ToString() + curDir;
+					selectedDir = currentDirectory + global::Helper.Info.StringTable.Get(16254).ToString() + curDir;
 				}
 			}
 			 _DirectoryRead(selectedDir,(string)this.comboBoxExt.SelectedItem);
@@ -481,13 +481,13 @@ namespace Manager.Forms
                     }
                     int nIndex = listViewIndice[0];
                     ListViewItem listViewItem = listViewFile.Items[nIndex];
-                    if (currentDirectory == Helper.Language.LanguageTableHelper.LanguageTable[16254].ToString())
+                    if (currentDirectory == global::Helper.Info.StringTable.Get(16254).ToString())
                     {
-                        fileName = Helper.Language.LanguageTableHelper.LanguageTable[16254].ToString() + listViewItem.Text;
+                        fileName = global::Helper.Info.StringTable.Get(16254).ToString() + listViewItem.Text;
                     }
                     else
                     {
-                        fileName = currentDirectory + Helper.Language.LanguageTableHelper.LanguageTable[16254].ToString() + listViewItem.Text;
+                        fileName = currentDirectory + global::Helper.Info.StringTable.Get(16254).ToString() + listViewItem.Text;
                     }
                     _DialogResult = DialogResult.OK;
                     Close();

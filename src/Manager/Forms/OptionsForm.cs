@@ -8,7 +8,6 @@ using Microsoft.WindowsCE.Forms;
 using Microsoft.Win32;
 using System.Runtime.CompilerServices;
 using Helper.GUI;
-using Helper.Application;
 using AppLock.Manager.Setting;
 using Helper.Files;
 using Helper.Platform;
@@ -78,9 +77,9 @@ namespace Manager.Forms
             // The images replace the designer-loaded icons. Their order must match the toolbar
             // ImageIndex values: 0 is OK, 1 is Cancel, 2 is the input panel.
             IL_TaskBarIcon.Images.Clear();
-            IL_TaskBarIcon.Images.Add(AppLock.Properties.Resources.icon1);
-            IL_TaskBarIcon.Images.Add(AppLock.Properties.Resources.icon2);
-            IL_TaskBarIcon.Images.Add(AppLock.Properties.Resources.App_About);
+            IL_TaskBarIcon.Images.Add(AppLock.Properties.Resources.yes16);
+            IL_TaskBarIcon.Images.Add(AppLock.Properties.Resources.no16);
+            IL_TaskBarIcon.Images.Add(AppLock.Properties.Resources.SIP_16);
 
             // The tab images are kept in three slots, in the order password, display, indicator.
             IL_TabImage.Images.Clear();

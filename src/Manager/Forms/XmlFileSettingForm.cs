@@ -61,11 +61,11 @@ namespace Manager.Forms
         private void Image_SetupAction()
         {
             this.ImageList_ToolBar.Images.Clear();
-            this.ImageList_ToolBar.Images.Add(Resources.Ok);
-            this.ImageList_ToolBar.Images.Add(Resources.Cancel);
+            this.ImageList_ToolBar.Images.Add(AppLock.Properties.Resources.yes16);
+            this.ImageList_ToolBar.Images.Add(AppLock.Properties.Resources.no16);
             ImageList_Icon.Images.Clear();
-            ImageList_Icon.Images.Add(Resources.Setting);
-            ImageList_Icon.Images.Add(Resources.Load);
+            ImageList_Icon.Images.Add(AppLock.Properties.Resources.Setting);
+            ImageList_Icon.Images.Add(AppLock.Properties.Resources.Load);
          
             toolBarButtonOk.ImageIndex = 0;
             toolBarButtonCancel.ImageIndex = 1;
@@ -116,7 +116,7 @@ namespace Manager.Forms
                         }
                         else
                         {
-                            MessageForm form = new MessageForm(true);
+                            AppLock.Manager.Forms.MessageForm form = new AppLock.Manager.Forms.MessageForm(true);
                             form.Text = AppLockLanguageXml.GetInstance().KeyLockForm_MSG001;
                             form.Message = AppLockLanguageXml.GetInstance().KeyLockForm_MSG001;
                             DialogResult result = form.ShowDialog();
@@ -174,7 +174,7 @@ namespace Manager.Forms
                     if (CheckBox_Language.Checked)
                     {
                         XmlReader reader = XmlReader.Create(file);
-                        if (reader.ReadToDescendant(LangAAction.XML_TAG_GLOBAL))
+                        if (reader.ReadToDescendant(Manager.Actions.LanguageAction.XML_TAG_GLOBAL))
                         {
                             // Close before the path is passed on. On import, des_path is this same
                             // file in the chosen folder.
@@ -251,7 +251,7 @@ namespace Manager.Forms
                     if (CheckBox_Application.Checked)
                     {
                         XmlReader reader = XmlReader.Create(file);
-                        if (reader.ReadToDescendant(ApplicationSettingXml.XML_TAG_GLOBAL))
+                        if (reader.ReadToDescendant(Manager.Actions.ProgramContainer.XML_TAG_GLOBAL))
                         {
                             reader.Close();
                             string des_path = Path.Combine(TextBox_Folder.Text, Path.GetFileName(file));

@@ -8,22 +8,10 @@ using System.Runtime.CompilerServices;
 
 
 using Manager.Setting;
-using Manager.Events;
 
 using Helper.Talvavel;
-using Helper.Talvavel.System2;
-using Helper.Talvavel.System2.impl;
-using Helper.Talvavel.Application;
-using Helper.Talvavel.Application.impl;
-using Helper.Coding;
-using Helper.Coding.Impl;
-using Helper.CommandLine;
-using Helper.CommandLine.Impl;
 
-using Helper.Work;
 using Helper.Platform;
-using Helper.Thread;
-using Helper.Xml.Serialization.Impl;
 using Helper.Files;
 
 namespace Manager.Setting
@@ -46,7 +34,7 @@ namespace Manager.Setting
         /// </summary>
         public override String GetDefaultData()
         {
-            return global::AppLockManager.Properties.Resources.APPLOCK_DEFAULT_BUTTON_SETTING_DATA;
+            return global::AppLock.Properties.Resources.ButtonLockSetting;
         }
         public override String GetDefaultPath()
         {
@@ -188,7 +176,7 @@ namespace Helper.GUI
                     {
                         try
                         {
-                            control.Font = new Font(DefineKey.FONT_GULIM, 20, FontStyle.Regular);
+                            control.Font = new Font(global::Manager.DefineKey.FONT_GULIM, 20, FontStyle.Regular);
                         }
                         catch { }
                     }
@@ -226,7 +214,7 @@ namespace AppLock.Manager.Button.Impl
         /// </summary>
         public override void LoadFromSetting()
         {
-            Icon = global::AppLockManager.Properties.Resources.Key_Enter;
+            Icon = global::AppLock.Properties.Resources.phone_end;
             Text = Setting.AppLockLanguageXml.GetInstance().KeyLockForm_KeyEnd;
             this.Locked = global::Manager.Setting.ButtonLockSettingXml.GetInstance().LockedEnd;
         }
@@ -468,7 +456,7 @@ namespace Helper.Files
             // placeholders stay in the text, and extra arguments are ignored.
             for (int i = 0; ; i++)
             {
-                int index = value.IndexOf(DefineKey.CHARACTER_REPLACE_STRING);
+                int index = value.IndexOf(global::Manager.DefineKey.CHARACTER_REPLACE_STRING);
                 if (index < 0)
                     break;
 

@@ -25,7 +25,7 @@ namespace Manager.Setting
         /// </summary>
         public override string GetDefaultData()
         {
-            return global::AppLock.Manager.Properties.Resources.DefaultAppLockOption;
+            return global::AppLock.Properties.Resources.AppLockOption;
         }
 
         public override string GetDefaultPath()

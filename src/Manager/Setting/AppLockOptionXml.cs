@@ -6,6 +6,16 @@ namespace Manager.Setting
     [Serializable]
     public class AppLockOptionXml:Helper.Setting.AbstractSettingXml<AppLockOptionXml>
     {
+        /// <summary>
+        /// Root element of the saved options file (the serializer names it after this class).
+        /// </summary>
+        public const string XML_TAG_GLOBAL = "AppLockOptionXml";
+
+        /// <summary>
+        /// Software number the activation key is checked against.
+        /// </summary>
+        public const string ProductName = DefineKey.DEFINE_SOFTWARE_ID;
+
         public AppLockOptionXml() { }
 
         public override string GetDefaultName()
@@ -21,7 +31,7 @@ namespace Manager.Setting
         public override string GetDefaultData()
         {
             // default content
-            return AppLock.DefaultLanguage.MainFormDefaultValue.SettingFileDefaultContent;
+            return AppLock.Properties.Resources.AppLockOption;
         }
 
         public override string GetDefaultPath()

@@ -1,7 +1,6 @@
 using System;
 using Helper.Setting;
 using Helper.Info;
-using Calbetec.Designer;
 using Licensing;
 
 namespace Manager.Setting
@@ -9,6 +8,11 @@ namespace Manager.Setting
 	[Serializable]
 	public class ButtonLockSettingXml : Helper.Setting.AbstractSettingXml<ButtonLockSettingXml>
 	{
+		/// <summary>
+		/// Root element name the serializer writes; used to recognise an exported file.
+		/// </summary>
+		public const string XML_TAG_GLOBAL = "ButtonLockSettingXml";
+
 		#region コンストラクタ
 		public ButtonLockSettingXml()
 		{
@@ -28,7 +32,7 @@ namespace Manager.Setting
 		/// <returns></returns>
 		public override string GetDefaultData()
 		{
-            return Resources.BUTTONLOCK_V15_XML_OPWIN_MB;
+            return AppLock.Properties.Resources.ButtonLockSetting;
         }
 
         public override string GetDefaultPath()

@@ -1,7 +1,5 @@
 using System.Security.Cryptography;
 
-using AppLock.Manager.Activate.Impl;
-
 namespace AppLock.Helper.EKey
 {
     /// <summary>
@@ -9,6 +7,11 @@ namespace AppLock.Helper.EKey
     /// </summary>
     public class ActivateKey
     {
+        /// <summary>
+        /// Default key file (activation.key.info), in the folder the key file dialog opens on.
+        /// </summary>
+        private const string DEFAULT_KEY_FILE = @"\My Documents\activation.key.info";
+
         public ActivateKey()
         {
         }
@@ -22,8 +25,8 @@ namespace AppLock.Helper.EKey
         /// <returns></returns>
         public string GetKey(string serial_no, string sw_no)
         {
-            WelsafenKey key = new WelsafenKey();
-            return key.ReadMyActvKey(serial_no, sw_no);
+            ActivateKeyImpl key = new ActivateKeyImpl();
+            return key.GetKey(serial_no, sw_no);
         }
 
 
@@ -36,8 +39,8 @@ namespace AppLock.Helper.EKey
         /// <returns></returns>
         public string GetKeyFromFile(string activate_file_path, string serial_no, string sw_no)
         {
-            WelsafenKey key = new WelsafenKey();
-            return key.ReadMyActvKeyFromFile(activate_file_path, serial_no, sw_no);
+            ActivateKeyImpl key = new ActivateKeyImpl();
+            return key.GetActivateKeyFromFile(activate_file_path, serial_no, sw_no);
         }
 
         /// <summary>
@@ -48,8 +51,8 @@ namespace AppLock.Helper.EKey
         /// <returns></returns>
         public string GetKeyFromDefaultFile(string serial_no, string sw_no)
         {
-            WelsafenKey key = new WelsafenKey();
-            return key.ReadMyActvKeyFromDefaultFile(serial_no, sw_no);
+            ActivateKeyImpl key = new ActivateKeyImpl();
+            return key.GetActivateKeyFromFile(DEFAULT_KEY_FILE, serial_no, sw_no);
         }
 
         /// <summary>
@@ -61,8 +64,9 @@ namespace AppLock.Helper.EKey
         /// <returns></returns>
         public bool VerifyKey(string activate_key, string serial_no, string sw_no)
         {
-            WelsafenKey key = new WelsafenKey();
-            return key.VerifyMyActvKey(activate_key, serial_no, sw_no);
+            ActivateKeyImpl key = new ActivateKeyImpl();
+            string generated_key = key.GetKey(serial_no, sw_no);
+            return (generated_key != null) && generated_key.Equals(activate_key);
         }
 
         /// <summary>
@@ -74,8 +78,8 @@ namespace AppLock.Helper.EKey
         /// <returns></returns>
         public bool VerifyKeyFromFile(string activate_file_path, string serial_no, string sw_no)
         {
-            WelsafenKey key = new WelsafenKey();
-            return key.VerifyMyActvKeyFromFile(activate_file_path, serial_no, sw_no);
+            ActivateKeyImpl key = new ActivateKeyImpl();
+            return key.VerifyKeyFromFile(activate_file_path, key.GetKey(serial_no, sw_no), serial_no, sw_no);
         }
 
         /// <summary>
@@ -86,8 +90,8 @@ namespace AppLock.Helper.EKey
         /// <returns></returns>
         public bool VerifyKeyFromDefaultFile(string serial_no, string sw_no)
         {
-            WelsafenKey key = new WelsafenKey();
-            return key.VerifyMyActvKeyFromDefaultFile(serial_no, sw_no);
+            ActivateKeyImpl key = new ActivateKeyImpl();
+            return key.VerifyKeyFromFile(DEFAULT_KEY_FILE, key.GetKey(serial_no, sw_no), serial_no, sw_no);
         }
     }
 }

@@ -159,9 +159,9 @@ namespace AppLock.Manager.Forms
         void InitResource()
         {
             _SmallIconList.Images.Clear();
-            _SmallIconList.Images.Add(Helper.GUI.UIResourcesHelper.GetSmallIcon());
+            _SmallIconList.Images.Add(global::AppLock.Properties.Resources.yes16);
             _LargeIconList.Images.Clear();
-            _LargeIconList.Images.Add(Helper.GUI.UIResourcesHelper.GetLargeIcon());
+            _LargeIconList.Images.Add(global::AppLock.Properties.Resources.yes32);
         }
 
         public void init_language()

@@ -51,27 +51,27 @@ namespace AppLock.Manager.Forms
                 {
                     this.imageList1.ImageSize = new Size(32, 32);
                     BrowseForFolderDialog.folderImageList.ImageSize = new System.Drawing.Size(32, 32);
-                    BrowseForFolderDialog.folderImageList.Images.Add(AppLock.Resource.AppLockBackground.folder_32);
+                    BrowseForFolderDialog.folderImageList.Images.Add(AppLock.Properties.Resources.folder32);
                 }
                 else
                 {
                     this.imageList1.ImageSize = new Size(16, 16);
                     BrowseForFolderDialog.folderImageList.ImageSize = new System.Drawing.Size(16, 16);
-                    BrowseForFolderDialog.folderImageList.Images.Add(AppLock.Resource.AppLockBackground.folder_16);
+                    BrowseForFolderDialog.folderImageList.Images.Add(AppLock.Properties.Resources.folder16);
                 }
             }
             else //For Phone don't check Platformt it is WM or CE
             {
                 this.imageList1.ImageSize = new Size(16, 16);
                 BrowseForFolderDialog.folderImageList.ImageSize = new System.Drawing.Size(16, 16);
-                BrowseForFolderDialog.folderImageList.Images.Add(AppLock.Resource.AppLockBackground.folder_16);
+                BrowseForFolderDialog.folderImageList.Images.Add(AppLock.Properties.Resources.folder16);
             }
 
             this.Text = AppLockLanguageXml.GetInstance().BrowseForFolderForm_Title;
             // The prompt text is the language-file prompt followed by string resource 18807 from
             // CResStringProvider.
             this.lblPrompt.Text = AppLockLanguageXml.GetInstance().BrowseForFolderForm_Prompt 
-                + new global::Helper.Platform.CResStringProvider().GetStirng(18807);
+                + global::Helper.Info.StringTable.Get(18807);
             return;
         }
         #endregion

@@ -76,11 +76,11 @@ namespace AppLock.Manager.Forms
         {
             // The order must match ImageIndex 0 (OK) and 1 (Cancel).
             imageList16.Images.Clear();
-            imageList16.Images.Add(global::Manager.Program._ImageRes.OK);
-            imageList16.Images.Add(global::Manager.Program._ImageRes.Cancel);
+            imageList16.Images.Add(global::AppLock.Properties.Resources.yes16);
+            imageList16.Images.Add(global::AppLock.Properties.Resources.no16);
             imageList32.Images.Clear();
-            imageList32.Images.Add(global::Manager.Program._ImageRes.OK32);
-            imageList32.Images.Add(global::Manager.Program._ImageRes.Cancel32);
+            imageList32.Images.Add(global::AppLock.Properties.Resources.yes32);
+            imageList32.Images.Add(global::AppLock.Properties.Resources.no32);
         }
         private void toolBar1_ButtonClick(object sender, System.Windows.Forms.ToolBarButtonClickEventArgs e)
         {

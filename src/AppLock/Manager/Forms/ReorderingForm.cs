@@ -4,9 +4,7 @@ using System.Windows.Forms;
 using ImageList = System.Windows.Forms.ImageList;
 using Microsoft.WindowsCE.Forms;
 using Helper;
-using Helper.Win32;
 using Helper.GUI;
-using Helper.Management;
 using Helper.Platform;
 using AppLock.Manager.Setting;
 
@@ -34,7 +32,7 @@ namespace AppLock.Manager.Forms{
     
             InitializeComponent();
             init_imgsToolbar();
-             Helper.GUI.MobileUIHelper.InitVGADialog(this, mToolBar, global::Manager.Program._OptionAction.ShowTaskbar, mImgsToolbar16 , mImgsToolbar32);
+             global::Helper.GUI.MobileUIHelper.InitVGADialog(this, mToolBar, global::Manager.Program._OptionAction.ShowTaskbar, mImgsToolbar16 , mImgsToolbar32);
             init_language();
             this.shortcutListView.FullRowSelect = true;
             this.shortcutListView.SmallImageList = iconList;

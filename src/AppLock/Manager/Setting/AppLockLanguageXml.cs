@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using AppLock.DefaultLanguage;
 
 namespace AppLock.Manager.Setting
 {
@@ -159,6 +158,24 @@ namespace AppLock.Manager.Setting
         public string OpenFileDialog2_Folder { get; set; }
         public string OpenFileDialog2_Type { get; set; }
         public string OpenFileDialog2_Date { get; set; }
+
+        /// <summary>
+        /// Also the main window's title, by which a second start finds the first.
+        /// </summary>
+        public string Common_ApplicationName { get; set; }
+        public string MessageBoxText_NotSupportCurrentPlatform { get; set; }
+        public string ExceptionMessage_NotSupportYetOnCurrentPlatform { get; set; }
+
+        public string AutoRunSequenceForm_Title { get; set; }
+        public string AutoRunSequenceForm_SelectApp { get; set; }
+        public string AutoRunSequenceForm_UpButton { get; set; }
+        public string AutoRunSequenceForm_DownButton { get; set; }
+
+        /// <summary>
+        /// MSG_FolderAlreadyExist takes the folder name as {0}.
+        /// </summary>
+        public string MSG_InputFolderName { get; set; }
+        public string MSG_FolderAlreadyExist { get; set; }
 
         
         /// <summary>

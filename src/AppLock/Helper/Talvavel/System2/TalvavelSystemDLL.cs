@@ -362,6 +362,7 @@ namespace AppLock.Helper.Talvavel.System2
             /// Field order and sizes must match the native power-status structure, because it is
             /// filled by position during marshalling.
             /// </summary>
+            [StructLayout(LayoutKind.Sequential)]
             private class SYSTEM_POWER_STATUS_EX2
             {
                 public byte ACLineStatus;

@@ -132,7 +132,7 @@ namespace AppLock.Manager.Button.Impl
         /// </summary>
         public override void LoadFromSetting()
         {
-            this.Icon = global::AppLock.Properties.Resources.BitmapSend;
+            this.Icon = global::AppLock.Properties.Resources.phone_send;
             this.Text = AppLockLanguageXml.GetInstance().KeyLockForm_KeySend;
             this.Locked = ButtonLockSettingXml.GetInstance().LockedSend;
         }
@@ -156,7 +156,7 @@ namespace AppLock.Manager.Button.Impl
         public override void LoadFromSetting()
         {
 
-            this.Icon = global::AppLock.Properties.Resources.BitmapCamera;
+            this.Icon = global::AppLock.Properties.Resources.camera;
             this.Text = AppLockLanguageXml.GetInstance().KeyLockForm_KeyCamera;
             this.Locked = ButtonLockSettingXml.GetInstance().LockedCamera;
         }

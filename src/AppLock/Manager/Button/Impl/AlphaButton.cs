@@ -26,7 +26,7 @@ namespace AppLock.Manager.Button.Impl
         {
             // Icon and text are set here, not in the constructor, so they reload together with the
             // lock state.
-            this.Icon = ImageRes.ConfigAlpha;
+            this.Icon = global::AppLock.Properties.Resources.alpha;
             this.Text = AppLockLanguageXml.GetInstance().KeyLockForm_KeyAlpha;
             this.Locked = AbstractSettingXml<ButtonLockSettingXml>.GetInstance().LockedAlpha;
         }

@@ -20,7 +20,7 @@ namespace AppLock.Manager.Button.Impl
         {
             // Icon and label come from the current defaults and language texts; only the locked
             // flag comes from the button-lock settings.
-            this.Icon = DefaultLanguage.MainFormDefaultValue.KeyApplicationIcon;
+            this.Icon = global::AppLock.Properties.Resources.application;
             this.Text = AppLockLanguageXml.GetInstance().KeyLockForm_KeyApplication;
             this.Locked = AbstractSettingXml<ButtonLockSettingXml>.GetInstance().LockedApplication;
         }

@@ -1,7 +1,6 @@
 using AppLock.Helper.Talvavel.System2;
 using AppLock.Manager.Setting;
 using Helper.Setting;
-using AppLock.Resource;
 using Manager.Setting;
 
 namespace AppLock.Manager.Button.Impl
@@ -24,7 +23,7 @@ namespace AppLock.Manager.Button.Impl
         /// </summary>
         public override void LoadFromSetting()
         {//使用於AppLock剛啟動時,使用者在設定檔做的修改可以Apply上去
-            this.Icon = AppLockBackground.fn_64;
+            this.Icon = global::AppLock.Properties.Resources.fn;
             this.Text = AppLockLanguageXml.GetInstance().KeyLockForm_KeyFn;
             // This sets the icon and text before reading the lock state from the settings, which
             // is the reverse of what UpdateToSetting writes.

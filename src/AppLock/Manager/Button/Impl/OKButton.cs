@@ -20,7 +20,7 @@ namespace AppLock.Manager.Button.Impl
         {
             // Icon and text are set again on every load, so a language change shows up the next
             // time settings are reloaded.
-            this.Icon = DefaultLanguage.MainFormDefaultValue.KeyOKIcon;
+            this.Icon = global::AppLock.Properties.Resources.ok;
             this.Text = AppLockLanguageXml.GetInstance().KeyLockForm_KeyOK;
             this.Locked = AbstractSettingXml<ButtonLockSettingXml>.GetInstance().LockedOK;
         }

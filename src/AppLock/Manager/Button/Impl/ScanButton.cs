@@ -23,7 +23,7 @@ namespace AppLock.Manager.Button.Impl
         /// </summary>
         public override void LoadFromSetting()
         {
-            Icon = global::AppLock.Resource.AssemblyResource.key_scan;
+            Icon = global::AppLock.Properties.Resources.scan;
             Text = AppLockLanguageXml.GetInstance().KeyLockForm_KeyScan;
             Locked = global::Helper.Setting.AbstractSettingXml<global::Manager.Setting.ButtonLockSettingXml>.GetInstance().LockedScan;
         }

@@ -22,7 +22,7 @@ namespace AppLock.Manager.Button.Impl
         /// </summary>
         public override void LoadFromSetting()
         {
-            Icon = global::AppLock.Resource.AssemblyResource.key_right_scan;
+            Icon = global::AppLock.Properties.Resources.scan_right;
             Text = AppLockLanguageXml.GetInstance().KeyLockForm_KeyRightScan;
             Locked = global::Helper.Setting.AbstractSettingXml<global::Manager.Setting.ButtonLockSettingXml>.GetInstance().LockedRightScan;
         }

@@ -19,7 +19,7 @@ namespace AppLock.Manager.Button.Impl
 
         public override void LoadFromSetting()
         {
-            this.Icon = AppLock.Resource.Image.Key_Volume_Down_25x25_Mixer;
+            this.Icon = AppLock.Properties.Resources.volume_down;
             this.Text = AppLockLanguageXml.GetInstance().KeyLockForm_KeyVolumeDown;
             // Locked comes from the stored setting; the device itself is not queried here.
             this.Locked = AbstractSettingXml<ButtonLockSettingXml>.GetInstance().LockedVolumeDown;

@@ -1,9 +1,7 @@
 using AppLock.Helper.Talvavel.System2;
-using AppLock.Manager.Announcement;
 using AppLock.Manager.Setting;
 using Helper.Setting;
 using Manager.Setting;
-using AppLock.Resource;
 using AppLock.Manager.Button;
 namespace AppLock.Manager.Button.Impl
 {
@@ -28,7 +26,7 @@ namespace AppLock.Manager.Button.Impl
         /// </summary>
         public override void LoadFromSetting()
         {
-            Icon = ApplicationResource.KeyLockFormIconVolumeUp;
+            Icon = global::AppLock.Properties.Resources.volume_up;
             Text = AppLockLanguageXml.GetInstance().KeyLockForm_KeyVolumeUp;
             Locked = AbstractSettingXml<ButtonLockSettingXml>.GetInstance().LockedVolumeUp;
         }

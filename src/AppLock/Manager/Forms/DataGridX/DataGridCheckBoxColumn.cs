@@ -15,6 +15,49 @@ namespace AppLock.Manager.Forms.DataGridX
         {
             this.Parent = parent;
         }
+
+        #region DataGridColumnStyle
+        // Display only: the cell is never edited in place (the lock is toggled by the grid's
+        // click and Escape handlers), so the edit members do nothing.
+        protected override void Abort(int rowNum)
+        {
+        }
+
+        protected override bool Commit(CurrencyManager dataSource, int rowNum)
+        {
+            return true;
+        }
+
+        protected override void Edit(CurrencyManager source, int rowNum, Rectangle bounds, bool readOnly, string displayText, bool cellIsVisible)
+        {
+        }
+
+        protected override int GetMinimumHeight()
+        {
+            return this.FontHeight;
+        }
+
+        protected override int GetPreferredHeight(Graphics g, object value)
+        {
+            return this.FontHeight;
+        }
+
+        protected override Size GetPreferredSize(Graphics g, object value)
+        {
+            return new Size(this.Width, this.FontHeight);
+        }
+
+        protected override void Paint(Graphics g, Rectangle bounds, CurrencyManager source, int rowNum)
+        {
+            this.Paint(g, bounds, source, rowNum, false);
+        }
+
+        protected override void Paint(Graphics g, Rectangle bounds, CurrencyManager source, int rowNum, bool alignToRight)
+        {
+            this.Paint(g, bounds, source, rowNum, SystemBrushes.Window, SystemBrushes.WindowText, alignToRight);
+        }
+        #endregion
+
         /// <summary>
         /// Draws an icon centred in the cell: a true value picks Disable, false picks Enable, sized
         /// 32 on VGA, else 16.

@@ -14,6 +14,48 @@ namespace AppLock.Manager.Forms.DataGridX
             Parent = parent;
         }
 
+        #region DataGridColumnStyle
+        // Display only: the cell is never edited in place (the lock is toggled by the grid's
+        // click and Escape handlers), so the edit members do nothing.
+        protected override void Abort(int rowNum)
+        {
+        }
+
+        protected override bool Commit(System.Windows.Forms.CurrencyManager dataSource, int rowNum)
+        {
+            return true;
+        }
+
+        protected override void Edit(System.Windows.Forms.CurrencyManager source, int rowNum, System.Drawing.Rectangle bounds, bool readOnly, string displayText, bool cellIsVisible)
+        {
+        }
+
+        protected override int GetMinimumHeight()
+        {
+            return this.FontHeight;
+        }
+
+        protected override int GetPreferredHeight(System.Drawing.Graphics g, object value)
+        {
+            return this.FontHeight;
+        }
+
+        protected override System.Drawing.Size GetPreferredSize(System.Drawing.Graphics g, object value)
+        {
+            return new System.Drawing.Size(this.Width, this.FontHeight);
+        }
+
+        protected override void Paint(System.Drawing.Graphics g, System.Drawing.Rectangle bounds, System.Windows.Forms.CurrencyManager source, int rowNum)
+        {
+            this.Paint(g, bounds, source, rowNum, false);
+        }
+
+        protected override void Paint(System.Drawing.Graphics g, System.Drawing.Rectangle bounds, System.Windows.Forms.CurrencyManager source, int rowNum, bool alignToRight)
+        {
+            this.Paint(g, bounds, source, rowNum, System.Drawing.SystemBrushes.Window, System.Drawing.SystemBrushes.WindowText, alignToRight);
+        }
+        #endregion
+
         protected override void Paint(
             System.Drawing.Graphics g,
             System.Drawing.Rectangle bounds,

@@ -73,22 +73,26 @@ namespace AppLock.Manager.Forms.DataGridX
 
             // Create Main Grid Table Style   
             DataGridTableStyle dTableStyle = new DataGridTableStyle();
-            dTableStyle.MappingName = "Groups";
+            // The bound list holds ButtonInfo items, so the grid reports "ButtonInfo". A table
+            // style keeps its own row height and row headers, so the grid's are carried over.
+            dTableStyle.MappingName = "ButtonInfo";
+            dTableStyle.PreferredRowHeight = DG_Main.PreferredRowHeight;
+            dTableStyle.RowHeadersVisible = DG_Main.RowHeadersVisible;
 
             AppLockLanguageXml xml = AppLockLanguageXml.GetInstance();
-            DataGridIconColumn dColStyle_Icon = new DataGridIconColumn(this)
+            DataGridImageBoxColumn dColStyle_Icon = new DataGridImageBoxColumn(this)
             {
-                MappingName = "Image", 
+                MappingName = "Icon", 
                 HeaderText = xml.KeyLockForm_DataGrid_Icon,
                 Width = Width_Icon
             }; 
             DataGridTextBoxColumn dColStyle_Key = new DataGridTextBoxColumn()
             {
-                MappingName = "Key", 
+                MappingName = "Text", 
                 HeaderText = xml.KeyLockForm_DataGrid_Key,
                 Width = Width_Key
             };
-            DataGridLockColumn dColStyle_Enabled = new DataGridLockColumn(this)
+            DataGridCheckBoxColumn dColStyle_Enabled = new DataGridCheckBoxColumn(this)
             {
                 MappingName = "Locked", 
                 HeaderText = xml.KeyLockForm_DataGrid_Enabled,
@@ -127,7 +131,11 @@ namespace AppLock.Manager.Forms.DataGridX
         {
             if (button == null) { return -1; }
 
+            // The grid is unbound while the item is added: bound, it moves to the first row of an
+            // empty list before it has made that row, and fails.
+            DG_Main.DataSource = null;
             int count = BS.Add(button);
+            DG_Main.DataSource = BS;
              
             return count;
         }
@@ -317,6 +325,9 @@ namespace AppLock.Manager.Forms.DataGridX
             // DG_Main
             // 
             this.DG_Main.BackgroundColor = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(128)))), ((int)(((byte)(128))))); this.DG_Main.DataSource = this.BS;
+            // The grid keeps a font of its own: this control's Font reads it, so it must not be
+            // inherited from this control (that would loop).
+            this.DG_Main.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular);
             this.DG_Main.Dock = System.Windows.Forms.DockStyle.Fill;
             this.DG_Main.Location = new System.Drawing.Point(0, 0);
             this.DG_Main.Name = "lv_Lock";

@@ -72,7 +72,7 @@ namespace AppLock.Helper.Talvavel.System2.sys
         /// <param name="buttonType"></param>
         /// <param name="locked"></param>
         /// <returns></returns>
-        public override int SetLockedButton(TalvavelSystemDLL.ButtonTypeEnum2 buttonType, bool locked)
+        public override int SetLockedButton(ButtonTypeEnum2 buttonType, bool locked)
         {
             // Locking works by reassigning the button's key code, not through SetKeypadLock.
             int locked2 = locked ? (int)OK997CancelButton.YES_Locked : (int)OK997CancelButton.NO_Locked;
@@ -113,7 +113,7 @@ namespace AppLock.Helper.Talvavel.System2.sys
         /// <param name="buttonType"></param>
         /// <param name="locked"></param>
         /// <returns></returns>
-        public override int GetLockedButton(TalvavelSystemDLL.ButtonTypeEnum2 buttonType, ref bool locked)
+        public override int GetLockedButton(ButtonTypeEnum2 buttonType, ref bool locked)
         {
             int keyCode = 0;
             // Buffer capacity of 255 characters for the assignment text filled in by the native
