@@ -11,7 +11,7 @@ namespace Helper.Files
         }
 
         /// <summary>
-        /// Returns true for any non-blank path with a dot after its first character. Null and blank
+        /// Returns true when the path names the application's own executable. Null and blank
         /// paths return false.
         /// </summary>
         public static bool IsAppSelf(String path)
@@ -24,7 +24,8 @@ namespace Helper.Files
             {
                 return false;
             }
-            if (path.LastIndexOf('.') > 0)
+            string fileName = path.Substring(path.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
+            if (String.Compare(fileName, System.IO.Path.GetFileName(Assembly.GetExecutingAssembly().Location), true) == 0)
             {
                 //應用程式自己不算入
                 return true;
