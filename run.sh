@@ -24,24 +24,7 @@ if [ ! -f bin/.built ] || [ -n "$(find src stubs AppLock.csproj App.config -newe
     touch bin/.built
 fi
 
-# The device registry: a working copy, kept between runs; the model comes from the variables.
-mkdir -p run
-[ -d run/registry ] || cp -r stubs/registry run/registry
-cat > run/registry/LocalMachine/system/runtime/diagnostics/values.xml <<EOF
-<values>
-  <value name="HARDWARE" type="string">${APPLOCK_HARDWARE:-CP5530}</value>
-  <value name="DeviceIdentifier" type="string">${APPLOCK_DEVICE_ID:-5530-0000}</value>
-</values>
-EOF
-
-# The device folders (MONO_IOMAP maps \Windows\... to /Windows/...) and the programs folder named
-# in the registry, with a few programs to list.
-mkdir -p /Windows/Programs "/My Documents"
-[ -e /Windows/Programs/Calculator.exe ] || touch /Windows/Programs/Calculator.exe /Windows/Programs/Notes.exe /Windows/pword.exe
-[ -e /Windows/Programs/Word.lnk ] || printf '%s' '17#\Windows\pword.exe' > /Windows/Programs/Word.lnk
-
-export MONO_IOMAP=all
-export MONO_REGISTRY_PATH=$ROOT/run/registry
+. stubs/device.sh run
 cd run
 if [ -z "$DISPLAY" ]; then
     exec xvfb-run -a -s "-screen 0 ${APPLOCK_SCREEN:-480x640}x24" mono "$ROOT/bin/AppLock.exe" "$@"

@@ -1,11 +1,15 @@
 #!/bin/bash
-# Builds the program and its tests, then runs the tests under Mono inside Xvfb.
+# Builds the program and its tests, then runs the tests under Mono inside Xvfb, on a fresh
+# stand-in device (stubs/device.sh) whose settings folder is tests/AppLock.Tests/bin/device.
 set -e -o pipefail
 cd "$(dirname "$0")"
+ROOT=$PWD
 dotnet build tests/AppLock.Tests/AppLock.Tests.csproj -nologo -v q
 RUNNER=$(ls "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
-export MONO_IOMAP=all
-xvfb-run -a -s "-screen 0 480x640x24" mono "$RUNNER" tests/AppLock.Tests/bin/AppLock.Tests.dll -parallel none "$@" | tee test-output.log
+rm -rf tests/AppLock.Tests/bin/device
+. stubs/device.sh tests/AppLock.Tests/bin/device
+cd tests/AppLock.Tests/bin/device
+xvfb-run -a -s "-screen 0 480x640x24" mono "$RUNNER" "$ROOT/tests/AppLock.Tests/bin/AppLock.Tests.dll" -parallel none -noshadow "$@" | tee "$ROOT/test-output.log"
 # The closing line: N passed, N failed.
-sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' test-output.log | tail -1 |
+sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' "$ROOT/test-output.log" | tail -1 |
     { read t e f s; echo "$((t - e - f - s)) passed, $((e + f)) failed, $s skipped"; }

@@ -1,0 +1,24 @@
+# Stand-in device (sourced by run.sh and test.sh): lays out the device's folders and a working copy
+# of its registry under the folder given as $1, and exports what Mono needs to use them.
+# The model comes from the variables listed in run.sh.
+DEVICE_DIR=$1
+STUBS=$(cd "$(dirname "${BASH_SOURCE[0]}")" && pwd)
+
+# The device registry: a working copy, kept between runs; the model comes from the variables.
+mkdir -p "$DEVICE_DIR"
+[ -d "$DEVICE_DIR/registry" ] || cp -r "$STUBS/registry" "$DEVICE_DIR/registry"
+cat > "$DEVICE_DIR/registry/LocalMachine/system/runtime/diagnostics/values.xml" <<XML
+<values>
+  <value name="HARDWARE" type="string">${APPLOCK_HARDWARE:-CP5530}</value>
+  <value name="DeviceIdentifier" type="string">${APPLOCK_DEVICE_ID:-5530-0000}</value>
+</values>
+XML
+
+# The device folders (MONO_IOMAP maps \Windows\... to /Windows/...) and the programs folder named
+# in the registry, with a few programs to list.
+mkdir -p /Windows/Programs "/My Documents"
+[ -e /Windows/Programs/Calculator.exe ] || touch /Windows/Programs/Calculator.exe /Windows/Programs/Notes.exe /Windows/pword.exe
+[ -e /Windows/Programs/Word.lnk ] || printf '%s' '17#\Windows\pword.exe' > /Windows/Programs/Word.lnk
+
+export MONO_IOMAP=all
+export MONO_REGISTRY_PATH=$(cd "$DEVICE_DIR" && pwd)/registry

@@ -1,0 +1,47 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using Manager;
+using Manager.Forms;
+
+namespace AppLock.Tests
+{
+    /// <summary>
+    /// Reaches the program's private members and runs its start path with a check on the first idle.
+    /// </summary>
+    static class TestUtil
+    {
+        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+        public static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, Any).GetValue(target);
+        }
+
+        public static object Call(object target, string name, params object[] args)
+        {
+            Type type = target as Type ?? target.GetType();
+            return type.GetMethod(name, Any).Invoke(target is Type ? null : target, args);
+        }
+
+        /// <summary>
+        /// Starts the program as Main does (Program.init) and runs the check on the main window
+        /// once it is up, then closes it.
+        /// </summary>
+        public static void RunProgram(Action<MainForm> check)
+        {
+            Exception failure = null;
+            EventHandler idle = null;
+            idle = delegate
+            {
+                Application.Idle -= idle;
+                try { check(Program._MainForm); }
+                catch (Exception e) { failure = e; }
+                Program._MainForm.Close();
+            };
+            Application.Idle += idle;
+            new Program().init();
+            if (failure != null) throw new Exception("check failed", failure);
+        }
+    }
+}
