@@ -7,6 +7,11 @@ STUBS=$(cd "$(dirname "${BASH_SOURCE[0]}")" && pwd)
 # The device registry: a working copy, kept between runs; the model comes from the variables.
 mkdir -p "$DEVICE_DIR"
 [ -d "$DEVICE_DIR/registry" ] || cp -r "$STUBS/registry" "$DEVICE_DIR/registry"
+# Keys added to the stand-in since the working copy was made are added too (values already there
+# are kept).
+cp -rn "$STUBS/registry/." "$DEVICE_DIR/registry/"
+# The start-up programs key (HKLM\Software\Microsoft\Windows\CurrentVersion\Run), empty at first.
+mkdir -p "$DEVICE_DIR/registry/LocalMachine/software/microsoft/windows/currentversion/run"
 cat > "$DEVICE_DIR/registry/LocalMachine/system/runtime/diagnostics/values.xml" <<XML
 <values>
   <value name="HARDWARE" type="string">${APPLOCK_HARDWARE:-CP5530}</value>
@@ -21,4 +26,11 @@ mkdir -p /Windows/Programs "/My Documents"
 [ -e /Windows/Programs/Word.lnk ] || printf '%s' '17#\Windows\pword.exe' > /Windows/Programs/Word.lnk
 
 export MONO_IOMAP=all
+# The device root \ lists only the device's folders (stubs/native/devroot.c, built into bin/).
+export LD_PRELOAD=$(cd "$STUBS/.." && pwd)/bin/libdevroot.so
 export MONO_REGISTRY_PATH=$(cd "$DEVICE_DIR" && pwd)/registry
+# HKEY_CURRENT_USER: Mono keeps it under $HOME/.mono/registry, so the device folder is the home
+# and that store is the same working copy (registry/CurrentUser).
+mkdir -p "$DEVICE_DIR/.mono" && ln -sfn ../registry "$DEVICE_DIR/.mono/registry"
+export XAUTHORITY=${XAUTHORITY:-$HOME/.Xauthority}
+export HOME=$(cd "$DEVICE_DIR" && pwd)

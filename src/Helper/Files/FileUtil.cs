@@ -60,11 +60,12 @@ namespace Helper.Files
 
 
         /// <summary>
-        /// Strips the folder and the last extension, for example "\Windows\a.b.exe" gives "a.b".
+        /// Strips the folder and the last extension, for example "\Windows\a.b.exe" gives "a.b"
+        /// (a '/' also ends the folder, as in the full names Mono gives).
         /// </summary>
         public static string GetFileName(string full_name)
         {
-            int icut_index = full_name.LastIndexOf('\\');
+            int icut_index = full_name.LastIndexOfAny(new char[] { '\\', '/' });
             if (icut_index < 0)
             {
                 icut_index = 0;

@@ -15,8 +15,8 @@ namespace Helper.Files
         /// </summary>
         public static bool Options() 
         {
-            string appLockIni = Path.Combine(Manager.DefineKey.DefaultAppSettingsDirectory, "appLock.ini");
-            string appLockXml = Path.Combine(Manager.DefineKey.DefaultAppSettingsDirectory, "applock_option.xml");
+            string appLockIni = new Manager.Setting.AppLockOption().GetLocalFile();
+            string appLockXml = new Manager.Setting.AppLockOptionXml().GetLocalFile();
 
             if (File.Exists(appLockIni) && !File.Exists(appLockXml))
             {
@@ -58,8 +58,8 @@ namespace Helper.Files
         /// </summary>
         public static bool ButtonLock()
         {
-            string appLockIni = Path.Combine(Manager.DefineKey.DefaultAppSettingsDirectory, "button_lock.ini");
-            string appLockXml = Path.Combine(Manager.DefineKey.DefaultAppSettingsDirectory, "button_lock_settings.xml");
+            string appLockIni = new Manager.Setting.ButtonLockSetting().GetLocalFile();
+            string appLockXml = new Manager.Setting.ButtonLockSettingXml().GetLocalFile();
 
             if (File.Exists(appLockIni) && !File.Exists(appLockXml))
             {
@@ -86,10 +86,9 @@ namespace Helper.Files
 
         public static bool Applications()
         {
-            string appLockIni = Path.Combine(Manager.DefineKey.DefaultAppSettingsDirectory, "applock_applications.ini");
-            // The existence check uses a fixed file name, but the write uses the name built by
-            // GetIniFileNameAndVersion; if the two differ, the conversion reruns every time.
-            string appLockXml = Path.Combine(Manager.DefineKey.DefaultAppSettingsDirectory, "programs.ini.6-2-3-0.xml");
+            // The INI list ApplicationAction reads, and the XML list written below.
+            string appLockIni = @"\" + Manager.Program.AppConfigPath + Manager.Actions.ApplicationInfo._INI_FILE + "\\" + Manager.DefineKey.GetIniFileNameAndVersion(Manager.Actions.ApplicationInfo._INI_FILE_NAME) + ".ini";
+            string appLockXml = Path.Combine(Manager.DefineKey.DefaultAppSettingsDirectory, Manager.DefineKey.GetIniFileNameAndVersion("programs.ini") + ".xml");
             if (File.Exists(appLockIni))
             {
                 if (!File.Exists(appLockXml))

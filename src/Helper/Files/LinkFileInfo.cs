@@ -168,15 +168,15 @@ namespace Helper.Files
             input = input.Replace("\0", "");
             int l = input.Length;
             if (l == 0) { return; }
-            // Any backslash counts as the extension position, so the later "\1SPS" searches run
-            // only when no backslash exists and then cannot match either.
-            int extensionIndex = input.IndexOf("\\", 0, StringComparison.OrdinalIgnoreCase);
+            // The extension position is the first ".exe" (any case); the "\1SPS" searches run
+            // only when there is none.
+            int extensionIndex = input.IndexOf(".exe", 0, StringComparison.OrdinalIgnoreCase);
             if (extensionIndex < 0) { extensionIndex = input.IndexOf("\\1SPS", 0, StringComparison.OrdinalIgnoreCase); }
             if (extensionIndex < 0) { extensionIndex = input.IndexOf("\\1sps", 0, StringComparison.OrdinalIgnoreCase); }
             if (extensionIndex < 0)
             {
-                // Input without a backslash is treated as a service reference instead of a file
-                // path.
+                // Input without ".exe" or "\1SPS" is treated as a service reference instead of a
+                // file path.
                 this.RecursiveGuidRegistry(input);
                 return;
             }
@@ -185,7 +185,7 @@ namespace Helper.Files
             // extension such as ".exe".
             int lastSlashIndex = extensionIndex + 4;
 
-            int firstSlashIndex = input.IndexOf("\\Program");
+            int firstSlashIndex = input.IndexOf("\\");
 
             if (firstSlashIndex < 0)
             {
@@ -193,7 +193,7 @@ namespace Helper.Files
                 if (firstSlashIndex >= 0) { firstSlashIndex++; }
             }
 
-            // The start is the first "\Program" or, failing that, the character after the first
+            // The start is the first backslash or, failing that, the character after the first
             // "{"; with neither, or with the start after the extension, nothing is set.
             if (firstSlashIndex < 0 || extensionIndex < 0 || extensionIndex < firstSlashIndex) { return; }
 

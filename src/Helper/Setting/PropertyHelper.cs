@@ -71,14 +71,15 @@ namespace Helper.Setting
             }
             string File_Path = app_data_path;
 
-            //檔名
+            //檔名, joined with the platform's separator (\ on the device; under Mono a \ here would
+            // keep File.Exists from finding the file in a relative settings folder)
             if (default_Name == null || default_Name.Trim().Length == 0)
             {
-                File_Path = File_Path + "\\" + typeof(T).Name;
+                File_Path = File_Path + Path.DirectorySeparatorChar + typeof(T).Name;
             }
             else
             {
-                File_Path = File_Path + "\\" + default_Name;
+                File_Path = File_Path + Path.DirectorySeparatorChar + default_Name;
             }
 
 

@@ -299,8 +299,8 @@ namespace Manager.Actions
         }
 
         /// <summary>
-        /// Sets the list views' background picture, or clears it when the option is off or the
-        /// file cannot be loaded.
+        /// Sets the list views' background picture; with the option off or no loadable file the
+        /// list views are left as they are (so their handles are not made before the form's).
         /// </summary>
         public void do_BackgroundImage(MainForm form)
         {
@@ -312,9 +312,9 @@ namespace Manager.Actions
                     hbitmap = image.GetHbitmap();
             }
 
-            ListViewHelper.SetBackgroundImage(form.m_listViewPrograms, hbitmap);
-            ListViewHelper.SetBackgroundImage(form.m_listViewControl, hbitmap);
-            ListViewHelper.SetBackgroundImage(form.m_listViewAutoStart, hbitmap);
+            ListViewHelper.SetBackgroundImageByAppPath(form.m_listViewPrograms, hbitmap);
+            ListViewHelper.SetBackgroundImageByAppPath(form.m_listViewControl, hbitmap);
+            ListViewHelper.SetBackgroundImageByAppPath(form.m_listViewAutoStart, hbitmap);
         }
 
         /// <summary>

@@ -826,6 +826,10 @@ namespace Manager.Forms
                 this.Refresh();
                 appAction = actionForm.ApplicationAction;
                 ConvertUtil.UpdateListViewItem(selected, appAction, mImgsViewLarge);
+                // The stored entry (and its auto-start copy) is replaced, so the new title is saved.
+                Program._ApplicationAction.removeApplicationActionItem(appAction);
+                Program._ApplicationAction.removeApplicationActionItem(DefineKey.enumTabBarID.AutoStart, appAction);
+                Program._ApplicationAction.addApplicationActionItem(appAction);
                 // When a non-AutoStart item is edited, its Start flag is kept in step with the
                 // AutoStart list, and that list is rebuilt from settings.
                 if (actionForm.ApplicationAction.TabBarID != DefineKey.enumTabBarID.AutoStart)

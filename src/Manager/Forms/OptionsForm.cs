@@ -945,7 +945,7 @@ namespace Manager.Forms
         private void BTN_Reset_Click(object sender, EventArgs e)
         {
             // Reset sets the programs path to the Programs shell folder read from the registry.
-            TB_Programs.Text = DefineKey.getDirectoryFromRegistry("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Shell Folders\\Programs");
+            TB_Programs.Text = DefineKey.getDirectoryFromRegistry(DefineKey.REG_PROGRAMS_DIRECTORY_KEY);
         }
 
         /// <summary>

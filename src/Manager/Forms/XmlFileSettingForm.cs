@@ -156,10 +156,12 @@ namespace Manager.Forms
         private void SettingFile_Operation(FileSettingType type)
         {
             // Directory.GetFiles sits outside the per-file try, so a missing folder throws out of
-            // the button handler instead of being skipped.
+            // the button handler instead of being skipped. "*.xml*": the settings files end in
+            // ".xml" and an extension, which "*.xml" matches on the device (a three-letter
+            // extension matches every extension it begins with) but not under Mono.
             string[] paths = (type == FileSettingType.Export)
-                ? Directory.GetFiles(DefineKey.DefaultAppSettingsDirectory, "*.xml")
-                : Directory.GetFiles(TextBox_Folder.Text, "*.xml");
+                ? Directory.GetFiles(DefineKey.DefaultAppSettingsDirectory, "*.xml*")
+                : Directory.GetFiles(TextBox_Folder.Text, "*.xml*");
 
             // Each file is sorted by the root tag it contains. Checks run in this order: language,
             // button lock, option, then application. The first match wins through continue, so a
