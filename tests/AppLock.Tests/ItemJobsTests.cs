@@ -142,7 +142,7 @@ namespace AppLock.Tests
         [Fact]
         public void RefreshRebuildsProgramsAndControlPanelAndSavesThem()
         {
-            string tool = MakeFile(Path.Combine("Application", "iScan Manager", "SSD.exe"));
+            MakeFile(Path.Combine("Application", "iScan Manager", "SSD.exe"));
             try
             {
                 KeepAppList(() => TestUtil.RunProgram(form =>
@@ -390,7 +390,7 @@ namespace AppLock.Tests
                 TestUtil.Call(confirm, "toolBar1_ButtonClick", bar, new ToolBarButtonClickEventArgs(bar.Buttons[0]));
             }))
             {
-                TestUtil.Call(form, "doViewRefresh".Length > 0 ? "doViewInitView" : null);
+                TestUtil.Call(form, "doViewInitView");
             }
         }
 

@@ -41,6 +41,12 @@ namespace AppLock.Tests
             };
             Application.Idle += idle;
             new Program().init();
+            // The closed window's timers would tick on into the next test's message loop.
+            foreach (FieldInfo field in typeof(MainForm).GetFields(Any))
+            {
+                Timer timer = field.GetValue(Program._MainForm) as Timer;
+                if (timer != null) timer.Enabled = false;
+            }
             if (failure != null) throw new Exception("check failed", failure);
         }
     }
