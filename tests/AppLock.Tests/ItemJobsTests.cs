@@ -143,6 +143,7 @@ namespace AppLock.Tests
         public void RefreshRebuildsProgramsAndControlPanelAndSavesThem()
         {
             MakeFile(Path.Combine("Application", "iScan Manager", "SSD.exe"));
+            MakeFile(Path.Combine("Application", "iScan Manager", "iTriggerTool.exe"));
             try
             {
                 KeepAppList(() => TestUtil.RunProgram(form =>
@@ -156,10 +157,12 @@ namespace AppLock.Tests
 
                     TestUtil.Call(form, "MainForm_ViewControlPanel", null, EventArgs.Empty);
                     Refresh(form);
-                    Assert.Equal(new[] { "SSD" }, Titles(form.m_listViewControl));
+                    Assert.Equal(2, Titles(form.m_listViewControl).Length);
+                    Assert.Contains("SSD", Titles(form.m_listViewControl));
                     List<ProgramInfo> saved = SavedAppList().Settings;
                     Assert.Contains(saved, p => p.Title == "SSD" && p.Path == "Application/iScan Manager/SSD.exe");
-                    Assert.Contains(saved, p => p.Path == DefineKey.PlatformCE_ControlPanel && p.Args == "Application/iScan Manager/iTriggerTool.exe");
+                    // An entry given a location and then its executable is saved with that executable.
+                    Assert.Contains(saved, p => p.Path == "Application/iScan Manager/iTriggerTool.exe" && p.Args == "");
                 }));
             }
             finally

@@ -401,17 +401,19 @@ namespace Manager.Actions
             #endregion
         }
         /// <summary>
-        /// 新增應用程式
+        /// 新增應用程式: the CE Control list passes a location and then the executable path; the
+        /// path is the fourth argument when it is given, else the third.
         /// </summary>
         public void addApplicationActionItem(DefineKey.enumTabBarID tabBarID
                                         , string title
+                                        , string location
                                         , string programPath
-                                        , string programArgument
                                         , ApplicationActionItem._IMAGE_TYPE imageType
                                         , int imageIndex)
         {
             // Added with no image path and not started automatically.
-            this.addApplicationActionItem(tabBarID, title, programPath, programArgument, imageType, imageIndex, null, false);
+            if (String.IsNullOrEmpty(programPath)) programPath = location;
+            this.addApplicationActionItem(tabBarID, title, programPath, "", imageType, imageIndex, null, false);
         }
         #endregion
 

@@ -471,11 +471,14 @@ namespace Manager.Actions
         }
 
         /// <summary>
-        /// Adds an item with no image path that is not started automatically.
+        /// Adds an item with no image path that is not started automatically. The CE Control
+        /// lists pass either a location and then the executable path, or the executable path and
+        /// an empty string: the path is the fourth argument when it is given, else the third.
         /// </summary>
-        public bool addApplicationActionItem(DefineKey.enumTabBarID tabBarID, string title, string programPath, string programArgument, ApplicationActionItem._IMAGE_TYPE imageType, int imageIndex)
+        public bool addApplicationActionItem(DefineKey.enumTabBarID tabBarID, string title, string location, string programPath, ApplicationActionItem._IMAGE_TYPE imageType, int imageIndex)
         {
-            return this.addApplicationActionItem(tabBarID, title, programPath, programArgument, imageType, imageIndex, null, false);
+            if (String.IsNullOrEmpty(programPath)) programPath = location;
+            return this.addApplicationActionItem(tabBarID, title, programPath, "", imageType, imageIndex, null, false);
         }
 
         public bool containsProgram(DefineKey.enumTabBarID tabBarID, ProgramInfo item)

@@ -339,8 +339,9 @@ namespace AppLock.Manager.Forms
             {
                 // The comparison is on the full path and ignores case, so only the top-level
                 // \windows folder is skipped. A folder named windows at a deeper level is still
-                // shown.
-                if (string.Equals(di.FullName,"\\windows" ,StringComparison.OrdinalIgnoreCase))                    
+                // shown. The full name of \windows is taken as the file system gives it ("/windows"
+                // under Mono).
+                if (string.Equals(di.FullName,new DirectoryInfo("\\windows").FullName ,StringComparison.OrdinalIgnoreCase))                    
                 {
                     continue;
                 }
