@@ -25,6 +25,11 @@ mkdir -p /Windows/Programs "/My Documents"
 [ -e /Windows/Programs/Calculator.exe ] || touch /Windows/Programs/Calculator.exe /Windows/Programs/Notes.exe /Windows/pword.exe
 [ -e /Windows/Programs/Word.lnk ] || printf '%s' '17#\Windows\pword.exe' > /Windows/Programs/Word.lnk
 
+# A few of the model's control-panel tools, named relative to the device root (here, the folder
+# the program runs in).
+mkdir -p "$DEVICE_DIR/Application/iScan Manager"
+touch "$DEVICE_DIR/Application/iScan Manager/"{iScanSetupCPT9300,SIPUtilityCPT9300,iTouchPanelCali}.exe
+
 export MONO_IOMAP=all
 # The device root \ lists only the device's folders (stubs/native/devroot.c, built into bin/).
 export LD_PRELOAD=$(cd "$STUBS/.." && pwd)/bin/libdevroot.so
