@@ -32,17 +32,7 @@ namespace AppLock.Tests
         /// </summary>
         static Timer Answer(string typeName, Action<Form> answer)
         {
-            Timer timer = new Timer();
-            timer.Interval = 50;
-            timer.Tick += delegate
-            {
-                Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == typeName && f.Visible);
-                if (form == null) return;
-                timer.Dispose();
-                answer(form);
-            };
-            timer.Start();
-            return timer;
+            return TestUtil.WhenShown<Form>(f => f.GetType().Name == typeName, answer);
         }
 
         /// <summary>Clicks a toolbar button by calling the form's toolbar handler.</summary>

@@ -425,23 +425,9 @@ namespace AppLock.Tests
             return When<T>(form => true, act);
         }
 
-        /// <summary>
-        /// Runs act once on the first open form of type T that matches (polled by a timer, so it
-        /// also runs inside modal dialogs).
-        /// </summary>
         static IDisposable When<T>(Func<T, bool> match, Action<T> act) where T : Form
         {
-            Timer timer = new Timer();
-            timer.Interval = 50;
-            timer.Tick += delegate
-            {
-                T form = Application.OpenForms.Cast<Form>().OfType<T>().FirstOrDefault(f => f.Visible && match(f));
-                if (form == null) return;
-                timer.Stop();
-                act(form);
-            };
-            timer.Start();
-            return timer;
+            return TestUtil.WhenShown(match, act);
         }
 
         /// <summary>

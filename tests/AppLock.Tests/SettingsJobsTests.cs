@@ -405,7 +405,7 @@ namespace AppLock.Tests
         }
 
         /// <summary>
-        /// Runs the action once on the first idle at which a form of type T is open (a modal dialog
+        /// Runs the action once when a form of type T is shown (a modal dialog
         /// the next call opens). The returned action rethrows a failure of it and fails if the
         /// form never opened.
         /// </summary>
@@ -418,20 +418,15 @@ namespace AppLock.Tests
         {
             bool ran = false;
             Exception failure = null;
-            EventHandler idle = null;
-            idle = delegate
+            Timer timer = TestUtil.WhenShown<T>(match, form =>
             {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(match);
-                if (form == null) return;
-                Application.Idle -= idle;
                 ran = true;
                 try { act(form); }
                 catch (Exception e) { failure = e; form.Close(); }
-            };
-            Application.Idle += idle;
+            });
             return delegate
             {
-                Application.Idle -= idle;
+                timer.Dispose();
                 if (failure != null) throw new Exception("dialog check failed", failure);
                 Assert.True(ran, typeof(T).Name + " was not shown");
             };

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Manager;
@@ -22,6 +23,25 @@ namespace AppLock.Tests
         {
             Type type = target as Type ?? target.GetType();
             return type.GetMethod(name, Any).Invoke(target is Type ? null : target, args);
+        }
+
+        /// <summary>
+        /// Runs act once on the newest open, visible form of type T that matches, polled from a
+        /// timer (so it also runs inside a modal dialog's loop); dispose the timer to stop waiting.
+        /// </summary>
+        public static Timer WhenShown<T>(Func<T, bool> match, Action<T> act) where T : Form
+        {
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                T form = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible && match(f));
+                if (form == null) return;
+                timer.Dispose();
+                act(form);
+            };
+            timer.Start();
+            return timer;
         }
 
         /// <summary>
