@@ -196,6 +196,18 @@ namespace AppLock.Tests
                     Assert.Equal("Job9Test.xml", next.LangFile);
                     Assert.True(form.m_panelLogo.Visible);
 
+                    // Reopened, the boxes that depend on a ticked box are enabled with their values.
+                    ShowOptions(form, options =>
+                    {
+                        foreach (string name in new[] { "CB_MS_ModifyInterfaceInterval", "CB_BatteryAlert", "CB_MS_WiFiModifyInterfaceInterval", "cbLowWiFiSignalAlertAtPercent" })
+                            Assert.True(TestUtil.Field<ComboBox>(options, name).Enabled, name);
+                        Assert.True(Check(options, "chkLowBatteryAlert").Enabled && Check(options, "chkLowWiFiSignalAlert").Enabled);
+                        Assert.Equal(10, TestUtil.Field<ComboBox>(options, "CB_BatteryAlert").SelectedItem);
+                        Assert.True(TestUtil.Field<TextBox>(options, "TB_LogoImgFile").Enabled && Check(options, "chkEnableVerticalPanel").Enabled);
+                        Assert.Equal('\0', TestUtil.Field<TextBox>(options, "txtPWD").PasswordChar);
+                        Press(options, 1);
+                    });
+
                     // The next start's language choice (LanguageAction) finds the chosen file.
                     Activator.CreateInstance(typeof(LanguageAction), true);
                     Assert.Equal("Job9Test", AppLockLanguageXml.GetInstance().LanguageDisplayName);

@@ -142,7 +142,7 @@ namespace Manager.Forms
             // Display tab
             TB_BgImgFile.Text = Program._OptionAction.BackgroundImagePath;              // Background picture
             chkUseBackgroundImage.Checked = Program._OptionAction.EnableBackgroundImage;
-            // Assigning Checked raises CheckStateChanged only when the value actually changes.
+            // Assigning Checked raises CheckedChanged only when the value actually changes.
             // Calling the handler directly makes sure the path box and browse button follow the
             // loaded value in every case.
             chkUseBackgroundImage_CheckStateChanged(null, null);
@@ -464,7 +464,7 @@ namespace Manager.Forms
             this.chkEnableControlPanel.Size = new System.Drawing.Size(202, 21);
             this.chkEnableControlPanel.TabIndex = 4;
             this.chkEnableControlPanel.Text = "Enable control panel";
-            this.chkEnableControlPanel.CheckStateChanged += new System.EventHandler(this.chkEnableControlPanel_CheckedChanged);
+            this.chkEnableControlPanel.CheckedChanged += new System.EventHandler(this.chkEnableControlPanel_CheckedChanged);
             // 
             // chkAutoConnectUSB
             // 
@@ -492,7 +492,7 @@ namespace Manager.Forms
             this.CB_ShowPWD.Size = new System.Drawing.Size(148, 20);
             this.CB_ShowPWD.TabIndex = 2;
             this.CB_ShowPWD.Text = "Show password";
-            this.CB_ShowPWD.CheckStateChanged += new System.EventHandler(this.CB_ShowPWD_CheckStateChanged);
+            this.CB_ShowPWD.CheckedChanged += new System.EventHandler(this.CB_ShowPWD_CheckStateChanged);
             // 
             // Lab_Password
             // 
@@ -647,7 +647,7 @@ namespace Manager.Forms
             this.chkUserLogo.Size = new System.Drawing.Size(185, 16);
             this.chkUserLogo.TabIndex = 4;
             this.chkUserLogo.Text = "Logo image";
-            this.chkUserLogo.CheckStateChanged += new System.EventHandler(this.chkUserLogo_CheckStateChanged);
+            this.chkUserLogo.CheckedChanged += new System.EventHandler(this.chkUserLogo_CheckStateChanged);
             // 
             // BTN_LogoImg
             // 
@@ -665,7 +665,7 @@ namespace Manager.Forms
             this.chkUseBackgroundImage.Size = new System.Drawing.Size(185, 16);
             this.chkUseBackgroundImage.TabIndex = 1;
             this.chkUseBackgroundImage.Text = "Background image";
-            this.chkUseBackgroundImage.CheckStateChanged += new System.EventHandler(this.chkUseBackgroundImage_CheckStateChanged);
+            this.chkUseBackgroundImage.CheckedChanged += new System.EventHandler(this.chkUseBackgroundImage_CheckStateChanged);
             // 
             // BTN_BIaFile
             // 
@@ -720,7 +720,7 @@ namespace Manager.Forms
             this.chkLowWiFiSignalAlert.Size = new System.Drawing.Size(154, 20);
             this.chkLowWiFiSignalAlert.TabIndex = 8;
             this.chkLowWiFiSignalAlert.Text = "Alert level:";
-            this.chkLowWiFiSignalAlert.CheckStateChanged += new System.EventHandler(this.chkLowWiFiSignalAlert_CheckedChanged);
+            this.chkLowWiFiSignalAlert.CheckedChanged += new System.EventHandler(this.chkLowWiFiSignalAlert_CheckedChanged);
             // 
             // CB_MS_WiFiModifyInterfaceInterval
             // 
@@ -736,7 +736,7 @@ namespace Manager.Forms
             this.chkWiFiUpdateInterval.Size = new System.Drawing.Size(163, 20);
             this.chkWiFiUpdateInterval.TabIndex = 6;
             this.chkWiFiUpdateInterval.Text = "Update interval:";
-            this.chkWiFiUpdateInterval.CheckStateChanged += new System.EventHandler(this.chkWiFiUpdateInterval_CheckedChanged);
+            this.chkWiFiUpdateInterval.CheckedChanged += new System.EventHandler(this.chkWiFiUpdateInterval_CheckedChanged);
             // 
             // chkWiFi
             // 
@@ -745,7 +745,7 @@ namespace Manager.Forms
             this.chkWiFi.Size = new System.Drawing.Size(207, 20);
             this.chkWiFi.TabIndex = 5;
             this.chkWiFi.Text = "Show WiFi indicator";
-            this.chkWiFi.CheckStateChanged += new System.EventHandler(this.chkWiFi_CheckedChanged);
+            this.chkWiFi.CheckedChanged += new System.EventHandler(this.chkWiFi_CheckedChanged);
             // 
             // CB_BatteryAlert
             // 
@@ -761,7 +761,7 @@ namespace Manager.Forms
             this.chkLowBatteryAlert.Size = new System.Drawing.Size(154, 20);
             this.chkLowBatteryAlert.TabIndex = 3;
             this.chkLowBatteryAlert.Text = "Alert level:";
-            this.chkLowBatteryAlert.CheckStateChanged += new System.EventHandler(this.chkLowBatteryAlert_CheckStateChanged);
+            this.chkLowBatteryAlert.CheckedChanged += new System.EventHandler(this.chkLowBatteryAlert_CheckStateChanged);
             // 
             // CB_MS_ModifyInterfaceInterval
             // 
@@ -777,7 +777,7 @@ namespace Manager.Forms
             this.chkBatteryUpdateInterval.Size = new System.Drawing.Size(163, 20);
             this.chkBatteryUpdateInterval.TabIndex = 1;
             this.chkBatteryUpdateInterval.Text = "Update interval:";
-            this.chkBatteryUpdateInterval.CheckStateChanged += new System.EventHandler(this.chkBatteryUpdateInterval_CheckStateChanged);
+            this.chkBatteryUpdateInterval.CheckedChanged += new System.EventHandler(this.chkBatteryUpdateInterval_CheckStateChanged);
             // 
             // chkBatteryShow
             // 
@@ -786,7 +786,7 @@ namespace Manager.Forms
             this.chkBatteryShow.Size = new System.Drawing.Size(216, 20);
             this.chkBatteryShow.TabIndex = 0;
             this.chkBatteryShow.Text = "Show battery indicator";
-            this.chkBatteryShow.CheckStateChanged += new System.EventHandler(this.chkBatteryShow_CheckStateChanged_1);
+            this.chkBatteryShow.CheckedChanged += new System.EventHandler(this.chkBatteryShow_CheckStateChanged_1);
             // 
             // IL_TabImage
             // 
