@@ -29,6 +29,9 @@ mkdir -p /Windows/Programs "/My Documents"
 # the program runs in).
 mkdir -p "$DEVICE_DIR/Application/iScan Manager"
 touch "$DEVICE_DIR/Application/iScan Manager/"{iScanSetupCPT9300,SIPUtilityCPT9300,iTouchPanelCali}.exe
+# The WM models' control-panel programs: their names are hidden strings, so each is named by its
+# id, relative to the same folder.
+(cd "$DEVICE_DIR" && touch 9190 13243 13302 13455 13598 14047 14391 14574 14893 14958 15347 15449 15504 15547 15896 16065 26812 29251 29574 29919 30078)
 
 export MONO_IOMAP=all
 # The device root \ lists only the device's folders (stubs/native/devroot.c, built into bin/).
