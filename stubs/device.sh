@@ -34,8 +34,11 @@ touch "$DEVICE_DIR/Application/iScan Manager/"{iScanSetupCPT9300,SIPUtilityCPT93
 (cd "$DEVICE_DIR" && touch 9190 13243 13302 13455 13598 14047 14391 14574 14893 14958 15347 15449 15504 15547 15896 16065 26812 29251 29574 29919 30078)
 
 export MONO_IOMAP=all
-# The device root \ lists only the device's folders (stubs/native/devroot.c, built into bin/).
-export LD_PRELOAD=$(cd "$STUBS/.." && pwd)/bin/libdevroot.so
+# The device root \ lists only the device's folders (stubs/native/devroot.c, built into bin/), and
+# a file that another process holds open for writing can't be opened for writing
+# (stubs/native/filelock.c).
+BIN=$(cd "$STUBS/.." && pwd)/bin
+export LD_PRELOAD="$BIN/libdevroot.so $BIN/libfilelock.so"
 export MONO_REGISTRY_PATH=$(cd "$DEVICE_DIR" && pwd)/registry
 # HKEY_CURRENT_USER: Mono keeps it under $HOME/.mono/registry, so the device folder is the home
 # and that store is the same working copy (registry/CurrentUser).

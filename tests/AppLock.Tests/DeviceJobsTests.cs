@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -388,25 +389,27 @@ namespace AppLock.Tests
         }
 
         /// <summary>
-        /// J18: while the first instance holds the lock file (\Windows\AppLock.txt), Main takes the
-        /// second-start path: it looks for the first window by title (none on the stand-in) and
-        /// ends without starting another main window.
+        /// J18: while the first instance (here the test process) holds the lock file
+        /// (\Windows\AppLock.txt), a second start of the program is refused the file and ends by
+        /// itself at once, without changing the device.
         /// </summary>
         [Fact]
-        public void SecondStart_LooksForTheFirstWindowAndEnds()
+        public void SecondStart_EndsAtOnceWithoutChangingTheDevice()
         {
             FieldInfo lockFile = typeof(Program).GetField("fs", BindingFlags.NonPublic | BindingFlags.Static);
             Assert.False((bool)TestUtil.Call(typeof(Program), "CheckFlieIsOpen"));
-            MainForm first = Program._MainForm;
-            try
+            ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + typeof(Program).Assembly.Location + "\"");
+            start.UseShellExecute = false;
+            start.RedirectStandardError = true;
+            using (Process second = Process.Start(start))
             {
-                TestUtil.Call(typeof(Program), "Main");
-                Assert.Same(first, Program._MainForm);
-            }
-            finally
-            {
+                bool ended = second.WaitForExit(10000);
+                if (!ended) second.Kill();
                 ((FileStream)lockFile.GetValue(null)).Close();
                 lockFile.SetValue(null, null);
+                Assert.True(ended);
+                // The device stand-ins print a line for each call that changes the device.
+                Assert.DoesNotContain(".dll: ", second.StandardError.ReadToEnd());
             }
         }
     }
