@@ -108,6 +108,8 @@ namespace Helper.Files
                         List<Manager.Actions.ProgramInfo> appsListAutorun = MakeAppsList(conList.AutoRunApps, app.getApplicationItems(Manager.DefineKey.enumTabBarID.AutoStart));
 
 
+                        // At a first start this runs before Main makes the settings folder.
+                        Directory.CreateDirectory(Manager.DefineKey.DefaultAppSettingsDirectory);
                         XmlSerializer serializer = new XmlSerializer(typeof(Manager.Actions.ProgramContainer));
                         StreamWriter writer = new StreamWriter(Path.Combine(Manager.DefineKey.DefaultAppSettingsDirectory,
                             Manager.DefineKey.GetIniFileNameAndVersion("programs.ini") + ".xml"));

@@ -429,7 +429,7 @@ namespace Manager.Actions
                 return false;
             }
             string section = tabBarID.ToString();
-            List<string> key_list = _ini.GroupKeys(section);
+            List<string> key_list = groupTitles(section);
             return indexOf(key_list, title);
         }
         /// <summary>
@@ -468,11 +468,11 @@ namespace Manager.Actions
             List<ApplicationActionItem> list = new List<ApplicationActionItem>();
 
             string section = tabBarID.ToString();
-            List<string> key_list = _ini.GroupKeys(section);
-            List<string> auto_key_list = _ini.GroupKeys(DefineKey.enumTabBarID.AutoStart.ToString());
+            List<string> key_list = groupTitles(section);
+            List<string> auto_key_list = groupTitles(DefineKey.enumTabBarID.AutoStart.ToString());
             
             ApplicationActionItem app_item = null;
-            // Each entry GroupKeys returns for the section is used as a title to build one item.
+            // Each title groupTitles returns for the section builds one item.
             foreach (string title in key_list)
             {
                 app_item = this.getApplicationItem(tabBarID, title);
@@ -520,6 +520,22 @@ namespace Manager.Actions
             app_item.ImageIndex = _ini.GetValue(section, title + "_IMAGE_INDEX");
             app_item.ImagePath = _ini.GetValue(section, title + "_IMAGE_PATH");
             return app_item;
+        }
+        /// <summary>
+        /// 取得區段的標題: the writer above gives each item a title + "_ARGS" key, and no other key
+        /// ends so.
+        /// </summary>
+        List<string> groupTitles(string section)
+        {
+            List<string> titles = new List<string>();
+            foreach (string key in _ini.Keys(section))
+            {
+                if (key.EndsWith("_ARGS"))
+                {
+                    titles.Add(key.Substring(0, key.Length - "_ARGS".Length));
+                }
+            }
+            return titles;
         }
         #endregion
 
