@@ -470,7 +470,7 @@ namespace AppLock.Tests
             return path;
         }
 
-        static string AppListFile
+        internal static string AppListFile
         {
             get { return Path.Combine(DefineKey.DefaultAppSettingsDirectory, DefineKey.GetIniFileNameAndVersion(DefineKey.SIGNATURE) + ".xml"); }
         }
@@ -483,7 +483,7 @@ namespace AppLock.Tests
             }
         }
 
-        static ProgramContainer SavedAppList()
+        internal static ProgramContainer SavedAppList()
         {
             return Read(AppListFile);
         }
@@ -491,7 +491,7 @@ namespace AppLock.Tests
         /// <summary>
         /// Runs body and then puts the saved app list back as it was (the next start reads it).
         /// </summary>
-        static void KeepAppList(Action body)
+        internal static void KeepAppList(Action body)
         {
             byte[] saved = File.Exists(AppListFile) ? File.ReadAllBytes(AppListFile) : null;
             try

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using System.Xml.Serialization;
 using AppLock.Manager.Button.Impl;
 using AppLock.Manager.Setting;
 using Helper.Files;
@@ -330,35 +329,31 @@ namespace AppLock.Tests
         [Fact]
         public void LegacyIniProgramsAreConvertedToTheXmlListOnce()
         {
-            string list = Path.Combine(DefineKey.DefaultAppSettingsDirectory, DefineKey.GetIniFileNameAndVersion(DefineKey.SIGNATURE) + ".xml");
-            byte[] savedList = File.Exists(list) ? File.ReadAllBytes(list) : null;
             ApplicationAction ini = ApplicationAction.getInstance();
-            try
+            ItemJobsTests.KeepAppList(() =>
             {
-                File.Delete(list);
-                ini.addApplicationActionItem(DefineKey.enumTabBarID.Programs, "My_Scan", @"\Windows\Scan.exe", "-a", ApplicationActionItem._IMAGE_TYPE.FromImagelist, 3, "", true);
-                ini.addApplicationActionItem(DefineKey.enumTabBarID.Control, "Tool", @"\Windows\Tool.exe", "", ApplicationActionItem._IMAGE_TYPE.ByFile, 0, @"\Windows\Tool.ico", false);
-                ini.Save();
-
-                Assert.True(Ini2Xml.Applications());
-                ProgramContainer programs;
-                using (StreamReader reader = new StreamReader(list))
+                try
                 {
-                    programs = (ProgramContainer)new XmlSerializer(typeof(ProgramContainer)).Deserialize(reader);
-                }
-                ProgramInfo scan = Assert.Single(programs.Applications);
-                Assert.Equal(new object[] { "My_Scan", @"\Windows\Scan.exe", "-a", ApplicationActionItem._IMAGE_TYPE.FromImagelist, 3 }, new object[] { scan.Title, scan.Path, scan.Args, scan.ImgType, scan.ImgIndex });
-                ProgramInfo tool = Assert.Single(programs.Settings);
-                Assert.Equal(new object[] { "Tool", ApplicationActionItem._IMAGE_TYPE.ByFile, @"\Windows\Tool.ico" }, new object[] { tool.Title, tool.ImgType, tool.ImgPath });
-                Assert.Equal("My_Scan", Assert.Single(programs.AutoRunApps).Title);
+                    File.Delete(ItemJobsTests.AppListFile);
+                    ini.addApplicationActionItem(DefineKey.enumTabBarID.Programs, "My_Scan", @"\Windows\Scan.exe", "-a", ApplicationActionItem._IMAGE_TYPE.FromImagelist, 3, "", true);
+                    ini.addApplicationActionItem(DefineKey.enumTabBarID.Control, "Tool", @"\Windows\Tool.exe", "", ApplicationActionItem._IMAGE_TYPE.ByFile, 0, @"\Windows\Tool.ico", false);
+                    ini.Save();
 
-                Assert.False(Ini2Xml.Applications());
-            }
-            finally
-            {
-                File.Delete(Path.Combine(@"\" + Program.AppConfigPath + ApplicationInfo._INI_FILE, DefineKey.GetIniFileNameAndVersion(ApplicationInfo._INI_FILE_NAME) + ".ini"));
-                if (savedList != null) File.WriteAllBytes(list, savedList);
-            }
+                    Assert.True(Ini2Xml.Applications());
+                    ProgramContainer programs = ItemJobsTests.SavedAppList();
+                    ProgramInfo scan = Assert.Single(programs.Applications);
+                    Assert.Equal(new object[] { "My_Scan", @"\Windows\Scan.exe", "-a", ApplicationActionItem._IMAGE_TYPE.FromImagelist, 3 }, new object[] { scan.Title, scan.Path, scan.Args, scan.ImgType, scan.ImgIndex });
+                    ProgramInfo tool = Assert.Single(programs.Settings);
+                    Assert.Equal(new object[] { "Tool", ApplicationActionItem._IMAGE_TYPE.ByFile, @"\Windows\Tool.ico" }, new object[] { tool.Title, tool.ImgType, tool.ImgPath });
+                    Assert.Equal("My_Scan", Assert.Single(programs.AutoRunApps).Title);
+
+                    Assert.False(Ini2Xml.Applications());
+                }
+                finally
+                {
+                    File.Delete(Path.Combine(@"\" + Program.AppConfigPath + ApplicationInfo._INI_FILE, DefineKey.GetIniFileNameAndVersion(ApplicationInfo._INI_FILE_NAME) + ".ini"));
+                }
+            });
         }
         #endregion
 
