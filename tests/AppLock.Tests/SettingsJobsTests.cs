@@ -221,6 +221,32 @@ namespace AppLock.Tests
                 File.Delete(image);
             }
         }
+
+        /// <summary>
+        /// A language file that is too old or doesn't parse is let go after the start reads it, so
+        /// it can be written again.
+        /// </summary>
+        [Fact]
+        public void OldOrBrokenLanguageFileIsClosedAfterReading()
+        {
+            string language = Path.Combine(DefineKey.DefaultAppSettingsDirectory, "Job16Old.xml");
+            try
+            {
+                Program._LanguageAaction.Export(language);
+                string old = File.ReadAllText(language).Replace("version=\"1\"", "version=\"0\"");
+                foreach (string text in new[] { old, "<broken" })
+                {
+                    File.WriteAllText(language, text);
+                    new MultiLanguageFileXml(language);
+                    new FileStream(language, FileMode.Open, FileAccess.Write).Close();
+                }
+            }
+            finally
+            {
+                Program._LanguageAaction.ChangeLanguage(Path.Combine(DefineKey.DefaultAppSettingsDirectory, Options.LangFile));
+                File.Delete(language);
+            }
+        }
         #endregion
 
         #region J16 exit
@@ -320,6 +346,17 @@ namespace AppLock.Tests
                 keys.Save(false);
                 Restore(saved);
             }
+        }
+
+        /// <summary>
+        /// J17: a legacy INI that isn't there lists no sections and no keys.
+        /// </summary>
+        [Fact]
+        public void MissingIniListsNoSectionsOrKeys()
+        {
+            IniFile ini = new IniFile(DefineKey.DefaultAppSettingsDirectory, "Job17Missing");
+            Assert.Empty(ini.Sections());
+            Assert.Empty(ini.Keys("Programs"));
         }
 
         /// <summary>

@@ -127,17 +127,17 @@ namespace Helper.Files
                 catch (Exception)
                 {
                 }
-                // A name starting with Path.VolumeSeparatorChar is taken as a full path; otherwise
+                // A name starting with Path.DirectorySeparatorChar is taken as a full path; otherwise
                 // it is joined to basePath with that same character.
-                if (strFileName.Substring(0, 1) != Path.VolumeSeparatorChar.ToString())
+                if (strFileName.Substring(0, 1) != Path.DirectorySeparatorChar.ToString())
                 {
-                    if (basePath == Path.VolumeSeparatorChar.ToString())
+                    if (basePath == Path.DirectorySeparatorChar.ToString())
                     {
-                        strPath = Path.VolumeSeparatorChar + strFileName + ".ini";
+                        strPath = Path.DirectorySeparatorChar + strFileName + ".ini";
                     }
                     else
                     {
-                        strPath = basePath + Path.VolumeSeparatorChar + strFileName + ".ini";
+                        strPath = basePath + Path.DirectorySeparatorChar + strFileName + ".ini";
                     }
                 }
                 else
@@ -494,6 +494,10 @@ namespace Helper.Files
             public List<string> Keys(string strSection)
             {
                 List<string> keys = new List<string>();
+                if (al_Data == null)
+                {
+                    return keys;
+                }
                 foreach (SectionData sd in al_Data)
                 {
                     if (sd.strSection != null)
@@ -519,6 +523,10 @@ namespace Helper.Files
             public List<string> Sections()
             {
                 List<string> list = new List<string>();
+                if (al_Data == null)
+                {
+                    return list;
+                }
                 foreach (SectionData sd in al_Data)
                 {
                     if (sd.strSection != null)

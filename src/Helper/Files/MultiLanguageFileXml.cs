@@ -19,8 +19,9 @@ namespace Helper.Files {
 			// load custom language
 			this.serializer = new XmlSerializer(typeof(AppLock.Manager.Setting.AppLockLanguageXml));
 			if(this.Exist()) {
+				FileStream stream = null;
 				try {
-					FileStream stream = new FileStream(xmlPath, FileMode.Open, FileAccess.Read, FileShare.Read);
+					stream = new FileStream(xmlPath, FileMode.Open, FileAccess.Read, FileShare.Read);
 					AppLock.Manager.Setting.AppLockLanguageXml language = (AppLock.Manager.Setting.AppLockLanguageXml)serializer.Deserialize(stream);
 					// Files older than VERSION are ignored wholesale and the built-in English text
 					// is used, so a file missing newer keys never leaves blank captions.
@@ -28,7 +29,6 @@ namespace Helper.Files {
 						// Values are copied into the shared singleton instead of replacing it, so
 						// code already holding that instance sees the new text.
 						DuckCopyShallow(AppLock.Manager.Setting.AppLockLanguageXml.GetInstance(), language);
-						stream.Close();
 					} else {
 						this.loadDefaultLanguage();
 					}
@@ -36,6 +36,8 @@ namespace Helper.Files {
 					// Any read or parse error falls back to the built-in text; the program still
 					// starts with a complete set of captions.
 					this.loadDefaultLanguage();
+				} finally {
+					if(stream != null) stream.Close();
 				}
 			} else {
 				this.loadDefaultLanguage();
