@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using Helper.Setting;
 using Xunit;
 
@@ -14,6 +15,49 @@ namespace AppLock.Tests
             Assert.Equal("English.xml", p["LangFile"]);
             Assert.Equal("True", p["LoginOnExit"]);
             Assert.Null(PropertyHelperXml.DataToProperties("  "));
+        }
+
+        /// <summary>
+        /// Legacy key=value settings: a new file in a new folder is written, and a value holding
+        /// "=" reads back whole.
+        /// </summary>
+        [Fact]
+        public void KeyValueSettingsAreWrittenToANewFolderAndReadBackWhole()
+        {
+            string dir = Path.GetFullPath("NewSettings");
+            try
+            {
+                string file = Path.Combine(dir, "Options.txt");
+                Assert.True(PropertyHelper.SetProperties(file, new Dictionary<string, object> { { "LoginPWD", "a=b" } }));
+                Assert.Equal("a=b", PropertyHelper.GetProperties(file, null)["LoginPWD"]);
+                Assert.True(PropertyHelperXml.SetProperties(Path.Combine(dir, "Sub", "Options.txt"), new Dictionary<string, object>()));
+            }
+            finally
+            {
+                if (Directory.Exists(dir)) Directory.Delete(dir, true);
+            }
+        }
+
+        public class ImportSetting : AbstractSetting<ImportSetting>
+        {
+            public override string GetDefaultName() { return "ImportSetting"; }
+            public override string GetDefaultData() { return "Name=default\r\nLevel=1\r\n"; }
+            public override string GetDefaultPath() { return Directory.GetCurrentDirectory(); }
+            public string Name { get; set; }
+            public int Level { get; set; }
+        }
+
+        /// <summary>
+        /// ImportData applies the given data over the default data.
+        /// </summary>
+        [Fact]
+        public void ImportedDataIsAppliedOverTheDefaults()
+        {
+            ImportSetting setting = AbstractSetting<ImportSetting>.GetInstance();
+            setting.Name = "changed";
+            Assert.True(setting.ImportData("Level=7"));
+            Assert.Equal("default", setting.Name);
+            Assert.Equal(7, setting.Level);
         }
     }
 }

@@ -115,7 +115,8 @@ namespace Helper.Setting
             }
             // data is applied over the default data, so keys missing from data take default
             // values.
-            var temp = PropertyObjHelper.Load<T>((T)instance, GetDefaultData(), data);
+            PropertyObjHelper.SetDefault<T>((T)instance, GetDefaultData(), true);
+            var temp = PropertyObjHelper.Load<T>((T)instance, null, data);
             updateSettingInstance(type, (AbstractSetting<T>)instance);
             return true;
         }

@@ -54,6 +54,7 @@ namespace Helper.Setting
             //實際讀檔案
             Stream s1 = localAssembly.GetManifestResourceStream(Default_File_Name);
             // The stream is null when no embedded resource has that exact name.
+            if (s1 == null) { return null; }
             StreamReader sr1 = new StreamReader(s1);
             return sr1.ReadToEnd();
         }
@@ -171,8 +172,9 @@ namespace Helper.Setting
                     else
                     {
                         // Values are stored as strings, so Convert.ChangeType parses them into the
-                        // property type. Text that cannot be parsed leaves the property unchanged.
-                        info.SetValue(target, Convert.ChangeType(obj, propertyType, null), null);
+                        // property type (a nullable one's underlying type). Text that cannot be
+                        // parsed leaves the property unchanged.
+                        info.SetValue(target, Convert.ChangeType(obj, Nullable.GetUnderlyingType(propertyType) ?? propertyType, null), null);
                     }
 
                 }
@@ -222,6 +224,7 @@ namespace Helper.Setting
                     if (!info.CanRead) { continue; }
                     if (!info.CanWrite) { continue; }
 
+                    obj = null;
                     try
                     {
                         obj = info.GetValue(target, null);
@@ -234,8 +237,8 @@ namespace Helper.Setting
                     }
 
 
-                    // obj is reused across iterations. If GetValue throws, the check above sees
-                    // the value from the previous property.
+                    // obj is reused across iterations; it is cleared first, so if GetValue throws,
+                    // the check above sees null, not the value from the previous property.
                     obj = Properties[PropertyName];
                     if (propertyType.IsEnum)
                     {
@@ -464,9 +467,9 @@ namespace Helper.Setting
                 PropertyName = null;
                 try
                 {
-                    // Only the text between the first and second "=" is kept as the value, so
-                    // "a=b=c" stores "b". A line without "=" is ignored.
-                    strs = item.Split("=".ToCharArray());
+                    // The line is split at its first "=" only, so "a=b=c" stores "b=c". A line
+                    // without "=" is ignored.
+                    strs = item.Split("=".ToCharArray(), 2);
                     if (strs == null) { continue; }
                     if (strs.Length < 2) { continue; }
                     PropertyName = strs[0].Trim();
@@ -508,13 +511,13 @@ namespace Helper.Setting
             #region 驗證檔案是否存在.不存在需先建立目錄與檔案
             try
             {
-                // Creates the parent folder for a new file. The path must contain a "\", or
-                // Substring fails and false is returned.
+                // Creates the parent folder for a new file, the part up to the last "\" or "/";
+                // a plain file name has none to create.
                 if (!File.Exists(filePath))
                 {
-                    int iii = filePath.LastIndexOf("\\");
-                    string path = filePath.Substring(0, iii);
-                    if (!System.IO.Directory.Exists(path))
+                    int iii = filePath.LastIndexOfAny("\\/".ToCharArray());
+                    string path = filePath.Substring(0, iii + 1);
+                    if (iii >= 0 && !System.IO.Directory.Exists(path))
                     {
                         System.IO.Directory.CreateDirectory(path);
                     }

@@ -313,13 +313,13 @@ namespace Helper.Setting
         {
             try
             {
-                // Creates a missing parent folder first. A path with no backslash makes
-                // LastIndexOf return -1, so Substring throws and false is returned.
+                // Creates a missing parent folder first, the part up to the last "\" or "/"; a
+                // plain file name has none to create.
                 if (System.IO.File.Exists(filePath) == false)
                 {
-                    int idx = filePath.LastIndexOf(@"\");
-                    string filePath2 = filePath.Substring(0, idx);
-                    if (System.IO.Directory.Exists(filePath2) == false)
+                    int idx = filePath.LastIndexOfAny(@"\/".ToCharArray());
+                    string filePath2 = filePath.Substring(0, idx + 1);
+                    if (idx >= 0 && System.IO.Directory.Exists(filePath2) == false)
                     {
                         System.IO.DirectoryInfo diObj = System.IO.Directory.CreateDirectory(filePath2);
                     }

@@ -124,10 +124,11 @@ namespace Helper.Setting
                     if (!pInfo.CanRead) continue;
                     if (!pInfo.CanWrite) continue;
 
+                    // Cleared first, so a getter that throws leaves null here, not the previous
+                    // property's value.
+                    pValue = null;
                     try
                     {
-                        // A getter that throws leaves pValue unchanged from the previous property,
-                        // so the overwrite check below can act on a stale value.
                         pValue = pInfo.GetValue(target, null);
                     }
                     catch (Exception)
@@ -179,11 +180,12 @@ namespace Helper.Setting
             System.IO.TextWriter writer = null;
             try
             {
+                // Uses the runtime type of source, not T, so a derived object is written with its
+                // own members. A null source or a type the serializer rejects fails here, before
+                // the file is opened.
+                XmlSerializer serializer = new XmlSerializer(source.GetType());
                 // Serialize the source and store it in the specified file
                 writer = new System.IO.StreamWriter(filePath);
-                // Uses the runtime type of source, not T, so a derived object is written with its
-                // own members.
-                XmlSerializer serializer = new XmlSerializer(source.GetType());
                 serializer.Serialize(writer, source);
                 success = true;
             }
