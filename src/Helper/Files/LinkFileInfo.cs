@@ -115,15 +115,18 @@ namespace Helper.Files
                         arg = "";
                     }
                 }
-                // Each OpenSubKey result is abandoned without being closed.
+                // Each opened key is closed once its values are read.
                 RegistryKey key = Registry.LocalMachine;
                 key = key.OpenSubKey("Services");
                 if (key == null) { return; }
+                RegistryKey services = key;
                 key = key.OpenSubKey(serviceclsid);
+                services.Close();
                 if (key == null) { return; }
                 string drv_Client = (string)key.GetValue("Client");
-                if (drv_Client == null) { return; }
+                if (drv_Client == null) { key.Close(); return; }
                 string drv_Dll = (string)key.GetValue("Dll");
+                key.Close();
                 if (drv_Dll == null) { return; }
                 int dllSlashLast;
                 drv_Dll = drv_Dll.Replace("\0", "");

@@ -38,8 +38,9 @@ namespace Helper.Info
         /// <returns>再次被執行時回傳true</returns>
         static private FileStream _Stream;
         /// <summary>
-        /// Holds the program's own exe file open with no sharing, so a second copy fails to open it
-        /// and sees true. The stream is never closed; the lock lasts for the process lifetime.
+        /// Holds a file named after the program, next to its exe, open with no sharing, so a second
+        /// copy fails to open it and sees true (the running exe itself can't be opened for writing).
+        /// The stream is never closed; the lock lasts for the process lifetime.
         /// </summary>
         static public bool Exist()
         {
@@ -50,8 +51,8 @@ namespace Helper.Info
 
             try
             {
-                string path = AppPath + "\\" + AppName + ".exe";
-                // OpenOrCreate means a wrong path makes a new empty file instead of failing.
+                string path = AppPath + "\\" + AppName + ".txt";
+                // OpenOrCreate makes the file at the first start.
                 _Stream = new FileStream(path, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.None, 100);
                 return false;
             }
