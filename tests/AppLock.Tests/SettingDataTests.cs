@@ -47,6 +47,15 @@ namespace AppLock.Tests
             public int Level { get; set; }
         }
 
+        public class ImportSettingXml : AbstractSettingXml<ImportSettingXml>
+        {
+            public override string GetDefaultName() { return "ImportSettingXml"; }
+            public override string GetDefaultData() { return "Name=default\r\nLevel=1\r\n"; }
+            public override string GetDefaultPath() { return Directory.GetCurrentDirectory(); }
+            public string Name { get; set; }
+            public int Level { get; set; }
+        }
+
         /// <summary>
         /// ImportData applies the given data over the default data.
         /// </summary>
@@ -58,6 +67,12 @@ namespace AppLock.Tests
             Assert.True(setting.ImportData("Level=7"));
             Assert.Equal("default", setting.Name);
             Assert.Equal(7, setting.Level);
+
+            ImportSettingXml xml = AbstractSettingXml<ImportSettingXml>.GetInstance();
+            xml.Name = "changed";
+            Assert.True(xml.ImportData("Level=7"));
+            Assert.Equal("default", xml.Name);
+            Assert.Equal(7, xml.Level);
         }
     }
 }

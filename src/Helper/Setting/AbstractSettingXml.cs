@@ -131,7 +131,8 @@ namespace Helper.Setting
             if (setting.GetDefaultData() == null)
                 throw new NullReferenceException(StringTable.Get(16429));
 
-            PropertyObjHelperXml.Load(((T)instance), GetDefaultData(), data);
+            PropertyObjHelperXml.SetDefault(((T)instance), GetDefaultData(), true);
+            PropertyObjHelperXml.Load(((T)instance), null, data);
 
             //インスタンスを保存
             SaveInstanceDirect(typ, (AbstractSettingXml<T>)instance);
