@@ -18,7 +18,7 @@ namespace Helper
         public const byte SIP_DOWN = 1;
         // SIP is down.
 
-        public const byte SIP_FORCEDOWN = 2;
+        public const byte SIP_FORCEDOWN = 3;
         // Ignore SIP settings and force it down.
 
         // Used for SHFullScreen.

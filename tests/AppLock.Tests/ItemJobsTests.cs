@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using AppLock.Manager.Setting;
 using Helper.Files;
+using Helper.GUI;
 using Helper.Platform;
 using Manager;
 using Manager.Actions;
@@ -355,6 +356,35 @@ namespace AppLock.Tests
             }
         }
 
+
+        /// <summary>
+        /// On a Windows Mobile VGA screen (the tests' 480x640) the lists get 150 px between icons
+        /// across and 110 down: LVM_SETICONSPACING carries the width in lParam's low word.
+        /// </summary>
+        [Fact]
+        public void WindowsMobileListsGetTheirIconSpacing()
+        {
+            using (ListView view = new ListView())
+            {
+                string device = NativeStderrOnWindowsMobile(() => ListViewHelper.InitListView(view));
+                Assert.Contains("msg=0x101d, wParam=0, lParam=" + (110 * 65536 + 150) + ")", device);
+            }
+        }
+
+        /// <summary>
+        /// On Windows Mobile a window sized for the screen is put on top and shown: SetWindowPos
+        /// gets no insert-after window and SWP_SHOWWINDOW (0x40) as its flags.
+        /// </summary>
+        [Fact]
+        public void WindowsMobileWindowIsPlacedOnTopAndShown()
+        {
+            using (Form form = new Form())
+            {
+                string device = NativeStderrOnWindowsMobile(() => MobileUIHelper.SetWindowSizeForMobile(form, MobileUIHelper.WINDOW_SITE.SHOW_ALL));
+                Assert.Matches(@"SetWindowPos\(hWnd=\S+, hWndInsertAfter=0, .*, uFlags=0x40\)", device);
+            }
+        }
+
         #endregion
 
         #region helpers
@@ -513,7 +543,7 @@ namespace AppLock.Tests
         /// <summary>
         /// What the device stand-in printed (native stderr) while body ran.
         /// </summary>
-        static string NativeStderr(Action body)
+        internal static string NativeStderr(Action body)
         {
             string file = Path.GetTempFileName();
             int saved = dup(2);
@@ -532,6 +562,24 @@ namespace AppLock.Tests
             string text = File.ReadAllText(file);
             File.Delete(file);
             return text;
+        }
+
+        /// <summary>
+        /// NativeStderr with the platform PlatformInfoHelper keeps set to Windows Mobile meanwhile.
+        /// </summary>
+        static string NativeStderrOnWindowsMobile(Action body)
+        {
+            FieldInfo platform = typeof(PlatformInfoHelper).GetField("_PlatformIDTemp", BindingFlags.NonPublic | BindingFlags.Static);
+            object before = platform.GetValue(null);
+            platform.SetValue(null, EPlatformID.WM);
+            try
+            {
+                return NativeStderr(body);
+            }
+            finally
+            {
+                platform.SetValue(null, before);
+            }
         }
 
         #endregion

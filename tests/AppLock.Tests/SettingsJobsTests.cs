@@ -6,10 +6,13 @@ using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using AppLock.Helper.Talvavel.System2;
+using AppLock.Helper.Talvavel.System2.sys;
 using AppLock.Manager.Button.Impl;
 using AppLock.Manager.Setting;
 using Helper.Files;
 using Helper.Setting;
+using Helper.TalvaVel;
 using Manager;
 using Manager.Actions;
 using Manager.Forms;
@@ -381,6 +384,27 @@ namespace AppLock.Tests
             {
                 Restore(saved);
                 Program._OptionAction.Check_StartAppLockOnStartup();
+            }
+        }
+
+        /// <summary>
+        /// J20: on the CE model whose driver hides the task bar (CPT9300CE, 9300CE_SYS.dll),
+        /// TaskBarHelper's hide request reaches the device as SetTaskBarAlwaysHide(1), show as 0.
+        /// </summary>
+        [Fact]
+        public void TaskBarHideRequestReachesTheDeviceAsAsked()
+        {
+            FieldInfo driver = typeof(TalvavelSystemDLL).GetField("_SystemDLL", BindingFlags.NonPublic | BindingFlags.Static);
+            object before = driver.GetValue(null);
+            driver.SetValue(null, new SYS_CE9300());
+            try
+            {
+                Assert.Contains("SetTaskBarAlwaysHide(enable=1)", ItemJobsTests.NativeStderr(() => TaskBarHelper.SetTaskBarAlwaysHide(true)));
+                Assert.Contains("SetTaskBarAlwaysHide(enable=0)", ItemJobsTests.NativeStderr(() => TaskBarHelper.SetTaskBarAlwaysHide(false)));
+            }
+            finally
+            {
+                driver.SetValue(null, before);
             }
         }
 

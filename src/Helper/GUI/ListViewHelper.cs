@@ -89,9 +89,9 @@ namespace Helper.GUI
 
         private static void InitListViewMargin(System.Windows.Forms.ListView listview, short cx, short cy)
         {
-            // Sends LVM_SETICONSPACING with cx in the high word and cy in the low word of lParam.
-            // For example, cx 150 and cy 110 give 150*65536 + 110 = 9830510.
-            int param = ListViewHelper.WinApi.SendMessage(listview.Handle, (ListViewHelper.WinApi.LVM_FIRST + 29), 0, cx * 65536 + cy);
+            // Sends LVM_SETICONSPACING with cx in the low word and cy in the high word of lParam.
+            // For example, cx 150 and cy 110 give 110*65536 + 150 = 7209110.
+            int param = ListViewHelper.WinApi.SendMessage(listview.Handle, (ListViewHelper.WinApi.LVM_FIRST + 29), 0, cy * 65536 + cx);
             listview.Refresh();
         }
 
@@ -202,9 +202,9 @@ namespace Helper.GUI
             public class LVBKIMAGE
             {
                 public LVBKIF ulFlags;
-                public uint cchImageMax;
                 public IntPtr hbm = IntPtr.Zero;
                 public IntPtr pszImage = IntPtr.Zero;
+                public uint cchImageMax;
                 public int xOffsetPercent = 100;
                 public int yOffsetPercent = 100;
             }

@@ -22,7 +22,7 @@ namespace Helper.GUI
                 int y,
                 int cx,
                 int cy,
-                bool bShow);
+                uint uFlags);
 
             [DllImport("coredll.Dll", EntryPoint = "GetWindow")]
             internal static extern IntPtr GetWindow(
@@ -54,6 +54,8 @@ namespace Helper.GUI
         private const int GW_CHILD = 5;
 
         private const ulong TAB_WINDOW_STYLE = 16384UL;
+
+        private const int HWND_TOP = 0;
 
         private const int SWP_NOSIZE = 0x00000001;
 
@@ -211,7 +213,7 @@ namespace Helper.GUI
 
             //Set Size
             form.WindowState = FormWindowState.Normal;
-            bool retBool = NativeMethods.SetWindowPos(form.Handle, SWP_SHOWWINDOW, left, top, wSize, hSize, false);
+            bool retBool = NativeMethods.SetWindowPos(form.Handle, HWND_TOP, left, top, wSize, hSize, SWP_SHOWWINDOW);
 
         }
         /// <summary>
@@ -272,7 +274,7 @@ namespace Helper.GUI
 
             //Set Size
             form.WindowState = FormWindowState.Normal;
-            bool retBool = NativeMethods.SetWindowPos(form.Handle, SWP_SHOWWINDOW, left, top, wSize, hSize, false);
+            bool retBool = NativeMethods.SetWindowPos(form.Handle, HWND_TOP, left, top, wSize, hSize, SWP_SHOWWINDOW);
         }
         /// <summary>
         /// Resets the work area to start at height / 18 with the full screen height. That top is 26

@@ -16,15 +16,15 @@ namespace Helper.TalvaVel
         /// <returns></returns>
         public static int SetTaskBarAlwaysHide(bool hide)
         {
-            // Each wrapper passes the opposite flag to SetTaskBarAlwaysHide: hide=true ends up
-            // calling it with false, and hide=false with true.
+            // Each wrapper passes its own flag on to SetTaskBarAlwaysHide: hide=true ends up
+            // calling it with true, and hide=false with false.
             if (hide)
             {
-                return TaskBarHelper.SetTaskBarFalseTrue();
+                return TaskBarHelper.SetTaskBarTrueFalse();
             }
             else
             {
-                return TaskBarHelper.SetTaskBarTrueFalse();
+                return TaskBarHelper.SetTaskBarFalseTrue();
             }
         }
 

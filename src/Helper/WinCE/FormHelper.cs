@@ -115,7 +115,7 @@ namespace Helper.WinCE
             }
 
             [DllImport("coredll.dll", CharSet = CharSet.Auto)]
-            public static extern bool SetWindowPos(IntPtr hWnd, int hWndInsertAfter, int X, int Y, int cx, int cy, bool Flags);
+            public static extern bool SetWindowPos(IntPtr hWnd, int hWndInsertAfter, int X, int Y, int cx, int cy, uint Flags);
 
             /// <summary>
             /// The field order and sizes must follow the native header, because
@@ -141,7 +141,7 @@ namespace Helper.WinCE
             /// Covers the border bits as well, so clearing it also removes the dialog frame.
             /// </summary>
             public const uint WS_CAPTION = 0x00C00000;  // WS_BORDER | WS_DLGFRAME 
-            public const uint WS_BORDER = 0x00000080;
+            public const uint WS_BORDER = 0x00800000;
             public const uint WS_POPUP = 0x80000000;
             public const int WM_NCACTIVATE = 0x0086;
             public const int WM_QUERYNEWPALETTE = 0x030F;
@@ -161,7 +161,7 @@ namespace Helper.WinCE
             public const int WM_SETCURSOR = 0x0020;
             public const uint WS_TABSTOP = 0x00010000;
             public const uint TCS_TOOLTIPS = 0x00004000;
-            public const uint WS_NONAVDONEBUTTON = 0x00040000;
+            public const uint WS_NONAVDONEBUTTON = 0x00020000;
             public const int SWP_HIDEWINDOW = 0x0080;
             public const int SWP_SHOWWINDOW = 0x0040;
             public const int GW_CHILD = 5;
