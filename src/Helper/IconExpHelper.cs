@@ -72,9 +72,10 @@ namespace Helper
                 return 0;
             }
 
-            // The empty check comes after LoadLibrary, so on this path the module is not freed.
+            // The empty check comes after LoadLibrary, so this path frees the module as well.
             if (icon_ids == null || icon_ids.Length == 0)
             {
+                WinApi.FreeLibrary(module);
                 return 0;
             }
 
@@ -89,6 +90,7 @@ namespace Helper
                     small_icons.Add(small_icon);
                 }
             }
+            WinApi.FreeLibrary(module);
             return large_icons.Count;
         }
 
@@ -111,7 +113,7 @@ namespace Helper
             IntPtr hIcon = WinApi.LoadImage(hLibModule, icon_id, 1 , width , height , 0);
             if (hIcon != IntPtr.Zero)
             {
-                small_icon = Icon.FromHandle(hIcon);
+                small_icon = (Icon)Icon.FromHandle(hIcon).Clone();
                 int result = WinApi.DestroyIcon(hIcon);
             }
 
@@ -121,7 +123,7 @@ namespace Helper
             hIcon = WinApi.LoadImage(hLibModule, icon_id, 1, width, height, 0);
             if (hIcon != IntPtr.Zero)
             {
-                large_icon = Icon.FromHandle(hIcon);
+                large_icon = (Icon)Icon.FromHandle(hIcon).Clone();
                 int result = WinApi.DestroyIcon(hIcon);
             }
 
@@ -162,7 +164,8 @@ namespace Helper
             // A zero return means SHGetFileInfo failed, and retIcon is left as it was.
             if (ok3 == IntPtr.Zero) { return 0; }
 
-            retIcon = Icon.FromHandle(pshfi.hIcon);
+            retIcon = (Icon)Icon.FromHandle(pshfi.hIcon).Clone();
+            WinApi.DestroyIcon(pshfi.hIcon);
 
             return 1;
         }

@@ -30,14 +30,12 @@ namespace Helper
                 // setting stays unchanged.
                 try
                 {
-                    RegistryKey hklm = Registry.CurrentUser;
-                    hklm = hklm.OpenSubKey("Software");
-                    hklm = hklm.OpenSubKey("Microsoft");
-                    // Only the last key is opened writable, since SetValue is called on it alone.
-                    hklm = hklm.OpenSubKey("ActiveSync", true);
+                    // The key is opened writable, since SetValue is called on it.
+                    RegistryKey hklm = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\ActiveSync", true);
                     // Writes "1" or "0" as a DWORD; the registry converts the string to the
                     // numeric value.
                     hklm.SetValue("UsbAutoConnect", (value == true) ? "1" : "0", RegistryValueKind.DWord);
+                    hklm.Close();
                 }
                 catch
                 {
@@ -48,11 +46,9 @@ namespace Helper
             {
                 try
                 {
-                    RegistryKey hklm = Registry.CurrentUser;
-                    hklm = hklm.OpenSubKey("Software");
-                    hklm = hklm.OpenSubKey("Microsoft");
-                    hklm = hklm.OpenSubKey("ActiveSync");
+                    RegistryKey hklm = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\ActiveSync");
                     string value = Convert.ToString(hklm.GetValue("UsbAutoConnect"));
+                    hklm.Close();
                     // Only an explicit "0" means off; a missing value converts to an empty string
                     // and reads as on.
                     if (value == "0")
@@ -80,12 +76,8 @@ namespace Helper
                 RegistryKey rootRegistry = Registry.LocalMachine;
                 try
                 {
-                    rootRegistry = rootRegistry.OpenSubKey("Software", false);
-                    rootRegistry = rootRegistry.OpenSubKey("Microsoft", false);
-                    rootRegistry = rootRegistry.OpenSubKey("Windows", false);
-                    rootRegistry = rootRegistry.OpenSubKey("CurrentVersion", false);
-                    // Run is opened writable; the parent keys are only walked through read-only.
-                    rootRegistry = rootRegistry.OpenSubKey("Run", true);
+                    // Run is opened writable in one step, so no parent key is left open.
+                    rootRegistry = rootRegistry.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run", true);
                     if (value)
                     {
                         #region 加入系统启动
@@ -138,10 +130,14 @@ namespace Helper
                                 // "\Path\AppLock.exe"; a value starting with the name would read
                                 // as false.
                                 if (value.ToString().IndexOf(AppInfoHelper.AppName) > 0)
+                                {
+                                    subRegistry.Close();
                                     return true;
+                                }
                             }
                         }
                     }
+                    subRegistry.Close();
                     return false;
                 }
                 catch

@@ -73,6 +73,8 @@ void *CreateProcess(const char *lpApplicationName, const char *lpCommandLine, in
     return (void *)1;
 }
 
+int CloseHandle(void *hObject) { return 1; }
+
 /* Version, system parameters, power */
 typedef struct { int dwOSVersionInfoSize, dwMajorVersion, dwMinorVersion, dwBuildNumber, dwPlatformId; } OSVERSIONINFO;
 

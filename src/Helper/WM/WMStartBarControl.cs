@@ -69,6 +69,9 @@ namespace Helper.WM
             }
             PInvoke.ProcessInformation info = new PInvoke.ProcessInformation();
             PInvoke.CreateProcess(path, null, 0, 0, 0, 0, 0, 0, 0, info);
+            // The helper runs on by itself; the handles CreateProcess gave back are not needed.
+            PInvoke.CloseHandle(info.m_hThread);
+            PInvoke.CloseHandle(info.m_hProcess);
         }
 
         public static void StartBarContral_Exit()
@@ -108,6 +111,9 @@ namespace Helper.WM
             public static extern IntPtr CreateProcess(String lpApplicationName, String lpCommandLine
                 , int lpProcessAttributes, int lpThreadAttributes, int bInheritHandles, int dwCreationFlags
                 , int lpEnvironment, int lpCurrentDirectory, int lpStartupInfo, ProcessInformation lpProcessInformation);
+
+            [DllImport("coredll.dll")]
+            public static extern bool CloseHandle(IntPtr hObject);
 
             //设置窗口位置
             [DllImport("coredll.Dll", SetLastError = true)]

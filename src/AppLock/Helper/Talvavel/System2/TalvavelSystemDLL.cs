@@ -269,6 +269,10 @@ namespace AppLock.Helper.Talvavel.System2
             {
                 return 0;
             }
+            finally
+            {
+                keyStat.Close();
+            }
 
             // Negative readings are treated as dBm and mapped piecewise. Examples: -90 gives 11,
             // -75 gives 36, -70 gives 57, -60 gives 77, and -50 gives 97. Values of zero and above
