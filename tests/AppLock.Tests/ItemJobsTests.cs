@@ -359,7 +359,7 @@ namespace AppLock.Tests
 
         /// <summary>
         /// On a Windows Mobile VGA screen (the tests' 480x640) the lists get 150 px between icons
-        /// across and 110 down: LVM_SETICONSPACING carries the width in lParam's low word.
+        /// across and 110 down: LVM_SETICONSPACING (0x1035) carries the width in lParam's low word.
         /// </summary>
         [Fact]
         public void WindowsMobileListsGetTheirIconSpacing()
@@ -367,7 +367,7 @@ namespace AppLock.Tests
             using (ListView view = new ListView())
             {
                 string device = NativeStderrOnWindowsMobile(() => ListViewHelper.InitListView(view));
-                Assert.Contains("msg=0x101d, wParam=0, lParam=" + (110 * 65536 + 150) + ")", device);
+                Assert.Contains("msg=0x1035, wParam=0, lParam=" + (110 * 65536 + 150) + ")", device);
             }
         }
 
