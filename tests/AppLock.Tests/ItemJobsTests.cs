@@ -135,6 +135,22 @@ namespace AppLock.Tests
         }
 
         /// <summary>
+        /// J6: an item removed by its tab and path alone (no arguments) is gone from that tab.
+        /// </summary>
+        [Fact]
+        public void RemovingByTabAndPathRemovesTheItem()
+        {
+            KeepAppList(() =>
+            {
+                ApplicationCEActionImpXml list = new ApplicationCEActionImpXml();
+                list.init();
+                list.addApplicationActionItem(DefineKey.enumTabBarID.Programs, "Tool", @"\Windows\Tool.exe", null, ApplicationActionItem._IMAGE_TYPE.ByFile, 0, null, false);
+                list.removeApplicationActionItem(DefineKey.enumTabBarID.Programs, @"\Windows\Tool.exe");
+                Assert.False(list.containsProgram(DefineKey.enumTabBarID.Programs, @"\Windows\Tool.exe", ""));
+            });
+        }
+
+        /// <summary>
         /// J7: Refresh rebuilds Programs from the programs folder (executables and shortcut
         /// targets) and Control Panel from the device model's list, and saves what it rebuilt.
         /// The Control Panel shows the entries whose program file exists.
@@ -183,7 +199,7 @@ namespace AppLock.Tests
             {
                 Select(form.m_listViewPrograms, "Word");
                 string exe = NativeStderr(() => TestUtil.Call(form, "MainForm_LoadApplication", form.m_listViewPrograms, EventArgs.Empty));
-                Assert.Contains("CreateProcess(lpApplicationName=winceStart, lpCommandLine=start --c /windows/peghelp.exe \" \"\\Windows\\pword.exe\")", exe);
+                Assert.Contains("CreateProcess(lpApplicationName=winceStart, lpCommandLine=start --c /windows/peghelp.exe  \"\\Windows\\pword.exe\")", exe);
 
                 Program._ApplicationAction.addApplicationActionItem(DefineKey.enumTabBarID.Programs, "Link", link, null, ApplicationActionItem._IMAGE_TYPE.ByFile, 0);
                 TestUtil.Call(form, "init_ListView", DefineKey.enumTabBarID.Programs, false);
@@ -213,7 +229,7 @@ namespace AppLock.Tests
                     Timer autoStart = TestUtil.Field<Timer>(form, "mTimerUpdateTaskbarState");
                     Pump(() => !autoStart.Enabled);
                 }));
-                Assert.Contains("CreateProcess(lpApplicationName=winceStart, lpCommandLine=start --c /windows/peghelp.exe \" \"" + auto + "\")", device);
+                Assert.Contains("CreateProcess(lpApplicationName=winceStart, lpCommandLine=start --c /windows/peghelp.exe  \"" + auto + "\")", device);
             });
         }
 
@@ -318,6 +334,15 @@ namespace AppLock.Tests
             {
                 File.Delete(file);
             }
+        }
+
+        /// <summary>
+        /// getInstance gives back the one list the program loaded, not a new empty one.
+        /// </summary>
+        [Fact]
+        public void GetInstanceGivesTheLoadedList()
+        {
+            Assert.Same(Program._ApplicationAction, ApplicationActionXml.getInstance());
         }
 
         /// <summary>

@@ -36,8 +36,9 @@ namespace Manager.Actions
         {
             //? get the platform type.
             Helper.Platform.EPlatformID ePlatform = Helper.Platform.PlatformInfoHelper.GetPlatformID();
-            // Any platform other than WM or CE leaves the previous instance, or null on first
-            // call, in place and returns it; every call builds a new object for WM or CE.
+            // The first call on WM or CE builds the object and later calls return it; any other
+            // platform gets null.
+            if (_ApplicationAction != null) return _ApplicationAction;
             switch (ePlatform)
             {
                 case Helper.Platform.EPlatformID.WM:
@@ -208,18 +209,6 @@ namespace Manager.Actions
                 }
                 return;
             }
-            else if (filePath.Trim().ToLower() == ".exe")
-            {
-                // Builds a single argument string for "winceStart" that carries the arguments and
-                // the quoted path together.
-                string strArgParam = "start --c /windows/peghelp.exe \" " + programArgument + "\"" + programPath + "\"";
-                IntPtr pAppInfo = Helper.WinCE.ProcessHelp.createApplication("winceStart", strArgParam);
-                if (pAppInfo == IntPtr.Zero)
-                {
-                    DialogResult result = MessageBox.Show(Program._LanguageAaction.getMessage("msgFileNotExists", "MessageBox"), "Error");
-                }
-                return;
-            }
 
             Program._MainForm.m_bEnableTimerPowerEventTick = false;
 
@@ -229,13 +218,20 @@ namespace Manager.Actions
             {
                 if (programPath.IndexOf("outlook.exe") >= 0 && programArgument != null)
                 {
-                    // Only clears the argument when "/default" appears after the first character;
-                    // an argument beginning with "/default" is kept.
-                    if (programArgument.IndexOf("/default") > 0)
+                    // Clears the argument wherever "/default" appears in it, also at its start.
+                    if (programArgument.IndexOf("/default") >= 0)
                     {
                         programArgument = "";
                     }
                 }
+            }
+
+            if (filePath.Trim().ToLower() == ".exe")
+            {
+                // Executables are started through "winceStart", with one argument string that
+                // carries the arguments and then the quoted path.
+                programArgument = "start --c /windows/peghelp.exe " + programArgument + " \"" + programPath + "\"";
+                programPath = "winceStart";
             }
 
             IntPtr pAppInfo2 = Helper.WinCE.ProcessHelp.createApplication(programPath, programArgument);
@@ -292,7 +288,7 @@ namespace Manager.Actions
 
         public void removeApplicationActionItem(DefineKey.enumTabBarID tabBarID, string path)
         {
-            this.removeApplicationActionItem(tabBarID, path, null);
+            this.removeApplicationActionItem(tabBarID, path, "");
         }
 
         public void removeApplicationActionItem(DefineKey.enumTabBarID tabBarID, string path, string args)
