@@ -102,7 +102,7 @@ namespace Manager
             {
                 string instPath = PathUtil.getApplicationPath() + "\\" + PathUtil.getApplicationName() + ".exe";
                 StreamWriter sw2 = myFileStart.CreateText();
-                sw2.Write("\\Windows\\Find.exe AppLock" + instPath + ".exe");
+                sw2.Write("\\Windows\\Find.exe AppLock " + instPath);
                 sw2.Close();
             }
         }

@@ -1,6 +1,8 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Helper.Files;
 using Manager;
 using Xunit;
 
@@ -22,6 +24,19 @@ namespace AppLock.Tests
                 Assert.Contains(form.m_listViewPrograms.Items.Cast<ListViewItem>(), i => i.Text == "Calculator");
                 Assert.Contains(form.m_listViewPrograms.Items.Cast<ListViewItem>(), i => i.Text == "Notes");
             });
+        }
+
+        /// <summary>
+        /// J1 on CE: a missing Find shortcut in the programs folder is written with the program's
+        /// path, once, after Find's own argument.
+        /// </summary>
+        [Fact]
+        public void MissingFindShortcutIsWrittenWithTheProgramPath()
+        {
+            string link = DefineKey.getDirectoryFromRegistry("Programs") + "\\ApplockFind.lnk";
+            File.Delete(link);
+            new Program().MakeApplicationShortcutAndRemoveInfoOnCoolBoot();
+            Assert.Equal("\\Windows\\Find.exe AppLock " + PathUtil.getApplicationPath() + "\\AppLock.exe", File.ReadAllText(link));
         }
     }
 }
