@@ -259,7 +259,7 @@ namespace Helper.GUI
 
             if (e.KeyCode == Keys.Cancel)
                 return true;
-            else if (e.KeyCode == Keys.Alt)
+            else if (e.KeyCode == Keys.Menu)
                 return true;
             else if (e.KeyValue == 236)
                 return true;
@@ -269,7 +269,7 @@ namespace Helper.GUI
 
         /// <summary>
         /// Returns true only when the key value matches and the modifiers match the ctrl and alt
-        /// flags exactly. The ctrl flag is compared against Keys.Cancel, not Keys.Control.
+        /// flags exactly.
         /// </summary>
         public static bool CheckedKey(KeyObj ko, KeyEventArgs e)
         {
@@ -285,12 +285,12 @@ namespace Helper.GUI
                 if (ko.ctrl && ko.alt)
                 {
 
-                    if (e.Modifiers == (Keys.Cancel | Keys.Alt))
+                    if (e.Modifiers == (Keys.Control | Keys.Alt))
                         return true;
                 }
                 else if (ko.ctrl && !ko.alt)
                 {
-                    if (e.Modifiers == Keys.Cancel)
+                    if (e.Modifiers == Keys.Control)
                         return true;
                 }
                 else if (!ko.ctrl && ko.alt)
@@ -388,6 +388,7 @@ namespace Helper.Files
 
                 // 기본언어 설정값 쓰기
                 ini_file.SetValue(IniFile_Section_Config, IniFile_Key_Default_Country, value);
+                this.country = value;
 
                 if (MultiLanguageCountryChangeEvent != null)
                     MultiLanguageCountryChangeEvent(this, value);
