@@ -158,6 +158,7 @@ namespace Manager
 						rk = rk.OpenSubKey(StringTable.Get(18205));
 						if(rk==null) return "";
 						Object oResult = rk.GetValue(key);
+						rk.Close();
 						return Convert.ToString(oResult);
 					}
 					else if(key == StringTable.Get(822))
@@ -166,6 +167,7 @@ namespace Manager
 						
 						if(rk==null) return "";
 						Object oResult2 = rk.GetValue(StringTable.Get(18343));
+						rk.Close();
 						string desktopPath = Convert.ToString(oResult2);
 						desktopPath = desktopPath.Substring(0,desktopPath.LastIndexOf(StringTable.Get(16254)));
 						return desktopPath;
@@ -176,6 +178,7 @@ namespace Manager
 		        {
 			        rk = rk.OpenSubKey(StringTable.Get(18205));
 			        Object oResult = rk.GetValue(key);
+			        rk.Close();
 			        return Convert.ToString(oResult);
 		        }
 		        

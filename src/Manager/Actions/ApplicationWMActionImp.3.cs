@@ -57,6 +57,7 @@ namespace Manager.Actions
             {
                 _initFetchExeIconPath(HKCR, item, preLoadExe);
             }
+            HKCR.Close();
         }
         /// <summary>
         /// Recursive. Only keys with no subkeys add an entry, mapping the lower-cased key name to
@@ -90,6 +91,7 @@ namespace Manager.Actions
                     _initFetchExeIconPath(parentKey, item, preLoadExe);
                 }
             }
+            parentKey.Close();
         }
 
         /// <summary>
