@@ -199,9 +199,8 @@ namespace Manager.Actions
                     {
                         if (program_argument != null)
                         {
-                            // The test is "> 0", so the marker clears the argument only when it is
-                            // not at the very start of the string.
-                            if (program_argument.IndexOf("PPCH532IEXP") > 0)
+                            // The marker clears the argument wherever it appears, also at its start.
+                            if (program_argument.IndexOf("PPCH532IEXP") >= 0)
                             {
                                 program_argument = "";
                             }

@@ -56,6 +56,7 @@ namespace Manager.Actions
 			{
 				getExePath(localMachineKey, key, p_hash_app);
 			}
+			localMachineKey.Close();
 		}
 		/// <summary>
 		/// 初始本機註冊檔的程式位置
@@ -91,6 +92,7 @@ namespace Manager.Actions
 					getExePath(regKey, key, pub_hash_app);
 				}
 			}
+			regKey.Close();
 		}
 		public void init_program(string[] paths) 
 		{
