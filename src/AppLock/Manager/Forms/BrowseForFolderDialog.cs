@@ -262,8 +262,11 @@ namespace AppLock.Manager.Forms
             switch (this.toolBar1.Buttons.IndexOf(e.Button))
             {
                 case 0://Click OK
-                    // This dereferences SelectedNode, so a node must be selected when OK is
-                    // pressed.
+                    // OK does nothing until a node is selected.
+                    if (treeView1.SelectedNode == null)
+                    {
+                        break;
+                    }
                     this.folder = (treeView1.SelectedNode.Tag as DirectoryInfo).FullName;
                     this.DialogResult = DialogResult.OK;
                     this.Close();
@@ -276,6 +279,11 @@ namespace AppLock.Manager.Forms
                     break;
                 case 3://Add New Folder
                     {
+                        // A new folder needs a selected node to be made under.
+                        if (treeView1.SelectedNode == null)
+                        {
+                            break;
+                        }
                         FolderNameForm frmFolderName = new FolderNameForm((treeView1.SelectedNode.Tag as DirectoryInfo).FullName);
                         if (frmFolderName.ShowDialog() == DialogResult.OK)
                         {
