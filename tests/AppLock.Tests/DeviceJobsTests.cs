@@ -104,6 +104,17 @@ namespace AppLock.Tests
         }
 
         /// <summary>
+        /// Escape in a key grid with no rows (a model with no keys listed) does nothing.
+        /// </summary>
+        [Fact]
+        public void KeyLock_EscapeInAnEmptyGridDoesNothing()
+        {
+            DataGridUserControl grid = new DataGridUserControl();
+            TestUtil.Call(grid, "DG_Main_KeyPress", grid, new KeyPressEventArgs((char)27));
+            Assert.Empty(grid.GetButtonItemList());
+        }
+
+        /// <summary>
         /// The key states saved from a key list are what the settings reload from the file.
         /// </summary>
         [Fact]

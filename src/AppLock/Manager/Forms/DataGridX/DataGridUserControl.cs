@@ -176,7 +176,8 @@ namespace AppLock.Manager.Forms.DataGridX
         {
             get 
             {
-                return BS.Count;
+                // The grid highlights the row of its current cell, so that row is the selected one.
+                return DG_Main.CurrentRowIndex;
                    
             }
             set
@@ -266,6 +267,11 @@ namespace AppLock.Manager.Forms.DataGridX
             // passed on to DataGridKeyPress subscribers.
             if (e.KeyChar == (Char)27)
             {
+                // An empty grid has no row to toggle.
+                if (BS.Count == 0)
+                {
+                    return;
+                }
                 DataGridCell myCell = this.DG_Main.CurrentCell;
                 int R = myCell.RowNumber;
 
