@@ -183,6 +183,25 @@ namespace AppLock.Tests
         }
 
         /// <summary>
+        /// The INI export dialog puts each file in \My Device by default; a file browsed in a
+        /// folder moves another ticked file into that folder, also one sitting at the root.
+        /// </summary>
+        [Fact]
+        public void IniExport_DefaultPathsAndBrowsedFolderKeepTheFileNames()
+        {
+            FileSettingForm form = new FileSettingForm();
+            Answer("FileSettingForm", f => f.Close());
+            form.ShowDialog(FileSettingType.Export);
+            TextBox option = TestUtil.Field<TextBox>(form, "txtPath_Option");
+            Assert.Equal("\\My Device\\AppLock_2.1_Option.ini", option.Text);
+            TestUtil.Call(form, "replaceDirectoryName", "\\Storage", option);
+            Assert.Equal("\\Storage\\AppLock_2.1_Option.ini", option.Text);
+            option.Text = "\\AppLock_2.1_Option.ini";
+            TestUtil.Call(form, "replaceDirectoryName", "\\Storage", option);
+            Assert.Equal("\\Storage\\AppLock_2.1_Option.ini", option.Text);
+        }
+
+        /// <summary>
         /// Import reads back what Export wrote, recognising each file by its root element (not its
         /// name, and skipping other XML), and applies it to the settings after the confirmation.
         /// </summary>

@@ -376,13 +376,14 @@ namespace Manager.Forms
                 }
             }
 
+            fsd.Dispose();
             Program._MainForm.m_bEnableTimerPowerEventTick = true;
 
         }
 
         /// <summary>
         /// Returns everything before the last backslash, for example "\Storage\a.ini" becomes
-        /// "\Storage". Null or empty input gives the root "\".
+        /// "\Storage". Null or empty input gives the root "\"; a name with no backslash gives "".
         /// </summary>
         string getDirectoryName(string path)
         {
@@ -398,22 +399,27 @@ namespace Manager.Forms
 
             int index = path.LastIndexOf("\\");
 
-            return path.Substring(0, index);
+            return (index < 0) ? "" : path.Substring(0, index);
         }
 
         void setPath(string path, TextBox txtPath)
         {
-            // The default file name is appended directly to this prefix.
-            txtPath.Text = "\\My Device" + path;
+            // The default file name goes into this folder.
+            txtPath.Text = "\\My Device\\" + path;
         }
 
         /// <summary>
         /// string.Replace swaps every occurrence of the old folder text in the path, not only the
-        /// leading one.
+        /// leading one. A file at the root has no folder text, so the new folder is put before it.
         /// </summary>
         void replaceDirectoryName(string newDirectory, TextBox txtPath)
         {
             string oldDirectory = getDirectoryName(txtPath.Text);
+            if (oldDirectory.Length == 0)
+            {
+                txtPath.Text = newDirectory + "\\" + txtPath.Text.TrimStart('\\');
+                return;
+            }
 
             txtPath.Text = txtPath.Text.Replace(oldDirectory, newDirectory);
         }
@@ -627,10 +633,15 @@ namespace Manager.Forms
                             ImportLanguage();
                             AppLock.Helper.Talvavel.System2.TalvavelSystemDLL.GetSystemDLL().SystemSoftReset();
                         }
+                        else
+                        {
+                            // Declining the confirmation imports nothing, so the caller gets Cancel.
+                            this.dialogResult = DialogResult.Cancel;
+                            this.Close();
+                            return;
+                        }
                     }
 
-                    // Also reached when the user declines the import confirmation, so the caller
-                    // still receives OK in that case.
                     this.dialogResult = DialogResult.OK;
                     this.Close();
                     break;
