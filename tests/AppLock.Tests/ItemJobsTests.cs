@@ -217,6 +217,30 @@ namespace AppLock.Tests
             });
         }
 
+        /// <summary>
+        /// The auto-start order dialog shows each listed program in a row of its own, where a tap
+        /// selects it.
+        /// </summary>
+        [Fact]
+        public void ReorderingShowsEachProgramInARow()
+        {
+            ListView list = new ListView();
+            list.Items.Add("First");
+            list.Items.Add("Second");
+            AppLock.Manager.Forms.ReorderingForm form = new AppLock.Manager.Forms.ReorderingForm(list, null, -1);
+            ListViewItem hit = null;
+            using (When<AppLock.Manager.Forms.ReorderingForm>(f =>
+            {
+                ListView shown = TestUtil.Field<ListView>(f, "shortcutListView");
+                hit = shown.GetItemAt(20, shown.Items[1].Bounds.Y + 2);
+                f.Close();
+            }))
+            {
+                form.ShowDialog();
+            }
+            Assert.Equal("Second", hit == null ? null : hit.Text);
+        }
+
         #endregion
 
         #region rules

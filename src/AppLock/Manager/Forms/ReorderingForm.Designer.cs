@@ -17,6 +17,7 @@ namespace AppLock.Manager.Forms{
             this.mImgsToolbar16 = new System.Windows.Forms.ImageList();
             this.mImgsToolbar32 = new System.Windows.Forms.ImageList();
             this.shortcutListView = new System.Windows.Forms.ListView();
+            this.columnHeader = new System.Windows.Forms.ColumnHeader();
             this.label = new System.Windows.Forms.Label();
             this.upButton = new System.Windows.Forms.Button();
             this.downButton = new System.Windows.Forms.Button();
@@ -47,11 +48,17 @@ namespace AppLock.Manager.Forms{
             // 
             // shortcutListView
             // 
+            this.shortcutListView.Columns.Add(this.columnHeader);
+            this.shortcutListView.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.None;
             this.shortcutListView.Location = new System.Drawing.Point(4, 50);
             this.shortcutListView.Name = "shortcutListView";
             this.shortcutListView.Size = new System.Drawing.Size(171, 213);
             this.shortcutListView.TabIndex = 2;
             this.shortcutListView.View = System.Windows.Forms.View.Details;
+            // 
+            // columnHeader
+            // 
+            this.columnHeader.Width = 167;
             // 
             // label
             // 
@@ -104,6 +111,7 @@ namespace AppLock.Manager.Forms{
         private System.Windows.Forms.ImageList mImgsToolbar16;
         private System.Windows.Forms.ImageList mImgsToolbar32;
         private System.Windows.Forms.ListView shortcutListView;
+        private System.Windows.Forms.ColumnHeader columnHeader;
         private System.Windows.Forms.Label label;
         private System.Windows.Forms.Button upButton;
         private System.Windows.Forms.Button downButton;
