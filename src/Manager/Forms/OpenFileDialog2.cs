@@ -37,6 +37,9 @@ namespace Manager.Forms
 		static extern IntPtr SHGetFileInfo(string pszPath, uint dwFileAttributes,
 			ref SHFILEINFO psfi, uint cbFileInfo, uint uFlags);
 
+		[DllImport("coredll.dll", EntryPoint = "DestroyIcon")]
+		static extern int DestroyIcon(IntPtr hIcon);
+
 		protected System.ComponentModel.IContainer components;		
 
 		string initDirectory;
@@ -236,7 +239,10 @@ namespace Manager.Forms
 			foreach (ListViewItem lvItem in listViewFile.Items )
 			{
 				string fname = lvItem.Text ;
-				string path = currentDirectory + global::Helper.Info.StringTable.Get(16254).ToString() + fname;
+				// The root already ends in the separator, so no second one is added there.
+				string path = (currentDirectory == global::Helper.Info.StringTable.Get(16254).ToString())
+					? currentDirectory + fname
+					: currentDirectory + global::Helper.Info.StringTable.Get(16254).ToString() + fname;
 				if (File.Exists(path))
 				{
 					lvItem.Selected = true;		
@@ -290,6 +296,7 @@ namespace Manager.Forms
 				dirList=null;
 			}
 			init_listView();
+			_SamllImageList.Images.Clear();
 		
 			if (extStr == null || extStr.Trim().Length==0)
 			{
@@ -297,6 +304,7 @@ namespace Manager.Forms
 			}
 			else
 			{
+				extStr = extStr.Trim();
 				// If either marker is missing, the default pattern set below is used instead.
 				int nFirstPos = extStr.IndexOf(global::Helper.Info.StringTable.Get(33597).ToString()); 
 				int nLastPos = extStr.IndexOf(global::Helper.Info.StringTable.Get(33600).ToString());
@@ -306,9 +314,8 @@ namespace Manager.Forms
 				}
 				else
 				{
-					// Keeps only the text between the two marker strings; the start index comes
-					// from the untrimmed string, so leading spaces shift the cut.
-					extStr = extStr.Trim().Substring( nFirstPos +1, nLastPos-nFirstPos-1);
+					// Keeps only the text between the two marker strings.
+					extStr = extStr.Substring( nFirstPos +1, nLastPos-nFirstPos-1);
 				}
 			}
 
@@ -345,9 +352,8 @@ namespace Manager.Forms
                 ListViewItem.ListViewSubItem subitem2 = item.SubItems.Add(file.CreationTime.ToString());
                 if (oIcon != null)
                 {
-                    // Every listed file with an icon appends one more image, and the list is never
-                    // cleared here, so the image list grows with each directory read; the item
-                    // points at the image just added.
+                    // Every listed file with an icon appends one more image to the list, which each
+                    // directory read starts empty; the item points at the image just added.
                     this._SamllImageList.Images.Add(oIcon);
                     item.ImageIndex = _SamllImageList.Images.Count - 1;
                 }
@@ -529,9 +535,10 @@ namespace Manager.Forms
                 return 0;
             }
 
-            // The icon wraps the native handle taken from shinfo; ico stays null when the call
-            // fails above.
-            ico = System.Drawing.Icon.FromHandle(shinfo.hIcon);
+            // The icon is a copy of the native icon from shinfo, whose handle is then destroyed;
+            // ico stays null when the call fails above.
+            ico = (Icon)System.Drawing.Icon.FromHandle(shinfo.hIcon).Clone();
+            DestroyIcon(shinfo.hIcon);
 
             return 1;
 
