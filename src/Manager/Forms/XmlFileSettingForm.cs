@@ -128,6 +128,13 @@ namespace Manager.Forms
                                 System.Threading.Thread.Sleep(100);
                                 TalvavelSystemDLL.GetSystemDLL().SystemSoftReset();
                             }
+                            else
+                            {
+                                // Declining imports nothing, so the caller gets Cancel.
+                                dialogResult = DialogResult.Cancel;
+                                this.Close();
+                                return;
+                            }
                         }
                         dialogResult = DialogResult.OK;
                         this.Close();
@@ -175,7 +182,7 @@ namespace Manager.Forms
                 {
                     if (CheckBox_Language.Checked)
                     {
-                        XmlReader reader = XmlReader.Create(file);
+                        using (XmlReader reader = XmlReader.Create(file))
                         if (reader.ReadToDescendant(Manager.Actions.LanguageAction.XML_TAG_GLOBAL))
                         {
                             // Close before the path is passed on. On import, des_path is this same
@@ -202,7 +209,7 @@ namespace Manager.Forms
 
                     if (CheckBox_ButtonLock.Checked)
                     {
-                        XmlReader reader = XmlReader.Create(file);
+                        using (XmlReader reader = XmlReader.Create(file))
                         if (reader.ReadToDescendant(ButtonLockSettingXml.XML_TAG_GLOBAL))
                         {
                             reader.Close();
@@ -224,7 +231,7 @@ namespace Manager.Forms
 
                     if (CheckBox_Option.Checked)
                     {
-                        XmlReader reader = XmlReader.Create(file);
+                        using (XmlReader reader = XmlReader.Create(file))
                         if (reader.ReadToDescendant( AppLockOptionXml.XML_TAG_GLOBAL ))
                         {
                             reader.Close();
@@ -252,7 +259,7 @@ namespace Manager.Forms
 
                     if (CheckBox_Application.Checked)
                     {
-                        XmlReader reader = XmlReader.Create(file);
+                        using (XmlReader reader = XmlReader.Create(file))
                         if (reader.ReadToDescendant(Manager.Actions.ProgramContainer.XML_TAG_GLOBAL))
                         {
                             reader.Close();
