@@ -323,6 +323,10 @@ namespace Manager.Forms
             {
                 components.Dispose();
             }
+            if (disposing && (inputPanel != null))
+            {
+                inputPanel.Dispose();
+            }
             base.Dispose(disposing);
         }
 

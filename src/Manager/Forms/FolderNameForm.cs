@@ -55,6 +55,8 @@ namespace Manager.Forms
             {
                 if (components != null)
                     components.Dispose();
+                if (m_InputPanel != null)
+                    m_InputPanel.Dispose();
             }
 
             base.Dispose(disposing);

@@ -847,6 +847,7 @@ namespace Manager.Forms
                 }
                 Program._ApplicationAction.Save();
             }
+            actionForm.Dispose();
 			InitActiveView(this.m_beforeLoginTabBarID);
 			SIPHelper.EnableSIP( false );
 		}
@@ -892,6 +893,7 @@ namespace Manager.Forms
                     Program._ApplicationAction.Save();
                 }
             }
+            dialogForm.Dispose();
             InitActiveView(this.m_beforeLoginTabBarID);
 			SIPHelper.EnableSIP( false );
 		}

@@ -298,6 +298,7 @@ namespace AppLock.Manager.Forms
                             new_node.Tag = new DirectoryInfo(folder);
                             treeView1.SelectedNode = new_node;
                         }
+                        frmFolderName.Dispose();
                     }
                     break;
                 default:
