@@ -160,7 +160,7 @@ namespace Manager.Forms
         #endregion
 
         /// <summary>
-        /// Stays null unless OK was pressed with a non-empty, not yet existing name.
+        /// Stays null unless OK was pressed with a non-empty, valid, not yet existing name.
         /// </summary>
         public string FolderName
         {
@@ -203,7 +203,8 @@ namespace Manager.Forms
             switch (toolBarMain.Buttons.IndexOf(e.Button))
             {
                 case 0://OK
-                    if (string.IsNullOrEmpty(tbx_Name.Text))
+                    // A name with characters a path cannot hold is asked for again, as an empty one.
+                    if (string.IsNullOrEmpty(tbx_Name.Text) || tbx_Name.Text.IndexOfAny(System.IO.Path.GetInvalidPathChars()) >= 0)
                     {
                         MessageBox.Show(AppLock.Manager.Setting.AppLockLanguageXml.GetInstance().MSG_InputFolderName + DefineKey.FIRST_SPACE, DefineKey.ERRORBOX_TITLE);
                         return;
