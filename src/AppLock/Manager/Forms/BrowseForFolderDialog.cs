@@ -38,8 +38,12 @@ namespace AppLock.Manager.Forms
             InitializeComponent();
             global::Helper.GUI.MobileUIHelper.InitVGADialog(this, this.toolBar1, global::Manager.Program._OptionAction.ShowTaskbar, this.imageList2, this.imageList3);
 
-            // The folder image list is static and is rebuilt on every construction. Any tree that
-            // is still using the old list through ImageList keeps the old instance.
+            // The folder image list is static and is rebuilt on every construction; the old list
+            // is disposed first.
+            if (BrowseForFolderDialog.folderImageList != null)
+            {
+                BrowseForFolderDialog.folderImageList.Dispose();
+            }
             BrowseForFolderDialog.folderImageList = new ImageList();//For AppLock
             EVGA_Type vga_type = global::Helper.Platform.PlatformInfoHelper.GetVGAType();
             // Only a VGA screen on a WM platform uses 32x32 folder icons. Every other case uses
