@@ -1532,7 +1532,7 @@ namespace Manager.Forms
 
 				Thread.Sleep(1000);
 
-                if (this.InvokeRequired)
+                if (!this.InvokeRequired)
                 {
 					this.SendToBack();
 				}
