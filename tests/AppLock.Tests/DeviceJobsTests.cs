@@ -104,6 +104,17 @@ namespace AppLock.Tests
         }
 
         /// <summary>
+        /// Escape in a key grid with no rows (a model with no keys listed) does nothing.
+        /// </summary>
+        [Fact]
+        public void KeyLock_EscapeInAnEmptyGridDoesNothing()
+        {
+            DataGridUserControl grid = new DataGridUserControl();
+            TestUtil.Call(grid, "DG_Main_KeyPress", grid, new KeyPressEventArgs((char)27));
+            Assert.Empty(grid.GetButtonItemList());
+        }
+
+        /// <summary>
         /// The key states saved from a key list are what the settings reload from the file.
         /// </summary>
         [Fact]
@@ -169,6 +180,25 @@ namespace AppLock.Tests
                     Directory.GetFiles(folder).Select(f => XDocument.Load(f).Root.Name.LocalName).OrderBy(n => n));
             });
             Directory.Delete(parent, true);
+        }
+
+        /// <summary>
+        /// The INI export dialog puts each file in \My Device by default; a file browsed in a
+        /// folder moves another ticked file into that folder, also one sitting at the root.
+        /// </summary>
+        [Fact]
+        public void IniExport_DefaultPathsAndBrowsedFolderKeepTheFileNames()
+        {
+            FileSettingForm form = new FileSettingForm();
+            Answer("FileSettingForm", f => f.Close());
+            form.ShowDialog(FileSettingType.Export);
+            TextBox option = TestUtil.Field<TextBox>(form, "txtPath_Option");
+            Assert.Equal("\\My Device\\AppLock_2.1_Option.ini", option.Text);
+            TestUtil.Call(form, "replaceDirectoryName", "\\Storage", option);
+            Assert.Equal("\\Storage\\AppLock_2.1_Option.ini", option.Text);
+            option.Text = "\\AppLock_2.1_Option.ini";
+            TestUtil.Call(form, "replaceDirectoryName", "\\Storage", option);
+            Assert.Equal("\\Storage\\AppLock_2.1_Option.ini", option.Text);
         }
 
         /// <summary>

@@ -847,6 +847,7 @@ namespace Manager.Forms
                 }
                 Program._ApplicationAction.Save();
             }
+            actionForm.Dispose();
 			InitActiveView(this.m_beforeLoginTabBarID);
 			SIPHelper.EnableSIP( false );
 		}
@@ -892,6 +893,7 @@ namespace Manager.Forms
                     Program._ApplicationAction.Save();
                 }
             }
+            dialogForm.Dispose();
             InitActiveView(this.m_beforeLoginTabBarID);
 			SIPHelper.EnableSIP( false );
 		}
@@ -1530,7 +1532,7 @@ namespace Manager.Forms
 
 				Thread.Sleep(1000);
 
-                if (this.InvokeRequired)
+                if (!this.InvokeRequired)
                 {
 					this.SendToBack();
 				}

@@ -38,8 +38,12 @@ namespace AppLock.Manager.Forms
             InitializeComponent();
             global::Helper.GUI.MobileUIHelper.InitVGADialog(this, this.toolBar1, global::Manager.Program._OptionAction.ShowTaskbar, this.imageList2, this.imageList3);
 
-            // The folder image list is static and is rebuilt on every construction. Any tree that
-            // is still using the old list through ImageList keeps the old instance.
+            // The folder image list is static and is rebuilt on every construction; the old list
+            // is disposed first.
+            if (BrowseForFolderDialog.folderImageList != null)
+            {
+                BrowseForFolderDialog.folderImageList.Dispose();
+            }
             BrowseForFolderDialog.folderImageList = new ImageList();//For AppLock
             EVGA_Type vga_type = global::Helper.Platform.PlatformInfoHelper.GetVGAType();
             // Only a VGA screen on a WM platform uses 32x32 folder icons. Every other case uses
@@ -262,8 +266,11 @@ namespace AppLock.Manager.Forms
             switch (this.toolBar1.Buttons.IndexOf(e.Button))
             {
                 case 0://Click OK
-                    // This dereferences SelectedNode, so a node must be selected when OK is
-                    // pressed.
+                    // OK does nothing until a node is selected.
+                    if (treeView1.SelectedNode == null)
+                    {
+                        break;
+                    }
                     this.folder = (treeView1.SelectedNode.Tag as DirectoryInfo).FullName;
                     this.DialogResult = DialogResult.OK;
                     this.Close();
@@ -276,6 +283,11 @@ namespace AppLock.Manager.Forms
                     break;
                 case 3://Add New Folder
                     {
+                        // A new folder needs a selected node to be made under.
+                        if (treeView1.SelectedNode == null)
+                        {
+                            break;
+                        }
                         FolderNameForm frmFolderName = new FolderNameForm((treeView1.SelectedNode.Tag as DirectoryInfo).FullName);
                         if (frmFolderName.ShowDialog() == DialogResult.OK)
                         {
@@ -290,6 +302,7 @@ namespace AppLock.Manager.Forms
                             new_node.Tag = new DirectoryInfo(folder);
                             treeView1.SelectedNode = new_node;
                         }
+                        frmFolderName.Dispose();
                     }
                     break;
                 default:
