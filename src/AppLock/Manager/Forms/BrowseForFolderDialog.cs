@@ -292,8 +292,8 @@ namespace AppLock.Manager.Forms
                         if (frmFolderName.ShowDialog() == DialogResult.OK)
                         {
                             string folder = Path.Combine((treeView1.SelectedNode.Tag as DirectoryInfo).FullName, frmFolderName.FolderName);
-                            // If the name already exists, CreateDirectory does not fail. A second
-                            // node with the same name is still added to the tree.
+                            // FolderNameForm refuses a name that already exists here, so the
+                            // folder is new and gets the only node with its name.
                             DirectoryInfo info = Directory.CreateDirectory(folder);
 
                             // The new node gets no child scan and no explicit image index. It is
