@@ -378,33 +378,26 @@ namespace AppLock.Tests
         public void WindowsMobileControlListIsBuilt()
         {
             string file = Path.GetTempFileName();
-            FieldInfo platform = typeof(PlatformInfoHelper).GetField("_PlatformIDTemp", BindingFlags.NonPublic | BindingFlags.Static);
-            FieldInfo product = typeof(PlatformInfoHelper).GetField("_TalvavelProductID", BindingFlags.NonPublic | BindingFlags.Static);
-            object platformBefore = platform.GetValue(null);
-            object productBefore = product.GetValue(null);
             try
             {
-                platform.SetValue(null, EPlatformID.WM);
-                product.SetValue(null, ETalvavelProductID.CP55WM);
+                TestUtil.WithStatic(typeof(PlatformInfoHelper), "_PlatformIDTemp", EPlatformID.WM, () =>
+                TestUtil.WithStatic(typeof(PlatformInfoHelper), "_TalvavelProductID", ETalvavelProductID.CP55WM, () =>
                 KeepAppList(() =>
                 {
                     ApplicationWMActionImpXml action = new ApplicationWMActionImpXml();
                     action.init();
                     action.init_action(DefineKey.enumTabBarID.Control);
                     action.Export(file);
-                });
+                })));
                 List<ProgramInfo> settings = Read(file).Settings;
                 Assert.NotEmpty(settings);
                 Assert.All(settings, p => Assert.True(p.Title.All(char.IsDigit), p.Title));
             }
             finally
             {
-                platform.SetValue(null, platformBefore);
-                product.SetValue(null, productBefore);
                 File.Delete(file);
             }
         }
-
 
         /// <summary>
         /// On a Windows Mobile VGA screen (the tests' 480x640) the lists get 150 px between icons
@@ -618,17 +611,9 @@ namespace AppLock.Tests
         /// </summary>
         static string NativeStderrOnWindowsMobile(Action body)
         {
-            FieldInfo platform = typeof(PlatformInfoHelper).GetField("_PlatformIDTemp", BindingFlags.NonPublic | BindingFlags.Static);
-            object before = platform.GetValue(null);
-            platform.SetValue(null, EPlatformID.WM);
-            try
-            {
-                return NativeStderr(body);
-            }
-            finally
-            {
-                platform.SetValue(null, before);
-            }
+            string text = null;
+            TestUtil.WithStatic(typeof(PlatformInfoHelper), "_PlatformIDTemp", EPlatformID.WM, () => text = NativeStderr(body));
+            return text;
         }
 
         #endregion

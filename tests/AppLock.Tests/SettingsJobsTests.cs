@@ -431,18 +431,11 @@ namespace AppLock.Tests
         [Fact]
         public void TaskBarHideRequestReachesTheDeviceAsAsked()
         {
-            FieldInfo driver = typeof(TalvavelSystemDLL).GetField("_SystemDLL", BindingFlags.NonPublic | BindingFlags.Static);
-            object before = driver.GetValue(null);
-            driver.SetValue(null, new SYS_CE9300());
-            try
+            TestUtil.WithStatic(typeof(TalvavelSystemDLL), "_SystemDLL", new SYS_CE9300(), () =>
             {
                 Assert.Contains("SetTaskBarAlwaysHide(enable=1)", ItemJobsTests.NativeStderr(() => TaskBarHelper.SetTaskBarAlwaysHide(true)));
                 Assert.Contains("SetTaskBarAlwaysHide(enable=0)", ItemJobsTests.NativeStderr(() => TaskBarHelper.SetTaskBarAlwaysHide(false)));
-            }
-            finally
-            {
-                driver.SetValue(null, before);
-            }
+            });
         }
 
         /// <summary>

@@ -26,6 +26,18 @@ namespace AppLock.Tests
         }
 
         /// <summary>
+        /// Runs body with the static field name of type set to value, then puts the old value back.
+        /// </summary>
+        public static void WithStatic(Type type, string name, object value, Action body)
+        {
+            FieldInfo field = type.GetField(name, Any);
+            object before = field.GetValue(null);
+            field.SetValue(null, value);
+            try { body(); }
+            finally { field.SetValue(null, before); }
+        }
+
+        /// <summary>
         /// Runs act once on the newest open, visible form of type T that matches, polled from a
         /// timer (so it also runs inside a modal dialog's loop); dispose the timer to stop waiting.
         /// </summary>
