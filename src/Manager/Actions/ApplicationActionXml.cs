@@ -155,30 +155,30 @@ namespace Manager.Actions
             //? check valid to execute.
             if (programPath.Length == 0)
             {
-                DialogResult result = MessageBox.Show(Program._LanguageAaction.getMessage("msgFileNotExists", "MessageBox"), "Error");
+                MessageBox.Show(Program._LanguageAaction.getMessage("msgFileNotExists", "MessageBox"), "Error");
                 return;
             }
 
             //? it's self that want to execute
             if (Helper.Files.PathUtil.IsAppSelf(programPath))
             {
-                DialogResult result = MessageBox.Show(Program._LanguageAaction.getMessage("msgNotAppToExecuteOnKiller", "MessageBox"), "Error");
+                MessageBox.Show(Program._LanguageAaction.getMessage("msgNotAppToExecuteOnKiller", "MessageBox"), "Error");
                 return;
             }
 
             //? check already executing.
-            IntPtr zero = Helper.WinCE.WindowHelp.FindWindow(className, appTitle);
+            IntPtr handle = Helper.WinCE.WindowHelp.FindWindow(className, appTitle);
 
             // An existing window is reused only when its title is found; "winceStart" always
             // launches anew. FindWindow with a null class name matches on title alone.
-            if (programPath != "winceStart" && zero.ToInt32() > 0)
+            if (programPath != "winceStart" && handle.ToInt32() > 0)
             {
                 //? if alarm we have to just send the what is depend on popup alarm.
-                if (appTitle == ProcessList._tTtitleAlarm)
+                if (appTitle == ProcessList._tTitleAlarm)
                 {
                     // Alarm pop-up is nudged with a message instead of being activated, then the
                     // method returns without launching anything.
-                    Helper.WinCE.MessageHelp.WinApi.SendMessage(zero, 33287, 0, 513);//MK_LBUTTON / WM_LBUTTONDOWN
+                    Helper.WinCE.MessageHelp.WinApi.SendMessage(handle, 33287, 0, Helper.WinCE.MessageHelp.WinApi.WM_LBUTTONDOWN);//MK_LBUTTON / WM_LBUTTONDOWN
                     return;
                 }
 
@@ -188,7 +188,7 @@ namespace Manager.Actions
                     //? stop to enable timer event.
                     Program._MainForm.m_bEnableTimerPowerEventTick = false;
 
-                    Helper.WinCE.WindowHelp.Active(zero);
+                    Helper.WinCE.WindowHelp.Active(handle);
                     Thread.Sleep(50);
 
                     Program._MainForm.m_bEnableTimerPowerEventTick = true;
@@ -196,16 +196,16 @@ namespace Manager.Actions
                 }
             }
 
-            string filePath = Helper.Files.FileUtil.GetFileExtension(programPath);
+            string fileExtension = Helper.Files.FileUtil.GetFileExtension(programPath);
 
             // Shortcuts are opened through peghelp.exe with the path quoted so spaces survive; the
             // method returns whether or not the launch succeeded.
-            if (filePath.TrimEnd().ToLower() == ".lnk")
+            if (fileExtension.TrimEnd().ToLower() == ".lnk")
             {
                 IntPtr pAppInfo = Helper.WinCE.ProcessHelp.createApplication("\\windows\\peghelp.exe", "\"" + programPath + "\"");
                 if (pAppInfo == IntPtr.Zero)
                 {
-                    DialogResult result = MessageBox.Show(Program._LanguageAaction.getMessage("msgFileNotExists", "MessageBox"), "Error");
+                    MessageBox.Show(Program._LanguageAaction.getMessage("msgFileNotExists", "MessageBox"), "Error");
                 }
                 return;
             }
@@ -226,7 +226,7 @@ namespace Manager.Actions
                 }
             }
 
-            if (filePath.Trim().ToLower() == ".exe")
+            if (fileExtension.Trim().ToLower() == ".exe")
             {
                 // Executables are started through "winceStart", with one argument string that
                 // carries the arguments and then the quoted path.
@@ -237,7 +237,7 @@ namespace Manager.Actions
             IntPtr pAppInfo2 = Helper.WinCE.ProcessHelp.createApplication(programPath, programArgument);
             if (pAppInfo2 == IntPtr.Zero)
             {
-                DialogResult result = MessageBox.Show(Program._LanguageAaction.getMessage("msgFileNotExists", "MessageBox"), "Error");
+                MessageBox.Show(Program._LanguageAaction.getMessage("msgFileNotExists", "MessageBox"), "Error");
             }
 
             // Short pause before the timer tick is turned back on after the launch.
@@ -431,7 +431,7 @@ namespace Manager.Actions
 
             // True when the item was added to at least one list; a duplicate in every target list
             // returns false.
-            bool bExistAndUpdate = false;
+            bool added = false;
             //?
             if (tabBarID == DefineKey.enumTabBarID.Programs)
             {
@@ -440,7 +440,7 @@ namespace Manager.Actions
                 if (!this.containsProgram(DefineKey.enumTabBarID.Programs, item))
                 {
                     this._conPrograms.Applications.Add(item);
-                    bExistAndUpdate = true;
+                    added = true;
                 }
             }
             else if (tabBarID == DefineKey.enumTabBarID.Control)
@@ -448,7 +448,7 @@ namespace Manager.Actions
                 if (!this.containsProgram(DefineKey.enumTabBarID.Control, item))
                 {
                     this._conPrograms.Settings.Add(item);
-                    bExistAndUpdate = true;
+                    added = true;
                 }
             }
 
@@ -459,11 +459,11 @@ namespace Manager.Actions
                 if (!this.containsProgram(DefineKey.enumTabBarID.AutoStart, item))
                 {
                     this._conPrograms.AutoRunApps.Add(item);
-                    bExistAndUpdate = true;
+                    added = true;
                 }
             }
 
-            return bExistAndUpdate;
+            return added;
         }
 
         /// <summary>
@@ -575,7 +575,7 @@ namespace Manager.Actions
                     return null;
             }
 
-            List<ApplicationActionItem> waitTask = new List<ApplicationActionItem>();
+            List<ApplicationActionItem> items = new List<ApplicationActionItem>();
 
             // Iterates from the end because missing entries are removed in place; the returned
             // list is therefore in reverse of the stored order, and reading a tab also prunes that
@@ -609,7 +609,7 @@ namespace Manager.Actions
                         app_item.Start = _conPrograms.AutoRunApps.Contains(listPrograms[i]);
                     }
 
-                    waitTask.Add(app_item);
+                    items.Add(app_item);
                 }
                 else
                 {
@@ -618,7 +618,7 @@ namespace Manager.Actions
                 }
             }
 
-            return waitTask;
+            return items;
         }
 
         public void KeepAutoStartIntegrity()

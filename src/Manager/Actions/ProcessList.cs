@@ -8,7 +8,7 @@ namespace Manager.Actions
         /// <summary>
         /// Alarm pop-up; it is clicked instead of activated.
         /// </summary>
-        public const string _tTtitleAlarm = "Alarm";
+        public const string _tTitleAlarm = "Alarm";
         /// <summary>
         /// Spb Battery windows (both spellings); they are started again instead of activated.
         /// </summary>
