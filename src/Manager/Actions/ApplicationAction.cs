@@ -109,13 +109,13 @@ namespace Manager.Actions
             #region 不存在
             if (program_path.Length == 0)
             {
-                DialogResult dr = MessageBox.Show(Program._LanguageAaction.getMessage("Application", "application_find_failed"), "Toy Manager");
+                MessageBox.Show(Program._LanguageAaction.getMessage("Application", "application_find_failed"), "Toy Manager");
             }
             #endregion
             #region 不允許執行本身
             else if (PathUtil.IsAppSelf(program_path) == true)
             {
-                DialogResult dr = MessageBox.Show(Program._LanguageAaction.getMessage("Application", "application_run_self_now"), "Toy Manager");
+                MessageBox.Show(Program._LanguageAaction.getMessage("Application", "application_run_self_now"), "Toy Manager");
             }
             #endregion
             else
@@ -133,7 +133,7 @@ namespace Manager.Actions
                     // starting anything.
                     if (app_title == "視窗切換")
                     {
-                        Helper.WinCE.MessageHelp.WinApi.SendMessage(handle, 33287, 0, 513);
+                        Helper.WinCE.MessageHelp.WinApi.SendMessage(handle, 33287, 0, Helper.WinCE.MessageHelp.WinApi.WM_LBUTTONDOWN);
                         return;
                     }
                     #endregion
@@ -167,7 +167,7 @@ namespace Manager.Actions
                     handle = ProcessHelp.createApplication("\\Storage Card\\AutoHotkey.exe", @" \""" + program_path + @"\""");
                     if (handle == IntPtr.Zero)
                     {
-                        DialogResult dr = MessageBox.Show(Program._LanguageAaction.getMessage("Application", "application_find_failed"), "Toy Manager");
+                        MessageBox.Show(Program._LanguageAaction.getMessage("Application", "application_find_failed"), "Toy Manager");
                     }
                     return;
                 }
@@ -182,7 +182,7 @@ namespace Manager.Actions
                     handle = ProcessHelp.createApplication("cmd.exe", program_arg);
                     if (handle == IntPtr.Zero)
                     {
-                        DialogResult dr = MessageBox.Show(Program._LanguageAaction.getMessage("Application", "application_find_failed"), "Toy Manager");
+                        MessageBox.Show(Program._LanguageAaction.getMessage("Application", "application_find_failed"), "Toy Manager");
                     }
                     return;
                 }
@@ -214,7 +214,7 @@ namespace Manager.Actions
                 #region 如果執行失敗
                 if (handle == IntPtr.Zero)
                 {
-                    DialogResult dr = MessageBox.Show(Program._LanguageAaction.getMessage("Application", "application_find_failed"), "Toy Manager");
+                    MessageBox.Show(Program._LanguageAaction.getMessage("Application", "application_find_failed"), "Toy Manager");
                 }
                 #endregion
 
