@@ -54,7 +54,7 @@ namespace Manager.Actions.Utils
 					// LoadImageFromFile reporting 0 is treated as a failed load and replaced by
 					// image list slot 21, which this code takes to be the error icon.
 					if (idx == 0) {
-						idx = 21;	// error icon
+						idx = DefineKey.DEFINE_ICON_INDEX;	// error icon
 					}
 					viewItem.ImageIndex = idx;
 
@@ -65,7 +65,7 @@ namespace Manager.Actions.Utils
 				case ApplicationActionItem._IMAGE_TYPE.ByREG:
 					idx = Helper.ImageHelper.LoadImageFromPath(app_item.ImagePath, imageList32);
 					if (idx == 0) {
-						idx = 21;	// error icon
+						idx = DefineKey.DEFINE_ICON_INDEX;	// error icon
 					}
 					viewItem.ImageIndex = idx;
 					break;
