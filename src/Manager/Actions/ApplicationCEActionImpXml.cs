@@ -47,8 +47,8 @@ namespace Manager.Actions
                     this.removeTabBarApplicationActionItems(tabBarID);
                     // The product ID read from the platform decides which tool set is listed. Each
                     // model has its own block, and no entry is shared between blocks at run time.
-                    Helper.Platform.ETalvavelProductID ctrlPlatformCIeID = Helper.Platform.PlatformInfoHelper.GetTalvavelProductID();
-                    switch (ctrlPlatformCIeID)
+                    Helper.Platform.ETalvavelProductID productId = Helper.Platform.PlatformInfoHelper.GetTalvavelProductID();
+                    switch (productId)
                     {
                         case Helper.Platform.ETalvavelProductID.CPT9300CE:
 

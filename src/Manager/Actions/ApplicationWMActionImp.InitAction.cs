@@ -24,12 +24,12 @@ namespace Manager.Actions
         public override void init_action(DefineKey.enumTabBarID tabBarID)
         {
             // 註冊l行披的程式
-            if (_disable_programsHT == null)
+            if (_registryIconPaths == null)
             {
-               _disable_programsHT = new Hashtable();
-                // initDisablePrograms fills the table it is given. Since it runs only while the
+               _registryIconPaths = new Hashtable();
+                // initRegistryIconPaths fills the table it is given. Since it runs only while the
                 // field is null, the table is not rebuilt on later calls.
-                initDisablePrograms(_disable_programsHT);
+                initRegistryIconPaths(_registryIconPaths);
             }
 
             // Tab IDs other than Programs and Control match no case, and the call changes nothing

@@ -14,7 +14,7 @@ namespace Manager.Actions
     /// </summary>
     public partial class ApplicationWMActionImp : ApplicationAction
     {
-        private Hashtable _disable_programsHT = null;
+        private Hashtable _registryIconPaths = null;
 
         /// <summary>
         /// Looks up a registry icon path by file name. Returns "" when the name has no entry, the
@@ -23,7 +23,7 @@ namespace Manager.Actions
         /// </summary>
         private string getRegistryIconPath(string exe_file_name)
         {
-            Hashtable cache = this._disable_programsHT;
+            Hashtable cache = this._registryIconPaths;
             // Keys are stored lower-cased, so the lookup key must be lower-cased too.
             exe_file_name = exe_file_name.ToLower();
             object exe_icon = cache[exe_file_name];
@@ -48,7 +48,7 @@ namespace Manager.Actions
         /// Walks every subkey under HKLM\Software\Classes and records each leaf key's IconKey value
         /// in the given table.
         /// </summary>
-        private void initDisablePrograms(Hashtable preLoadExe)
+        private void initRegistryIconPaths(Hashtable preLoadExe)
         {
             Microsoft.Win32.RegistryKey HKCR = Microsoft.Win32.Registry.LocalMachine;
             HKCR = HKCR.OpenSubKey("Software\\Classes\\");

@@ -18,14 +18,14 @@ namespace Manager.Actions
         /// </summary>
         public override void init_action(DefineKey.enumTabBarID tabBarID)
         {
-            // actionTable is created only on the first call, and every later call reuses it
-            // whichever tab is asked for. The field is assigned before initActionTable fills it.
+            // registryIconPaths is created only on the first call, and every later call reuses it
+            // whichever tab is asked for. The field is assigned before initRegistryIconPaths fills it.
             // If that call throws, the field is already non-null, so later calls skip the fill and
             // keep the partly filled table.
-            if (actionTable == null)
+            if (registryIconPaths == null)
             {
-                actionTable = new Hashtable();
-                initActionTable(actionTable);
+                registryIconPaths = new Hashtable();
+                initRegistryIconPaths(registryIconPaths);
             }
             switch (tabBarID)
             {

@@ -15,13 +15,13 @@ namespace Manager.Actions
 		/// key 為app name
 		/// value 為本機寫的路徑
 		/// </summary>
-		private Hashtable actionTable = null;
+		private Hashtable registryIconPaths = null;
 		/// <summary>
 		/// 依照本機的app name來找到相同路徑的app本機路徑
 		/// </summary>
 		private string Reg2Img(string appName)
 		{
-			Hashtable hash=this.actionTable ;
+			Hashtable hash=this.registryIconPaths ;
 			// Keys were lowercased when stored, so the lookup ignores case.
 			appName = appName.ToLower();//統一小寫
 			object tmp = hash[appName];
@@ -47,7 +47,7 @@ namespace Manager.Actions
 		/// <summary>
 		/// 初始本機註冊檔的程式位置
 		/// </summary>
-		private void initActionTable(Hashtable p_hash_app)
+		private void initRegistryIconPaths(Hashtable p_hash_app)
 		{
 			RegistryKey localMachineKey = Registry.LocalMachine;
 			localMachineKey = localMachineKey.OpenSubKey(EnumRegistry.Folders_ApplicationHKLM);
