@@ -51,7 +51,7 @@ namespace Manager.Actions
         private void initRegistryIconPaths(Hashtable preLoadExe)
         {
             Microsoft.Win32.RegistryKey HKCR = Microsoft.Win32.Registry.LocalMachine;
-            HKCR = HKCR.OpenSubKey("Software\\Classes\\");
+            HKCR = HKCR.OpenSubKey(EnumRegistry.Folders_ApplicationHKLM);
             String[] names = HKCR.GetSubKeyNames();
             foreach (String item in names)
             {
@@ -69,7 +69,7 @@ namespace Manager.Actions
             String[] names = parentKey.GetSubKeyNames();
             if (names == null || names.Length == 0)
             {
-                String iconKeyValue = (String)parentKey.GetValue("IconKey");
+                String iconKeyValue = (String)parentKey.GetValue(EnumRegistry.KeyNameApplicationHKLM_Execute);
                 keyName = keyName.ToLower();
                 try
                 {
