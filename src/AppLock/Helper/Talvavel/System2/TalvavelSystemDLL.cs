@@ -133,9 +133,9 @@ namespace AppLock.Helper.Talvavel.System2
 
                     // These calls run once, at creation, against the new driver. This exercises
                     // its native libraries before any caller gets the instance.
-                    SystemInfo2 info = _SystemDLL.GetSystemInfo();
-                    int eig = _SystemDLL.GetWiFiRSSI();
-                    int power = _SystemDLL.GetPowerStatus();
+                    _SystemDLL.GetSystemInfo();
+                    _SystemDLL.GetWiFiRSSI();
+                    _SystemDLL.GetPowerStatus();
                 }
             }
             return _SystemDLL;
@@ -317,8 +317,8 @@ namespace AppLock.Helper.Talvavel.System2
             public static int UnregisterFunc1(UFKeynum key)
             {
                 int FuncModifier = 0;
-                bool sussess = NativeMethods.UnregisterFunc1(FuncModifier, (int)key);
-                if (!sussess) return 0;
+                bool success = NativeMethods.UnregisterFunc1(FuncModifier, (int)key);
+                if (!success) return 0;
                 return 1;
             }
             private const int MOD_WIN = 8;
@@ -329,8 +329,8 @@ namespace AppLock.Helper.Talvavel.System2
             public static int UnregisterFunc1WithWin(UFKeynum key)
             {
                 int FuncModifier = MOD_WIN;
-                bool sussess = NativeMethods.UnregisterFunc1(FuncModifier, (int)key);
-                if (!sussess) return 0;
+                bool success = NativeMethods.UnregisterFunc1(FuncModifier, (int)key);
+                if (!success) return 0;
                 return 1;
             }
 
