@@ -42,7 +42,7 @@ namespace AppLock.Helper.Talvavel.System2.sys
                 try
                 {
                     SystemInfoBuffer buffer = default(SystemInfoBuffer);
-                    int ret = GetSysInfo(ref buffer);
+                    GetSysInfo(ref buffer);
                     SystemInfo2 info = new SystemInfo2();
                     info.SerialNum = global::Helper.ASCIIEncodingHelper.ASCIIString(buffer.SerialNum);
                     info.DevCFG = global::Helper.ASCIIEncodingHelper.ASCIIString(buffer.DevCFG);

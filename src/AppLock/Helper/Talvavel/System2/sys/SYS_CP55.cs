@@ -43,10 +43,8 @@ namespace AppLock.Helper.Talvavel.System2.sys
 		/// </summary>
 		public override int SetLockedButton(ButtonTypeEnum2 buttonType, bool locked)
 		{
-			// These codes match EKeyCode (997 = LockButton, 998 = UnLockButton). GetLockedButton
-			// reports a button as locked only when it reads back 997, so both places must change
-			// together.
-			int keyCode = locked ? 997 : 998;
+			// GetLockedButton reports a button as locked only when it reads back LockButton (997).
+			int keyCode = locked ? (int)EKeyCode.LockButton : (int)EKeyCode.UnLockButton;
 			switch (buttonType)
 			{
 				case ButtonTypeEnum2.Alpha:
