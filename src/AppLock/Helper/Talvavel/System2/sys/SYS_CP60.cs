@@ -38,43 +38,43 @@ namespace AppLock.Helper.Talvavel.System2.sys
         public override int SetLockedButton(ButtonTypeEnum2 buttonType, bool locked)
         {
             // Passing true writes 997 and false writes 998. GetLockedButton reports locked only
-            // for 997, so these two values and EKeyCode must stay in step.
-            int locK = locked ? 997 : 998;
+            // for 997.
+            int keyCode = locked ? (int)EKeyCode.LockButton : (int)EKeyCode.UnLockButton;
             int rev = 0;
             switch (buttonType)
             {
                 case ButtonTypeEnum2.Alpha:
-                    rev = this.SetButtonAssignment((int)EButtonID.Alpha, locK, "");
+                    rev = this.SetButtonAssignment((int)EButtonID.Alpha, keyCode, "");
                     break;
                 case ButtonTypeEnum2.Application:
-                    rev = this.SetButtonAssignment((int)EButtonID.Application, locK, "");
+                    rev = this.SetButtonAssignment((int)EButtonID.Application, keyCode, "");
                     break;
                 case ButtonTypeEnum2.End:
-                    rev = this.SetButtonAssignment((int)EButtonID.End, locK, "");
+                    rev = this.SetButtonAssignment((int)EButtonID.End, keyCode, "");
                     break;
                 case ButtonTypeEnum2.Fn:
-                    rev = this.SetButtonAssignment((int)EButtonID.Fn, locK, "");
+                    rev = this.SetButtonAssignment((int)EButtonID.Fn, keyCode, "");
                     break;
                 case ButtonTypeEnum2.Scan:
-                    rev = this.SetButtonAssignment((int)EButtonID.Scan, locK, "");
+                    rev = this.SetButtonAssignment((int)EButtonID.Scan, keyCode, "");
                     break;
                 case ButtonTypeEnum2.LeftScan:
-                    rev = this.SetButtonAssignment((int)EButtonID.LeftScan, locK, "");
+                    rev = this.SetButtonAssignment((int)EButtonID.LeftScan, keyCode, "");
                     break;
                 case ButtonTypeEnum2.RightScan:
-                    rev = this.SetButtonAssignment((int)EButtonID.RightScan, locK, "");
+                    rev = this.SetButtonAssignment((int)EButtonID.RightScan, keyCode, "");
                     break;
                 case ButtonTypeEnum2.Send:
-                    rev = this.SetButtonAssignment((int)EButtonID.Send, locK, "");
+                    rev = this.SetButtonAssignment((int)EButtonID.Send, keyCode, "");
                     break;
                 case ButtonTypeEnum2.VolumeDown:
-                    rev = this.SetButtonAssignment((int)EButtonID.VolumeDown, locK, "");
+                    rev = this.SetButtonAssignment((int)EButtonID.VolumeDown, keyCode, "");
                     break;
                 case ButtonTypeEnum2.VolumeUp:
-                    rev = this.SetButtonAssignment((int)EButtonID.VolumeUp, locK, "");
+                    rev = this.SetButtonAssignment((int)EButtonID.VolumeUp, keyCode, "");
                     break;
                 case ButtonTypeEnum2.OK:
-                    rev = this.SetButtonAssignment((int)EButtonID.OK, locK, "");
+                    rev = this.SetButtonAssignment((int)EButtonID.OK, keyCode, "");
                     break;
             }
 
@@ -96,44 +96,44 @@ namespace AppLock.Helper.Talvavel.System2.sys
             switch (buttonType)
             {
                 case ButtonTypeEnum2.Alpha:
-                    int alpha = this.GetButtonAssignment((int)EButtonID.Alpha, ref keyCode, buffer);
+                    this.GetButtonAssignment((int)EButtonID.Alpha, ref keyCode, buffer);
                     break;
                 case ButtonTypeEnum2.Application:
-                    int app = this.GetButtonAssignment((int)EButtonID.Application, ref keyCode, buffer);
+                    this.GetButtonAssignment((int)EButtonID.Application, ref keyCode, buffer);
                     break;
                 case ButtonTypeEnum2.End:
-                    int end = this.GetButtonAssignment((int)EButtonID.End, ref keyCode, buffer);
+                    this.GetButtonAssignment((int)EButtonID.End, ref keyCode, buffer);
                     break;
                 case ButtonTypeEnum2.Fn:
-                    int fn = this.GetButtonAssignment((int)EButtonID.Fn, ref keyCode, buffer);
+                    this.GetButtonAssignment((int)EButtonID.Fn, ref keyCode, buffer);
                     break;
                 case ButtonTypeEnum2.Scan:
-                    int scan = this.GetButtonAssignment((int)EButtonID.Scan, ref keyCode, buffer);
+                    this.GetButtonAssignment((int)EButtonID.Scan, ref keyCode, buffer);
                     break;
                 case ButtonTypeEnum2.LeftScan:
-                    int ls = this.GetButtonAssignment((int)EButtonID.LeftScan, ref keyCode, buffer);
+                    this.GetButtonAssignment((int)EButtonID.LeftScan, ref keyCode, buffer);
                     break;
                 case ButtonTypeEnum2.RightScan:
-                    int rs = this.GetButtonAssignment((int)EButtonID.RightScan, ref keyCode, buffer);
+                    this.GetButtonAssignment((int)EButtonID.RightScan, ref keyCode, buffer);
                     break;
                 case ButtonTypeEnum2.Send:
-                    int send = this.GetButtonAssignment((int)EButtonID.Send, ref keyCode, buffer);
+                    this.GetButtonAssignment((int)EButtonID.Send, ref keyCode, buffer);
                     break;
                 case ButtonTypeEnum2.VolumeDown:
-                    int volDown = this.GetButtonAssignment((int)EButtonID.VolumeDown, ref keyCode, buffer);
+                    this.GetButtonAssignment((int)EButtonID.VolumeDown, ref keyCode, buffer);
                     break;
                 case ButtonTypeEnum2.VolumeUp:
-                    int volUp = this.GetButtonAssignment((int)EButtonID.VolumeUp, ref keyCode, buffer);
+                    this.GetButtonAssignment((int)EButtonID.VolumeUp, ref keyCode, buffer);
                     break;
                 case ButtonTypeEnum2.OK:
-                    int ok = this.GetButtonAssignment((int)EButtonID.OK, ref keyCode, buffer);
+                    this.GetButtonAssignment((int)EButtonID.OK, ref keyCode, buffer);
                     break;
             }
 
             // Only 997 reads back as locked. Any other code reads as unlocked, including 998 and
             // the initial 0. A button type with no case, or a native call that throws, leaves
             // keyCode at 0 and so reports unlocked.
-            if (keyCode == (int)EKeyCode.LockedSoft)
+            if (keyCode == (int)EKeyCode.LockButton)
                 locked = true;
             else
                 locked = false;
@@ -229,9 +229,9 @@ namespace AppLock.Helper.Talvavel.System2.sys
             [global::System.Runtime.InteropServices.DllImport("SystemMobile.dll")]
             public static extern void SystemSoftReset();
             [global::System.Runtime.InteropServices.DllImport("SystemMobile.dll")]
-            public static extern void GetHALUUID(ref AtomTime2 uuid);
+            public static extern void GetHALUUID(ref HalUuid uuid);
             [global::System.Runtime.InteropServices.DllImport("SystemMobile.dll")]
-            public static extern int GetSysInfo(ref SystemInformation2 sysInfo);
+            public static extern int GetSysInfo(ref SysInfo sysInfo);
             [global::System.Runtime.InteropServices.DllImport("SystemMobile.dll")]
             public static extern int GetKeypadLock(int buttonID, ref int locked);
             [global::System.Runtime.InteropServices.DllImport("SystemMobile.dll")]
@@ -249,10 +249,10 @@ namespace AppLock.Helper.Talvavel.System2.sys
             {
                 try
                 {
-                    SystemInformation2 info = new SystemInformation2();
+                    SysInfo info = new SysInfo();
                     // The native status in ret is not checked. Fields the call leaves unset stay
                     // null and go to ASCIIString as they are.
-                    int ret = GetSysInfo(ref info);
+                    GetSysInfo(ref info);
                     SystemInfo2 sysInfo = new SystemInfo2();
                     sysInfo.SerialNum = global::Helper.ASCIIEncodingHelper.ASCIIString(info.SerialNum);
                     sysInfo.DevCFG = global::Helper.ASCIIEncodingHelper.ASCIIString(info.DevCFG);
@@ -270,14 +270,14 @@ namespace AppLock.Helper.Talvavel.System2.sys
 
             [global::System.Runtime.InteropServices.StructLayout(global::System.Runtime.InteropServices.LayoutKind.Sequential,
                 CharSet = global::System.Runtime.InteropServices.CharSet.Auto)]
-            public struct AtomTime2
+            public struct HalUuid
             {
-                public uint AtomTickCount;
-                public ushort AtomYear;
-                public ushort AtomMonth;
+                public uint Data1;
+                public ushort Data2;
+                public ushort Data3;
                 [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.ByValArray,
                     SizeConst = 8)]
-                public byte[] AtomTickFraction;
+                public byte[] Data4;
             }
 
             /// <summary>
@@ -286,7 +286,7 @@ namespace AppLock.Helper.Talvavel.System2.sys
             /// </summary>
             [global::System.Runtime.InteropServices.StructLayout(global::System.Runtime.InteropServices.LayoutKind.Sequential,
                 CharSet = global::System.Runtime.InteropServices.CharSet.Auto)]
-            public struct SystemInformation2
+            public struct SysInfo
             {
                 [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.ByValArray,
                     SizeConst = 16)]
@@ -354,8 +354,8 @@ namespace AppLock.Helper.Talvavel.System2.sys
         /// </summary>
         enum EKeyCode
         {
-            LockedSoft = 997,
-            LockedHard = 998
+            LockButton = 997,
+            UnLockButton = 998
         }
     }
 }

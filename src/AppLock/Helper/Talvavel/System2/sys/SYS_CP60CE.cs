@@ -37,31 +37,31 @@ namespace AppLock.Helper.Talvavel.System2.sys
         {
             // Passing true writes 997 and false writes 998. GetLockedButton treats only 997 as
             // locked.
-            int locK = locked ? 997 : 998;
+            int keyCode = locked ? (int)EKeyCode.LockButton : (int)EKeyCode.UnLockButton;
             switch (buttonType)
             {
                 case ButtonTypeEnum2.Alpha:
-                    return this.SetButtonAssignment((int)EButtonID.Alpha, locK, "");
+                    return this.SetButtonAssignment((int)EButtonID.Alpha, keyCode, "");
                 case ButtonTypeEnum2.Application:
-                    return this.SetButtonAssignment((int)EButtonID.Application, locK, "");
+                    return this.SetButtonAssignment((int)EButtonID.Application, keyCode, "");
                 case ButtonTypeEnum2.End:
-                    return this.SetButtonAssignment((int)EButtonID.End, locK, "");
+                    return this.SetButtonAssignment((int)EButtonID.End, keyCode, "");
                 case ButtonTypeEnum2.Fn:
-                    return this.SetButtonAssignment((int)EButtonID.Fn, locK, "");
+                    return this.SetButtonAssignment((int)EButtonID.Fn, keyCode, "");
                 case ButtonTypeEnum2.Scan:
-                    return this.SetButtonAssignment((int)EButtonID.Scan, locK, "");
+                    return this.SetButtonAssignment((int)EButtonID.Scan, keyCode, "");
                 case ButtonTypeEnum2.LeftScan:
-                    return this.SetButtonAssignment((int)EButtonID.LeftScan, locK, "");
+                    return this.SetButtonAssignment((int)EButtonID.LeftScan, keyCode, "");
                 case ButtonTypeEnum2.RightScan:
-                    return this.SetButtonAssignment((int)EButtonID.RightScan, locK, "");
+                    return this.SetButtonAssignment((int)EButtonID.RightScan, keyCode, "");
                 case ButtonTypeEnum2.Send:
-                    return this.SetButtonAssignment((int)EButtonID.Send, locK, "");
+                    return this.SetButtonAssignment((int)EButtonID.Send, keyCode, "");
                 case ButtonTypeEnum2.VolumeDown:
-                    return this.SetButtonAssignment((int)EButtonID.VolumeDown, locK, "");
+                    return this.SetButtonAssignment((int)EButtonID.VolumeDown, keyCode, "");
                 case ButtonTypeEnum2.VolumeUp:
-                    return this.SetButtonAssignment((int)EButtonID.VolumeUp, locK, "");
+                    return this.SetButtonAssignment((int)EButtonID.VolumeUp, keyCode, "");
                 case ButtonTypeEnum2.OK:
-                    return this.SetButtonAssignment((int)EButtonID.OK, locK, "");
+                    return this.SetButtonAssignment((int)EButtonID.OK, keyCode, "");
             }
 
             // Reached only when buttonType matches no case. Returns 0, which looks the same as
@@ -82,41 +82,41 @@ namespace AppLock.Helper.Talvavel.System2.sys
             switch (buttonType)
             {
                 case ButtonTypeEnum2.Alpha:
-                    int alpha = this.GetButtonAssignment((int)EButtonID.Alpha, ref keyCode, buffer);
+                    this.GetButtonAssignment((int)EButtonID.Alpha, ref keyCode, buffer);
                     break;
                 case ButtonTypeEnum2.Application:
-                    int app = this.GetButtonAssignment((int)EButtonID.Application, ref keyCode, buffer);
+                    this.GetButtonAssignment((int)EButtonID.Application, ref keyCode, buffer);
                     break;
                 case ButtonTypeEnum2.End:
-                    int end = this.GetButtonAssignment((int)EButtonID.End, ref keyCode, buffer);
+                    this.GetButtonAssignment((int)EButtonID.End, ref keyCode, buffer);
                     break;
                 case ButtonTypeEnum2.Fn:
-                    int fn = this.GetButtonAssignment((int)EButtonID.Fn, ref keyCode, buffer);
+                    this.GetButtonAssignment((int)EButtonID.Fn, ref keyCode, buffer);
                     break;
                 case ButtonTypeEnum2.Scan:
-                    int scan = this.GetButtonAssignment((int)EButtonID.Scan, ref keyCode, buffer);
+                    this.GetButtonAssignment((int)EButtonID.Scan, ref keyCode, buffer);
                     break;
                 case ButtonTypeEnum2.LeftScan:
-                    int ls = this.GetButtonAssignment((int)EButtonID.LeftScan, ref keyCode, buffer);
+                    this.GetButtonAssignment((int)EButtonID.LeftScan, ref keyCode, buffer);
                     break;
                 case ButtonTypeEnum2.RightScan:
-                    int rs = this.GetButtonAssignment((int)EButtonID.RightScan, ref keyCode, buffer);
+                    this.GetButtonAssignment((int)EButtonID.RightScan, ref keyCode, buffer);
                     break;
                 case ButtonTypeEnum2.Send:
-                    int send = this.GetButtonAssignment((int)EButtonID.Send, ref keyCode, buffer);
+                    this.GetButtonAssignment((int)EButtonID.Send, ref keyCode, buffer);
                     break;
                 case ButtonTypeEnum2.VolumeDown:
-                    int volDown = this.GetButtonAssignment((int)EButtonID.VolumeDown, ref keyCode, buffer);
+                    this.GetButtonAssignment((int)EButtonID.VolumeDown, ref keyCode, buffer);
                     break;
                 case ButtonTypeEnum2.VolumeUp:
-                    int volUp = this.GetButtonAssignment((int)EButtonID.VolumeUp, ref keyCode, buffer);
+                    this.GetButtonAssignment((int)EButtonID.VolumeUp, ref keyCode, buffer);
                     break;
                 case ButtonTypeEnum2.OK:
-                    int ok = this.GetButtonAssignment((int)EButtonID.OK, ref keyCode, buffer);
+                    this.GetButtonAssignment((int)EButtonID.OK, ref keyCode, buffer);
                     break;
             }
 
-            if (keyCode == (int)EKeyCode.LockedSoft)
+            if (keyCode == (int)EKeyCode.LockButton)
                 locked = true;
             else
                 locked = false;
@@ -172,9 +172,9 @@ namespace AppLock.Helper.Talvavel.System2.sys
             [global::System.Runtime.InteropServices.DllImport("SystemCE.dll")]
             public static extern void SystemSoftReset();
             [global::System.Runtime.InteropServices.DllImport("SystemCE.dll")]
-            public static extern void GetHALUUID(ref AtomTime5 uuid);
+            public static extern void GetHALUUID(ref HalUuid uuid);
             [global::System.Runtime.InteropServices.DllImport("SystemCE.dll")]
-            public static extern int GetSysInfo(ref SystemInformation5 sysInfo);
+            public static extern int GetSysInfo(ref SysInfo sysInfo);
             [global::System.Runtime.InteropServices.DllImport("SystemCE.dll")]
             public static extern int GetKeypadLock(int buttonID, ref int locked);
             [global::System.Runtime.InteropServices.DllImport("SystemCE.dll")]
@@ -191,7 +191,7 @@ namespace AppLock.Helper.Talvavel.System2.sys
             {
                 try
                 {
-                    SystemInformation5 info = new SystemInformation5();
+                    SysInfo info = new SysInfo();
                     // The return status is ignored, and any field left unset is passed to
                     // ASCIIString as it is.
                     GetSysInfo(ref info);
@@ -212,14 +212,14 @@ namespace AppLock.Helper.Talvavel.System2.sys
 
             [global::System.Runtime.InteropServices.StructLayout(global::System.Runtime.InteropServices.LayoutKind.Sequential,
                 CharSet = global::System.Runtime.InteropServices.CharSet.Auto)]
-            public struct AtomTime5
+            public struct HalUuid
             {
-                public uint AtomTickCount;
-                public ushort AtomYear;
-                public ushort AtomMonth;
+                public uint Data1;
+                public ushort Data2;
+                public ushort Data3;
                 [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.ByValArray,
                     SizeConst = 8)]
-                public byte[] AtomTickFraction;
+                public byte[] Data4;
             }
 
             /// <summary>
@@ -228,7 +228,7 @@ namespace AppLock.Helper.Talvavel.System2.sys
             /// </summary>
             [global::System.Runtime.InteropServices.StructLayout(global::System.Runtime.InteropServices.LayoutKind.Sequential,
                 CharSet = global::System.Runtime.InteropServices.CharSet.Auto)]
-            public struct SystemInformation5
+            public struct SysInfo
             {
                 [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.ByValArray,
                     SizeConst = 16)]
@@ -294,8 +294,8 @@ namespace AppLock.Helper.Talvavel.System2.sys
         /// </summary>
         enum EKeyCode
         {
-            LockedSoft = 997,
-            LockedHard = 998
+            LockButton = 997,
+            UnLockButton = 998
         }
 
         protected override SystemInfo2 GetSystemInfo()
