@@ -250,7 +250,7 @@ namespace AppLock.Helper.Talvavel.System2.sys
                 try
                 {
                     SysInfo info = new SysInfo();
-                    // The native status in ret is not checked. Fields the call leaves unset stay
+                    // The native status is not checked. Fields the call leaves unset stay
                     // null and go to ASCIIString as they are.
                     GetSysInfo(ref info);
                     SystemInfo2 sysInfo = new SystemInfo2();
