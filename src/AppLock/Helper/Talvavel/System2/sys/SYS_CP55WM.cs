@@ -39,7 +39,7 @@ namespace AppLock.Helper.Talvavel.System2.sys
             // Locking reassigns the key to the ButtonInvisible code 997; unlocking restores it to
             // the SysKeyCode 998, so the key falls back to its system function rather than to any
             // earlier custom mapping.
-            int invisible = (locked == true) ? (int)ButtonLockValueEnum.ButtonInvisible : (int)ButtonLockValueEnum.SysKeyCode;
+            int keyCode = (locked == true) ? (int)ButtonLockValueEnum.ButtonInvisible : (int)ButtonLockValueEnum.SysKeyCode;
             int rtn = 0;
             // A button type with no case here leaves rtn at 0, so the caller sees the same result
             // as a successful native call.
@@ -48,37 +48,37 @@ namespace AppLock.Helper.Talvavel.System2.sys
                 case ButtonTypeEnum2.Alpha:
                     // The empty string is the assignment buffer; only the key code carries meaning
                     // when locking or unlocking.
-                    rtn = SetButtonAssignment((int)ButtonIDEnum.Alpha, invisible, "");
+                    rtn = SetButtonAssignment((int)ButtonIDEnum.Alpha, keyCode, "");
                     break;
                 case ButtonTypeEnum2.Application:
-                    rtn = SetButtonAssignment((int)ButtonIDEnum.Application, invisible, "");
+                    rtn = SetButtonAssignment((int)ButtonIDEnum.Application, keyCode, "");
                     break;
                 case ButtonTypeEnum2.End:
-                    rtn = SetButtonAssignment((int)ButtonIDEnum.End, invisible, "");
+                    rtn = SetButtonAssignment((int)ButtonIDEnum.End, keyCode, "");
                     break;
                 case ButtonTypeEnum2.Fn:
-                    rtn = SetButtonAssignment((int)ButtonIDEnum.Fn, invisible, "");
+                    rtn = SetButtonAssignment((int)ButtonIDEnum.Fn, keyCode, "");
                     break;
                 case ButtonTypeEnum2.Scan:
-                    rtn = SetButtonAssignment((int)ButtonIDEnum.Scan, invisible, "");
+                    rtn = SetButtonAssignment((int)ButtonIDEnum.Scan, keyCode, "");
                     break;
                 case ButtonTypeEnum2.LeftScan:
-                    rtn = SetButtonAssignment((int)ButtonIDEnum.LeftScan, invisible, "");
+                    rtn = SetButtonAssignment((int)ButtonIDEnum.LeftScan, keyCode, "");
                     break;
                 case ButtonTypeEnum2.RightScan:
-                    rtn = SetButtonAssignment((int)ButtonIDEnum.RightScan, invisible, "");
+                    rtn = SetButtonAssignment((int)ButtonIDEnum.RightScan, keyCode, "");
                     break;
                 case ButtonTypeEnum2.Send:
-                    rtn = SetButtonAssignment((int)ButtonIDEnum.Send, invisible, "");
+                    rtn = SetButtonAssignment((int)ButtonIDEnum.Send, keyCode, "");
                     break;
                 case ButtonTypeEnum2.VolumeDown:
-                    rtn = SetButtonAssignment((int)ButtonIDEnum.VolumeDown, invisible, "");
+                    rtn = SetButtonAssignment((int)ButtonIDEnum.VolumeDown, keyCode, "");
                     break;
                 case ButtonTypeEnum2.VolumeUp:
-                    rtn = SetButtonAssignment((int)ButtonIDEnum.VolumeUp, invisible, "");
+                    rtn = SetButtonAssignment((int)ButtonIDEnum.VolumeUp, keyCode, "");
                     break;
                 case ButtonTypeEnum2.OK:
-                    rtn = SetButtonAssignment((int)ButtonIDEnum.OK, invisible, "");
+                    rtn = SetButtonAssignment((int)ButtonIDEnum.OK, keyCode, "");
                     break;
             }
             return rtn;
@@ -99,37 +99,37 @@ namespace AppLock.Helper.Talvavel.System2.sys
             switch (buttonType)
             {
                 case ButtonTypeEnum2.Alpha:
-                    int r1 = GetButtonAssignment((int)ButtonIDEnum.Alpha, ref keyCode, buffer);
+                    GetButtonAssignment((int)ButtonIDEnum.Alpha, ref keyCode, buffer);
                     break;
                 case ButtonTypeEnum2.Application:
-                    int rr2 = GetButtonAssignment((int)ButtonIDEnum.Application, ref keyCode, buffer);
+                    GetButtonAssignment((int)ButtonIDEnum.Application, ref keyCode, buffer);
                     break;
                 case ButtonTypeEnum2.End:
-                    int r3 = GetButtonAssignment((int)ButtonIDEnum.End, ref keyCode, buffer);
+                    GetButtonAssignment((int)ButtonIDEnum.End, ref keyCode, buffer);
                     break;
                 case ButtonTypeEnum2.Fn:
-                    int r4 = GetButtonAssignment((int)ButtonIDEnum.Fn, ref keyCode, buffer);
+                    GetButtonAssignment((int)ButtonIDEnum.Fn, ref keyCode, buffer);
                     break;
                 case ButtonTypeEnum2.Scan:
-                    int r5 = GetButtonAssignment((int)ButtonIDEnum.Scan, ref keyCode, buffer);
+                    GetButtonAssignment((int)ButtonIDEnum.Scan, ref keyCode, buffer);
                     break;
                 case ButtonTypeEnum2.LeftScan:
-                    int r6 = GetButtonAssignment((int)ButtonIDEnum.LeftScan, ref keyCode, buffer);
+                    GetButtonAssignment((int)ButtonIDEnum.LeftScan, ref keyCode, buffer);
                     break;
                 case ButtonTypeEnum2.RightScan:
-                    int r7 = GetButtonAssignment((int)ButtonIDEnum.RightScan, ref keyCode, buffer);
+                    GetButtonAssignment((int)ButtonIDEnum.RightScan, ref keyCode, buffer);
                     break;
                 case ButtonTypeEnum2.Send:
-                    int r8 = GetButtonAssignment((int)ButtonIDEnum.Send, ref keyCode, buffer);
+                    GetButtonAssignment((int)ButtonIDEnum.Send, ref keyCode, buffer);
                     break;
                 case ButtonTypeEnum2.VolumeDown:
-                    int r9 = GetButtonAssignment((int)ButtonIDEnum.VolumeDown, ref keyCode, buffer);
+                    GetButtonAssignment((int)ButtonIDEnum.VolumeDown, ref keyCode, buffer);
                     break;
                 case ButtonTypeEnum2.VolumeUp:
-                    int r10 = GetButtonAssignment((int)ButtonIDEnum.VolumeUp, ref keyCode, buffer);
+                    GetButtonAssignment((int)ButtonIDEnum.VolumeUp, ref keyCode, buffer);
                     break;
                 case ButtonTypeEnum2.OK:
-                    int r11 = GetButtonAssignment((int)ButtonIDEnum.OK, ref keyCode, buffer);
+                    GetButtonAssignment((int)ButtonIDEnum.OK, ref keyCode, buffer);
                     break;
             }
             // Any key code other than 997, including the unlock value 998 and the default 0,
@@ -142,8 +142,7 @@ namespace AppLock.Helper.Talvavel.System2.sys
             {
                 locked = false;
             }
-            int result = 0;
-            return result;
+            return 0;
         }
         /// <summary>
         /// This platform does nothing here and reports 0.
@@ -181,12 +180,12 @@ namespace AppLock.Helper.Talvavel.System2.sys
         /// </summary>
         protected override int SetKeypadLock(int buttonID, bool locked)
         {
-            int invisible = 0;
+            int lockValue = 0;
             if (locked == true)
             {
-                invisible = 1;
+                lockValue = 1;
             }
-            return NativeApi.SetKeypadLock(buttonID, invisible);
+            return NativeApi.SetKeypadLock(buttonID, lockValue);
         }
         /// <summary>
         /// Any exception from the native call, such as a missing DLL or entry point, is swallowed
@@ -241,7 +240,7 @@ namespace AppLock.Helper.Talvavel.System2.sys
             [DllImport("SystemMobile.dll")]
             public static extern void SystemSoftReset();
             [DllImport("SystemMobile.dll")]
-            public static extern void GetHALUUID(ref HAL_DEVICEINFO deviceInfo);
+            public static extern void GetHALUUID(ref HalUuid uuid);
             [DllImport("SystemMobile.dll")]
             public static extern int GetSysInfo(ref SystemInfo sysInfo);
             [DllImport("SystemMobile.dll")]
@@ -265,7 +264,7 @@ namespace AppLock.Helper.Talvavel.System2.sys
                     // Passed by ref so the marshaller fills the fixed-size byte arrays declared in
                     // SystemInfo.
                     SystemInfo sysInfo = new SystemInfo();
-                    int rtn = GetSysInfo(ref sysInfo);
+                    GetSysInfo(ref sysInfo);
                     TalvavelSystemDLL.SystemInfo2 info = new TalvavelSystemDLL.SystemInfo2();
                     // Each field is a fixed-width byte buffer turned into text by the ASCII
                     // helper.
@@ -289,13 +288,13 @@ namespace AppLock.Helper.Talvavel.System2.sys
             /// shifts every field that follows.
             /// </summary>
             [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto)]
-            public struct HAL_DEVICEINFO
+            public struct HalUuid
             {
-                public UInt32 PlatformIdSize;
-                public UInt16 DevNum;
-                public UInt16 ReservedShort;
+                public UInt32 Data1;
+                public UInt16 Data2;
+                public UInt16 Data3;
                 [MarshalAs(UnmanagedType.ByValArray, SizeConst = 8)]
-                public byte[] IROTEID;
+                public byte[] Data4;
             };
             /// <summary>
             /// The layout totals 320 bytes: 6 fields of 16 and 7 fields of 32. Only six of the
