@@ -62,8 +62,8 @@ namespace AppLock.Helper.Talvavel.System2.sys
 
         public override EKeypadID GetKeypadID()
         {
-            EKeypadID ss = DeviceIDHelper.GetKeypadID(this.GetProductID(), GetDeviceID());
-            return ss;
+            EKeypadID keypadID = DeviceIDHelper.GetKeypadID(this.GetProductID(), GetDeviceID());
+            return keypadID;
         }
 
         public override int SetLockedButton(ButtonTypeEnum2 buttonType, bool locked)
@@ -112,34 +112,34 @@ namespace AppLock.Helper.Talvavel.System2.sys
             switch (buttonType)
             {
                 case ButtonTypeEnum2.Alpha:
-                    int ret9 = GetButtonAssignment((int)EButton.ALPHA, ref iOption, temp);
+                    GetButtonAssignment((int)EButton.ALPHA, ref iOption, temp);
                     break;
                 case ButtonTypeEnum2.Application:
-                    int ret3 = GetButtonAssignment((int)EButton.CAMERA_APP, ref iOption, temp);
+                    GetButtonAssignment((int)EButton.CAMERA_APP, ref iOption, temp);
                     break;
                 case ButtonTypeEnum2.Camera:
-                    int ret8 = GetButtonAssignment((int)EButton.CAMERA_APP, ref iOption, temp);
+                    GetButtonAssignment((int)EButton.CAMERA_APP, ref iOption, temp);
                     break;
                 case ButtonTypeEnum2.End:
-                    int ret7 = GetButtonAssignment((int)EButton.END, ref iOption, temp);
+                    GetButtonAssignment((int)EButton.END, ref iOption, temp);
                     break;
                 case ButtonTypeEnum2.Fn:
-                    int ret10 = GetButtonAssignment((int)EButton.FUNCTION, ref iOption, temp);
+                    GetButtonAssignment((int)EButton.FUNCTION, ref iOption, temp);
                     break;
                 case ButtonTypeEnum2.LeftScan:
-                    int ret1 = GetButtonAssignment((int)EButton.LEFT_SCAN, ref iOption, temp);
+                    GetButtonAssignment((int)EButton.LEFT_SCAN, ref iOption, temp);
                     break;
                 case ButtonTypeEnum2.RightScan:
-                    int ret2 = GetButtonAssignment((int)EButton.RIGHT_SCAN, ref iOption, temp);
+                    GetButtonAssignment((int)EButton.RIGHT_SCAN, ref iOption, temp);
                     break;
                 case ButtonTypeEnum2.Send:
-                    int ret6 = GetButtonAssignment((int)EButton.SEND, ref iOption, temp);
+                    GetButtonAssignment((int)EButton.SEND, ref iOption, temp);
                     break;
                 case ButtonTypeEnum2.VolumeDown:
-                    int ret5 = GetButtonAssignment((int)EButton.VOL_DOWN, ref iOption, temp);
+                    GetButtonAssignment((int)EButton.VOL_DOWN, ref iOption, temp);
                     break;
                 case ButtonTypeEnum2.VolumeUp:
-                    int ret4 = GetButtonAssignment((int)EButton.VOL_UP, ref iOption, temp);
+                    GetButtonAssignment((int)EButton.VOL_UP, ref iOption, temp);
                     break;
                 default:
                     break;
@@ -207,8 +207,8 @@ namespace AppLock.Helper.Talvavel.System2.sys
 
         protected override int SetKeypadLock(int buttonID, bool locked)
         {
-            int cip_locked = locked ? 1 : 0;
-            return CD_HUMMING.SetKeypadLock(buttonID, cip_locked);
+            int lockValue = locked ? 1 : 0;
+            return CD_HUMMING.SetKeypadLock(buttonID, lockValue);
         }
 
         /// <summary>
@@ -266,7 +266,7 @@ namespace AppLock.Helper.Talvavel.System2.sys
 
 
             [DllImport("SystemMobile.dll")]
-            public extern static int GetSysInfo(ref SysInfo cbScanInfo);
+            public extern static int GetSysInfo(ref SysInfo sysInfo);
 
             [DllImport("SystemMobile.dll")]
             public extern static int GetKeypadLock(int oButtonID, ref int ocLock);
@@ -288,27 +288,27 @@ namespace AppLock.Helper.Talvavel.System2.sys
             {
                 try
                 {
-                    SysInfo scanInfo = new SysInfo();
+                    SysInfo sysInfo = new SysInfo();
                     // The native return code is not checked, so a failed call still builds info
                     // from the zero-filled arrays.
-                    GetSysInfo(ref scanInfo);
+                    GetSysInfo(ref sysInfo);
                     TalvavelSystemDLL.SystemInfo2 info = new TalvavelSystemDLL.SystemInfo2();
 
-                    info.SerialNum = global::Helper.ASCIIEncodingHelper.UnicodeString(scanInfo.cSerialNum);        /* Device Serial number */
+                    info.SerialNum = global::Helper.ASCIIEncodingHelper.UnicodeString(sysInfo.cSerialNum);        /* Device Serial number */
 
-                    info.DevCFG = global::Helper.ASCIIEncodingHelper.UnicodeString(scanInfo.cDevCFG);				/* Device Configuration Number. */
+                    info.DevCFG = global::Helper.ASCIIEncodingHelper.UnicodeString(sysInfo.cDevCFG);				/* Device Configuration Number. */
 
-                    info.ManuDate = global::Helper.ASCIIEncodingHelper.UnicodeString(scanInfo.cMfgDate);            /* Device manufactory date */
+                    info.ManuDate = global::Helper.ASCIIEncodingHelper.UnicodeString(sysInfo.cMfgDate);            /* Device manufactory date */
 
                     // Only the OS version is decoded as ASCII; the other fields go through
                     // UnicodeString.
-                    info.OsVer = global::Helper.ASCIIEncodingHelper.ASCIIString(scanInfo.cOSVer);					/* OS version. */
+                    info.OsVer = global::Helper.ASCIIEncodingHelper.ASCIIString(sysInfo.cOSVer);					/* OS version. */
 
                     // DevDesc is filled from cHardVer and Manufactory from cDevDesc, so the names
                     // do not match the fields they read.
-                    info.DevDesc = global::Helper.ASCIIEncodingHelper.UnicodeString(scanInfo.cHardVer);				/* Device Discription. */
+                    info.DevDesc = global::Helper.ASCIIEncodingHelper.UnicodeString(sysInfo.cHardVer);				/* Device Discription. */
 
-                    info.Manufactory = global::Helper.ASCIIEncodingHelper.UnicodeString(scanInfo.cDevDesc);			/* Device manufactory. */
+                    info.Manufactory = global::Helper.ASCIIEncodingHelper.UnicodeString(sysInfo.cDevDesc);			/* Device manufactory. */
 
                     return info;
                 }
