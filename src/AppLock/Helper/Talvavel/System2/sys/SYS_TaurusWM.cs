@@ -15,15 +15,15 @@ namespace AppLock.Helper.Talvavel.System2.sys
         /// These are special key-code values written to a button's assignment: 997 marks the button
         /// as locked and 998 as unlocked.
         /// </summary>
-        private enum OK997CancelButton : int
+        private enum EKeyCode : int
         {
-            YES_Locked = 997,
-            NO_Locked = 998
+            LockButton = 997,
+            UnLockButton = 998
         }
         /// <summary>
         /// Maps the platform's logical buttons to this device's hardware button IDs.
         /// </summary>
-        private enum KeyCodeMappping : int
+        private enum EButtonID : int
         {
             F1 = 1,
             F2 = 2,
@@ -75,32 +75,32 @@ namespace AppLock.Helper.Talvavel.System2.sys
         public override int SetLockedButton(ButtonTypeEnum2 buttonType, bool locked)
         {
             // Locking works by reassigning the button's key code, not through SetKeypadLock.
-            int locked2 = locked ? (int)OK997CancelButton.YES_Locked : (int)OK997CancelButton.NO_Locked;
+            int keyCode = locked ? (int)EKeyCode.LockButton : (int)EKeyCode.UnLockButton;
 
             switch (buttonType)
             {
                 case ButtonTypeEnum2.Alpha:
-                    return this.SetButtonAssignment((int)KeyCodeMappping.ALPHA, locked2, "");
+                    return this.SetButtonAssignment((int)EButtonID.ALPHA, keyCode, "");
                 case ButtonTypeEnum2.Application:
-                    return this.SetButtonAssignment((int)KeyCodeMappping.APP, locked2, "");
+                    return this.SetButtonAssignment((int)EButtonID.APP, keyCode, "");
                 case ButtonTypeEnum2.End:
-                    return this.SetButtonAssignment((int)KeyCodeMappping.RedPhone_End, locked2, "");
+                    return this.SetButtonAssignment((int)EButtonID.RedPhone_End, keyCode, "");
                 case ButtonTypeEnum2.Fn:
-                    return this.SetButtonAssignment((int)KeyCodeMappping.FN, locked2, "");
+                    return this.SetButtonAssignment((int)EButtonID.FN, keyCode, "");
                 case ButtonTypeEnum2.Scan:
-                    return this.SetButtonAssignment((int)KeyCodeMappping.F3, locked2, "");
+                    return this.SetButtonAssignment((int)EButtonID.F3, keyCode, "");
                 case ButtonTypeEnum2.LeftScan:
-                    return this.SetButtonAssignment((int)KeyCodeMappping.F1, locked2, "");
+                    return this.SetButtonAssignment((int)EButtonID.F1, keyCode, "");
                 case ButtonTypeEnum2.RightScan:
-                    return this.SetButtonAssignment((int)KeyCodeMappping.F2, locked2, "");
+                    return this.SetButtonAssignment((int)EButtonID.F2, keyCode, "");
                 case ButtonTypeEnum2.Send:
-                    return this.SetButtonAssignment((int)KeyCodeMappping.RedPhone_Send, locked2, "");
+                    return this.SetButtonAssignment((int)EButtonID.RedPhone_Send, keyCode, "");
                 case ButtonTypeEnum2.VolumeDown:
-                    return this.SetButtonAssignment((int)KeyCodeMappping.Volume_Down, locked2, "");
+                    return this.SetButtonAssignment((int)EButtonID.Volume_Down, keyCode, "");
                 case ButtonTypeEnum2.VolumeUp:
-                    return this.SetButtonAssignment((int)KeyCodeMappping.Volume_Up, locked2, "");
+                    return this.SetButtonAssignment((int)EButtonID.Volume_Up, keyCode, "");
                 case ButtonTypeEnum2.OK:
-                    return this.SetButtonAssignment((int)KeyCodeMappping.OK, locked2, "");
+                    return this.SetButtonAssignment((int)EButtonID.OK, keyCode, "");
             }
             // A button type with no mapping here is not touched, and the method still returns 0.
             return 0;
@@ -125,59 +125,59 @@ namespace AppLock.Helper.Talvavel.System2.sys
                 case ButtonTypeEnum2.Alpha:
                     // The native return values are ignored; only keyCode is used to decide the
                     // locked state.
-                    var result01 = this.GetButtonAssignment((int)KeyCodeMappping.ALPHA, ref keyCode, buffer);
+                    this.GetButtonAssignment((int)EButtonID.ALPHA, ref keyCode, buffer);
                     break;
                 case ButtonTypeEnum2.Application:
 
-                    var result02=this.GetButtonAssignment((int)KeyCodeMappping.APP, ref keyCode, buffer);
+                    this.GetButtonAssignment((int)EButtonID.APP, ref keyCode, buffer);
                     break;
                 case ButtonTypeEnum2.End:
 
-                    var result03 = this.GetButtonAssignment((int)KeyCodeMappping.RedPhone_End, ref keyCode, buffer);
+                    this.GetButtonAssignment((int)EButtonID.RedPhone_End, ref keyCode, buffer);
                     break;
                 case ButtonTypeEnum2.Fn:
 
-                    var result04 = this.GetButtonAssignment((int)KeyCodeMappping.FN, ref keyCode, buffer);
+                    this.GetButtonAssignment((int)EButtonID.FN, ref keyCode, buffer);
                     break;
                 case ButtonTypeEnum2.Scan:
 
-                    var result05 = this.GetButtonAssignment((int)KeyCodeMappping.F3, ref keyCode, buffer);
+                    this.GetButtonAssignment((int)EButtonID.F3, ref keyCode, buffer);
                     break;
                 case ButtonTypeEnum2.LeftScan:
 
-                    var result06 = this.GetButtonAssignment((int)KeyCodeMappping.F1, ref keyCode, buffer);
+                    this.GetButtonAssignment((int)EButtonID.F1, ref keyCode, buffer);
                     break;
                 case ButtonTypeEnum2.RightScan:
 
-                    var result07 = this.GetButtonAssignment((int)KeyCodeMappping.F2, ref keyCode, buffer);
+                    this.GetButtonAssignment((int)EButtonID.F2, ref keyCode, buffer);
                     break;
                 case ButtonTypeEnum2.Send:
 
                     // This branch calls the native function directly, so a missing DLL or entry
                     // point throws instead of returning -1.
-                    var result08 = NativeMethods.GetButtonAssignment((int)KeyCodeMappping.RedPhone_Send, ref keyCode, buffer);
+                    NativeMethods.GetButtonAssignment((int)EButtonID.RedPhone_Send, ref keyCode, buffer);
                     break;
                 case ButtonTypeEnum2.VolumeDown:
 
-                    var result09 = this.GetButtonAssignment((int)KeyCodeMappping.Volume_Down, ref keyCode, buffer);
+                    this.GetButtonAssignment((int)EButtonID.Volume_Down, ref keyCode, buffer);
                     break;
                 case ButtonTypeEnum2.VolumeUp:
 
-                    var result10 = this.GetButtonAssignment((int)KeyCodeMappping.Volume_Up, ref keyCode, buffer);
+                    this.GetButtonAssignment((int)EButtonID.Volume_Up, ref keyCode, buffer);
                     break;
                 case ButtonTypeEnum2.OK:
 
-                    var result11 = this.GetButtonAssignment((int)KeyCodeMappping.OK, ref keyCode, buffer);
+                    this.GetButtonAssignment((int)EButtonID.OK, ref keyCode, buffer);
                     break;
             }
             // Only the exact code 997 counts as locked. An unmapped button or a failed read leaves
             // keyCode at 0, which reports unlocked.
             switch (keyCode)
             {
-                case (int)OK997CancelButton.YES_Locked: //997
+                case (int)EKeyCode.LockButton: //997
                     locked = true;
                     break;
-                case (int)OK997CancelButton.NO_Locked:
+                case (int)EKeyCode.UnLockButton:
                 default:
                     locked = false;
                     break;
@@ -222,7 +222,7 @@ namespace AppLock.Helper.Talvavel.System2.sys
         /// <returns></returns>
         public override int GetWiFiRSSI()
         {
-            return AppLock.Helper.Talvavel.System2.TalvavelSystemDLL.CoreDllHelper.GetWiFiStatus_WM6();
+            return CoreDllHelper.GetWiFiStatus_WM6();
         }
 
         /// <summary>
@@ -242,9 +242,9 @@ namespace AppLock.Helper.Talvavel.System2.sys
         /// <returns></returns>
         protected override int SetKeypadLock(int buttonID, bool locked)
         {
-            int locked2 = locked ? 1 : 0;
+            int lockValue = locked ? 1 : 0;
 
-            return NativeMethods.SetKeypadLock(buttonID, locked2);
+            return NativeMethods.SetKeypadLock(buttonID, lockValue);
         }
 
         /// <summary>
