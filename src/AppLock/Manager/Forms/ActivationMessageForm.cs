@@ -151,7 +151,7 @@ namespace AppLock.Manager.Forms
         /// </summary>
         public DialogResult ShowDialog()
         {
-            DialogResult result = base.ShowDialog();
+            base.ShowDialog();
             return DialogResult.OK;
         }
         #endregion

@@ -294,7 +294,7 @@ namespace AppLock.Manager.Forms
                             string folder = Path.Combine((treeView1.SelectedNode.Tag as DirectoryInfo).FullName, frmFolderName.FolderName);
                             // FolderNameForm refuses a name that already exists here, so the
                             // folder is new and gets the only node with its name.
-                            DirectoryInfo info = Directory.CreateDirectory(folder);
+                            Directory.CreateDirectory(folder);
 
                             // The new node gets no child scan and no explicit image index. It is
                             // selected so that OK returns its path.
@@ -336,7 +336,7 @@ namespace AppLock.Manager.Forms
             // system returns them in.
             _DoSearch(subdirs.OrderBy(f => f.Name).ToArray(), root_node);
 
-            int i = this.treeView1.Nodes.Add(root_node);
+            this.treeView1.Nodes.Add(root_node);
             // Only the root is expanded. Deeper levels were already loaded but stay collapsed.
             this.treeView1.Nodes[0].Expand();
             return;
@@ -375,7 +375,7 @@ namespace AppLock.Manager.Forms
                 }
 
 
-                int i = node.Nodes.Add(new_node);
+                node.Nodes.Add(new_node);
             }
         }
         #endregion

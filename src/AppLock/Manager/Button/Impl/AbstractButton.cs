@@ -89,7 +89,7 @@ namespace AppLock.Manager.Button.Impl
         /// </summary>
         public void UpdateToDevice()
         {
-            int ret = TalvavelSystemDLL.GetSystemDLL().SetLockedButton(this.ButtonType, this.Locked);
+            TalvavelSystemDLL.GetSystemDLL().SetLockedButton(this.ButtonType, this.Locked);
         }
 
         public override string ToString()

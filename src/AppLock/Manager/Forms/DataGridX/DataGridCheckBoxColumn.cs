@@ -97,10 +97,10 @@ namespace AppLock.Manager.Forms.DataGridX
             g.FillRectangle(backBrush, bounds);
 
             // Centres the icon: a 40-pixel-wide cell with a 16-pixel icon starts 12 pixels in.
-            int iTmp1 = bounds.Left + (bounds.Width - Img.Width) / 2;
-            int iTmp2 = bounds.Top + (bounds.Height - Img.Height) / 2;
+            int x = bounds.Left + (bounds.Width - Img.Width) / 2;
+            int y = bounds.Top + (bounds.Height - Img.Height) / 2;
 
-            g.DrawIcon(Img, iTmp1, iTmp2);
+            g.DrawIcon(Img, x, y);
         }
     }
 }

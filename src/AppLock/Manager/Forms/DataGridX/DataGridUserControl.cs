@@ -106,12 +106,12 @@ namespace AppLock.Manager.Forms.DataGridX
             dTableStyle.GridColumnStyles.Clear();
             // The order added here must match enumColumn (Image 0, Key 1, Enabled 2), because
             // clicks are mapped by column index.
-            int r1 = dTableStyle.GridColumnStyles.Add(dColStyle_Icon);
-            int r2 = dTableStyle.GridColumnStyles.Add(dColStyle_Key);
-            int r3 = dTableStyle.GridColumnStyles.Add(dColStyle_Enabled);
+            dTableStyle.GridColumnStyles.Add(dColStyle_Icon);
+            dTableStyle.GridColumnStyles.Add(dColStyle_Key);
+            dTableStyle.GridColumnStyles.Add(dColStyle_Enabled);
  
             DG_Main.TableStyles.Clear(); 
-            int r4 = DG_Main.TableStyles.Add(dTableStyle);
+            DG_Main.TableStyles.Add(dTableStyle);
              
         }
 
