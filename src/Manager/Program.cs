@@ -47,7 +47,7 @@ namespace Manager
             ETalvavelProductID productID = PlatformInfoHelper.GetTalvavelProductID();
             if (productID == ETalvavelProductID.NonTalvavel)
             {
-                DialogResult showResult = MessageBox.Show(global::AppLock.Manager.Setting.AppLockLanguageXml.GetInstance().MessageBoxText_NotSupportCurrentPlatform, global::AppLock.Manager.Setting.AppLockLanguageXml.GetInstance().Common_ApplicationName);
+                MessageBox.Show(global::AppLock.Manager.Setting.AppLockLanguageXml.GetInstance().MessageBoxText_NotSupportCurrentPlatform, global::AppLock.Manager.Setting.AppLockLanguageXml.GetInstance().Common_ApplicationName);
                 _LanguageAaction = null;
                 _OptionAction = null;
                 _ApplicationAction = null;
@@ -61,7 +61,7 @@ namespace Manager
             }
             else
             {
-                MakeApplicationShortcutAndRemoveInfoOnCoolBoot();
+                MakeApplicationShortcutOnColdBoot();
             }
             _MainForm = new MainForm();
             // The settings directory must exist before the application list is initialised.
@@ -70,26 +70,17 @@ namespace Manager
                 Directory.CreateDirectory(DefineKey.DefaultAppSettingsDirectory);
             }
             _ApplicationAction.init();
-            if (true)
-            {
-                // Taskbar and USB settings are reapplied on every start so the device matches the
-                // saved options.
-                _OptionAction.do_ShowTaskbar(_OptionAction.ShowTaskbar);
-            }
-            if (true)
-            {
-                _OptionAction.do_EnableTaskbar(_OptionAction.EnableTaskbar);
-            }
-            if (true)
-            {
-                _OptionAction.do_EnableAutoUSBConnection(_OptionAction.EnableAutoUSBConnection);
-            }
+            // Taskbar and USB settings are reapplied on every start so the device matches the
+            // saved options.
+            _OptionAction.do_ShowTaskbar(_OptionAction.ShowTaskbar);
+            _OptionAction.do_EnableTaskbar(_OptionAction.EnableTaskbar);
+            _OptionAction.do_EnableAutoUSBConnection(_OptionAction.EnableAutoUSBConnection);
             _OptionAction.Check_StartAppLockOnStartup();
             _OptionAction.Check_MenuItem(_MainForm, false);
             // Blocks until the main form closes.
             Application.Run(_MainForm);
         }
-        public void MakeApplicationShortcutAndRemoveInfoOnCoolBoot()
+        public void MakeApplicationShortcutOnColdBoot()
         {
             //Check Startup shortcut on coolboot
             // For Find AppLock
@@ -110,7 +101,7 @@ namespace Manager
         /// 檢查程式是否已開啟
         /// </summary>
         /// <returns>true，已開啟。false，未開啟</returns>
-        private static Boolean CheckFlieIsOpen()
+        private static Boolean CheckFileIsOpen()
         {
             try
             {
@@ -129,8 +120,7 @@ namespace Manager
         static void Main()
         {
             //啟動程式時檢查程式是否已經啟動
-            Boolean b = CheckFlieIsOpen();
-            if (b == true)
+            if (CheckFileIsOpen())
             {
                 // A second instance only brings the existing window forward by its localized title
                 // and then exits.

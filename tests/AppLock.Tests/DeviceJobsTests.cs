@@ -427,7 +427,7 @@ namespace AppLock.Tests
         public void SecondStart_EndsAtOnceWithoutChangingTheDevice()
         {
             FieldInfo lockFile = typeof(Program).GetField("fs", BindingFlags.NonPublic | BindingFlags.Static);
-            Assert.False((bool)TestUtil.Call(typeof(Program), "CheckFlieIsOpen"));
+            Assert.False((bool)TestUtil.Call(typeof(Program), "CheckFileIsOpen"));
             ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + typeof(Program).Assembly.Location + "\"");
             start.UseShellExecute = false;
             start.RedirectStandardError = true;

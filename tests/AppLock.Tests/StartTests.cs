@@ -35,7 +35,7 @@ namespace AppLock.Tests
         {
             string link = DefineKey.getDirectoryFromRegistry("Programs") + "\\ApplockFind.lnk";
             File.Delete(link);
-            new Program().MakeApplicationShortcutAndRemoveInfoOnCoolBoot();
+            new Program().MakeApplicationShortcutOnColdBoot();
             Assert.Equal("\\Windows\\Find.exe AppLock " + PathUtil.getApplicationPath() + "\\AppLock.exe", File.ReadAllText(link));
         }
     }
