@@ -321,7 +321,7 @@ namespace Manager.Actions
                             // itself. The same check runs for plain files below.
                             if (PathUtil.IsAppSelf(location) == false)
                             {
-                                name = AppItemUtil.GetApplicationItemDefaultTilteName(name);
+                                name = AppItemUtil.GetApplicationItemDefaultTitleName(name);
                                 // Link items keep the link's argument string. Their icon comes
                                 // from the target file, so the 0 index is a placeholder.
                                 this.addApplicationActionItem(DefineKey.enumTabBarID.Programs, name, location, arguments, ApplicationActionItem._IMAGE_TYPE.ByFile, 0);
@@ -337,7 +337,7 @@ namespace Manager.Actions
 
                         if (PathUtil.IsAppSelf(location) == false)
                         {
-                            name = AppItemUtil.GetApplicationItemDefaultTilteName(name);
+                            name = AppItemUtil.GetApplicationItemDefaultTitleName(name);
                             // Plain files carry null arguments. The .link branch passes the parsed
                             // argument string instead.
                             this.addApplicationActionItem(DefineKey.enumTabBarID.Programs, name, location, null, ApplicationActionItem._IMAGE_TYPE.ByFile, 0);

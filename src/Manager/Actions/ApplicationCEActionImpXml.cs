@@ -557,7 +557,7 @@ namespace Manager.Actions
                                 if (!PathUtil.IsAppSelf(location))
                                 {
                                     //設定顯示定名稱
-                                    name = AppItemUtil.GetApplicationItemDefaultTilteName(name);
+                                    name = AppItemUtil.GetApplicationItemDefaultTitleName(name);
                                     // For a shortcut, the item runs the target location with the
                                     // shortcut's own arguments. The name shown comes from the .lnk
                                     // file name, not from the target.
@@ -580,7 +580,7 @@ namespace Manager.Actions
                             if (!PathUtil.IsAppSelf(fullPath))
                             {
                                 //設定顯示定名稱
-                                name = AppItemUtil.GetApplicationItemDefaultTilteName(name);
+                                name = AppItemUtil.GetApplicationItemDefaultTitleName(name);
                                 // Direct files get a null argument, unlike shortcuts, which pass
                                 // their stored arguments. The ByFile image type with index 0 means
                                 // the icon comes from the file.

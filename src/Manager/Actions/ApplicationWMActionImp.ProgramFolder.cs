@@ -183,7 +183,7 @@ namespace Manager.Actions
                         {
                             // The bare file name is turned into the default title before the entry
                             // is added.
-                            fileName = AppItemUtil.GetApplicationItemDefaultTilteName(fileName);
+                            fileName = AppItemUtil.GetApplicationItemDefaultTitleName(fileName);
                             addApplicationActionItem(DefineKey.enumTabBarID.Programs, fileName, filePath, null,
                             ApplicationActionItem._IMAGE_TYPE.ByFile, 0, null, false);
                         }

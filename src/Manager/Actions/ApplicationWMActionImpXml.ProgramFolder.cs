@@ -190,7 +190,7 @@ namespace Manager.Actions
 						{
 							// Plain executables get the default title derived from their file name
 							// and always use the file's own icon.
-							tile = AppItemUtil.GetApplicationItemDefaultTilteName(tile);
+							tile = AppItemUtil.GetApplicationItemDefaultTitleName(tile);
 							this.addApplicationActionItem(
 									DefineKey.enumTabBarID.Programs,
 									tile,

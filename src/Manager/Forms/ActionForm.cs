@@ -178,7 +178,7 @@ namespace Manager.Forms
                 EditApplicationPath.Text = FullFilePath;
                 // Picking a file overwrites any title already typed with a default built from the
                 // file name.
-                EditApplicationTitle.Text = AppItemUtil.GetApplicationItemDefaultTilteName(
+                EditApplicationTitle.Text = AppItemUtil.GetApplicationItemDefaultTitleName(
                             FileUtil.GetFileName(fi.FullName));
 			}
             // The soft input panel is turned off after the file dialog, whether or not a file was

@@ -8,7 +8,7 @@ namespace Manager.Utils
         /// Maps a few known raw titles to display names; null or empty gives "Unknow", and any
         /// other title is returned as it is.
         /// </summary>
-        public static string GetApplicationItemDefaultTilteName(string title)
+        public static string GetApplicationItemDefaultTitleName(string title)
         {
             if (title == null || title.Length == 0)
             {
