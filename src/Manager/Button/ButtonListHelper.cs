@@ -143,7 +143,7 @@ namespace Manager.Button
         /// Pushes the current button values to the device without writing them to the settings
         /// first.
         /// </summary>
-        public static void UpdateToDevicen(IList<IButton> list)
+        public static void UpdateToDevice(IList<IButton> list)
         {
             if (list == null) return;
             foreach (IButton a in list)
@@ -153,7 +153,7 @@ namespace Manager.Button
         }
         /// <summary>
         /// Replaces each button's values with the stored settings. The device is not touched, so
-        /// UpdateToDevicen or SaveToSetting is needed to apply them.
+        /// UpdateToDevice or SaveToSetting is needed to apply them.
         /// </summary>
         public static void ReloadButtonFromSetting(IList<IButton> list)
         {
@@ -172,7 +172,7 @@ namespace Manager.Button
             if (list == null) return;
             foreach (IButton a in list)
             {
-                bool result = a.LoadFromDevice();
+                a.LoadFromDevice();
             }
         }
         #endregion

@@ -40,7 +40,7 @@ namespace Manager.Utils
         public void InitButtonLock()
         {
             //     save button lock status from file to device
-            Boolean result = Helper.Setting.AbstractSettingXml<Manager.Setting.ButtonLockSettingXml>.GetInstance().Save(false);
+            Helper.Setting.AbstractSettingXml<Manager.Setting.ButtonLockSettingXml>.GetInstance().Save(false);
 
             //     setup button status
             m_buttonList = ButtonListHelper.GetButtonList();
@@ -67,8 +67,8 @@ namespace Manager.Utils
 
             foreach (Manager.Button.IButton button in m_buttonList)
             {
-                Boolean is_success = button.LoadFromDevice();
-                int index = datagridx.AddButtonItem(button);
+                button.LoadFromDevice();
+                datagridx.AddButtonItem(button);
             }
             datagridx.Refresh();
             // Assumes at least one key was added, so there is a row to select.
@@ -86,8 +86,7 @@ namespace Manager.Utils
             // Lists the models where a locked key only clears after a restart. There the user is
             // asked before the keys are unlocked. On any other model the keys are unlocked at once
             // and exit is allowed.
-            ETalvavelProductID productType = ETalvavelProductID.UnKnow;
-            productType = PlatformInfoHelper.GetTalvavelProductID();
+            ETalvavelProductID productType = PlatformInfoHelper.GetTalvavelProductID();
 
 
             switch (productType)
@@ -149,7 +148,7 @@ namespace Manager.Utils
                 m_buttonList = datagridx.GetButtonItemList();
 
                 ButtonListHelper.SaveToSetting(m_buttonList);
-                Boolean result = Helper.Setting.AbstractSettingXml<Manager.Setting.ButtonLockSettingXml>.GetInstance().Save(false);
+                Helper.Setting.AbstractSettingXml<Manager.Setting.ButtonLockSettingXml>.GetInstance().Save(false);
             }
             catch
             {
@@ -179,7 +178,7 @@ namespace Manager.Utils
             foreach (Manager.Button.IButton button in m_buttonList)
             {
                 button.Locked = locked;
-                int index = datagridx.AddButtonItem(button);
+                datagridx.AddButtonItem(button);
             }
             datagridx.Refresh();
             datagridx.SelectIndex = 0;
