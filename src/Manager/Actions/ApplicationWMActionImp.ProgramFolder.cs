@@ -23,10 +23,9 @@ namespace Manager.Actions
         /// </summary>
         private string getRegistryIconPath(string exe_file_name)
         {
-            Hashtable cache = this._registryIconPaths;
             // Keys are stored lower-cased, so the lookup key must be lower-cased too.
             exe_file_name = exe_file_name.ToLower();
-            object exe_icon = cache[exe_file_name];
+            object exe_icon = this._registryIconPaths[exe_file_name];
             if (exe_icon == null)
             {
                 return "";

@@ -21,10 +21,9 @@ namespace Manager.Actions
 		/// </summary>
 		private string Reg2Img(string appName)
 		{
-			Hashtable hash=this.registryIconPaths ;
 			// Keys were lowercased when stored, so the lookup ignores case.
 			appName = appName.ToLower();//統一小寫
-			object tmp = hash[appName];
+			object tmp = this.registryIconPaths[appName];
 			if (tmp == null)
 			{
 				return "";
