@@ -137,8 +137,8 @@ namespace AppLock.Manager.Forms
             this.MinimizeBox = false;
             this.Name = "ActivationMessageForm";
             this.Text = "Activation";
-            this.Load += new EventHandler(this.MenuForm_Load);
-            this.Closing += new System.ComponentModel.CancelEventHandler(this.frmMessage_Closing);
+            this.Load += new EventHandler(this.ActivationMessageForm_Load);
+            this.Closing += new System.ComponentModel.CancelEventHandler(this.ActivationMessageForm_Closing);
             this.panel1.ResumeLayout(false);
             this.panel2.ResumeLayout(false);
             this.ResumeLayout(false);
@@ -173,7 +173,7 @@ namespace AppLock.Manager.Forms
 
         #region 事件
 
-        private void MenuForm_Load(object sender, EventArgs e)
+        private void ActivationMessageForm_Load(object sender, EventArgs e)
         {
             VGAUIHelper.UpdateDlgItemForVGA(Program._MainForm, this);
         }
@@ -181,7 +181,7 @@ namespace AppLock.Manager.Forms
         /// <summary>
         /// Returns focus to the main form when this dialog closes, however it is closed.
         /// </summary>
-        private void frmMessage_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+        private void ActivationMessageForm_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
             Program._MainForm.Activate();
         }

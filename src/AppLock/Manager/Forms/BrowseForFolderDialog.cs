@@ -240,7 +240,7 @@ namespace AppLock.Manager.Forms
             Cursor.Current = Cursors.WaitCursor;
             // The tree must be filled before the form is maximized and resized, so the expanded
             // root is laid out at the final size.
-            DoSearchAndSetImageList();
+            BuildFolderTree();
 
             this.Visible = true;
             this.WindowState = FormWindowState.Maximized;
@@ -319,7 +319,7 @@ namespace AppLock.Manager.Forms
         /// Builds the whole tree once, recursively, from "\". If the root does not exist, the tree
         /// is left empty.
         /// </summary>
-        private void DoSearchAndSetImageList()
+        private void BuildFolderTree()
         {
             DirectoryInfo root = new DirectoryInfo("\\");
             if (!root.Exists)
@@ -334,7 +334,7 @@ namespace AppLock.Manager.Forms
             DirectoryInfo[] subdirs = root.GetDirectories();
             // Children are sorted by name so the tree order does not depend on the order the file
             // system returns them in.
-            _DoSearch(subdirs.OrderBy(f => f.Name).ToArray(), root_node);
+            AddFolderNodes(subdirs.OrderBy(f => f.Name).ToArray(), root_node);
 
             this.treeView1.Nodes.Add(root_node);
             // Only the root is expanded. Deeper levels were already loaded but stay collapsed.
@@ -346,7 +346,7 @@ namespace AppLock.Manager.Forms
         /// Depth-first scan that appends one node per subfolder under node. Each folder's children
         /// are added to it before the folder itself is attached.
         /// </summary>
-        private void _DoSearch(DirectoryInfo[] sub_dirs, TreeNode node)
+        private void AddFolderNodes(DirectoryInfo[] sub_dirs, TreeNode node)
         {
             foreach (DirectoryInfo di in sub_dirs)
             {
@@ -371,7 +371,7 @@ namespace AppLock.Manager.Forms
                 // descent.
                 if (ordered_subdirs.Length != 0)
                 {
-                    _DoSearch(ordered_subdirs, new_node);
+                    AddFolderNodes(ordered_subdirs, new_node);
                 }
 
 
