@@ -10,7 +10,7 @@ namespace AppLock.Helper.Talvavel.System2.sys
 	{
 		#region Local Variables
 
-		private bool _reg0Value = false;
+		private bool _rotationWasOn = false;
 		#endregion
 		
 		#region Constructors and Destructors
@@ -159,15 +159,15 @@ namespace AppLock.Helper.Talvavel.System2.sys
 		}
 		public override void StopGSensorRotate()
 		{
-			// _reg0Value records whether rotation was on before it is switched off, and
+			// _rotationWasOn records whether rotation was on before it is switched off, and
 			// ResetGSensorRotate uses it to decide whether to turn rotation back on. Stop must
 			// therefore run before Reset. If the read fails, the flag keeps its previous value and
 			// rotation is left untouched.
-			int retVal = GetGSensorRotate_CE55(ref _reg0Value);
+			int retVal = GetGSensorRotate_CE55(ref _rotationWasOn);
 
 			if (retVal == 0) // success
 			{
-				if (_reg0Value == true)
+				if (_rotationWasOn == true)
 				{
 					SetGSensorRotate_CE55(false);
 				}
@@ -177,7 +177,7 @@ namespace AppLock.Helper.Talvavel.System2.sys
 		{
 			// Rotation is restored only when it was on at the last successful StopGSensorRotate.
 			// If it was off then, it stays off.
-			if (_reg0Value == true)
+			if (_rotationWasOn == true)
 			{
 				SetGSensorRotate_CE55(true);					
 			}
@@ -258,10 +258,10 @@ namespace AppLock.Helper.Talvavel.System2.sys
 		private static extern int GetSysInfoCE55(ref SysInfo sysInfo);
 
 		[DllImport("SystemCE.dll", EntryPoint = "GetKeypadLock")]
-		private static extern int GetKeypadLockCE55(int bufferSize, ref int locked);
+		private static extern int GetKeypadLockCE55(int buttonID, ref int locked);
 
 		[DllImport("SystemCE.dll", EntryPoint = "SetKeypadLock")]
-		private static extern int SetKeypadLockCE55(int bufferSize, int locked);
+		private static extern int SetKeypadLockCE55(int buttonID, int locked);
 
 		[DllImport("SystemCE.dll", EntryPoint = "SetButtonAssignment")]
 		private static extern int SetButtonAssignmentCE55(int buttonID, int keyCode, byte[] buffer);
