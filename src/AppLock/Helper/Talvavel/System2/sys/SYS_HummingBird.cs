@@ -107,39 +107,39 @@ namespace AppLock.Helper.Talvavel.System2.sys
         /// </summary>
         public override int GetLockedButton(ButtonTypeEnum2 buttonType, ref bool locked)
         {
-            int iOption = 0;
-            StringBuilder temp = new StringBuilder(255);
+            int keyCode = 0;
+            StringBuilder buffer = new StringBuilder(255);
             switch (buttonType)
             {
                 case ButtonTypeEnum2.Alpha:
-                    GetButtonAssignment((int)EButton.ALPHA, ref iOption, temp);
+                    GetButtonAssignment((int)EButton.ALPHA, ref keyCode, buffer);
                     break;
                 case ButtonTypeEnum2.Application:
-                    GetButtonAssignment((int)EButton.CAMERA_APP, ref iOption, temp);
+                    GetButtonAssignment((int)EButton.CAMERA_APP, ref keyCode, buffer);
                     break;
                 case ButtonTypeEnum2.Camera:
-                    GetButtonAssignment((int)EButton.CAMERA_APP, ref iOption, temp);
+                    GetButtonAssignment((int)EButton.CAMERA_APP, ref keyCode, buffer);
                     break;
                 case ButtonTypeEnum2.End:
-                    GetButtonAssignment((int)EButton.END, ref iOption, temp);
+                    GetButtonAssignment((int)EButton.END, ref keyCode, buffer);
                     break;
                 case ButtonTypeEnum2.Fn:
-                    GetButtonAssignment((int)EButton.FUNCTION, ref iOption, temp);
+                    GetButtonAssignment((int)EButton.FUNCTION, ref keyCode, buffer);
                     break;
                 case ButtonTypeEnum2.LeftScan:
-                    GetButtonAssignment((int)EButton.LEFT_SCAN, ref iOption, temp);
+                    GetButtonAssignment((int)EButton.LEFT_SCAN, ref keyCode, buffer);
                     break;
                 case ButtonTypeEnum2.RightScan:
-                    GetButtonAssignment((int)EButton.RIGHT_SCAN, ref iOption, temp);
+                    GetButtonAssignment((int)EButton.RIGHT_SCAN, ref keyCode, buffer);
                     break;
                 case ButtonTypeEnum2.Send:
-                    GetButtonAssignment((int)EButton.SEND, ref iOption, temp);
+                    GetButtonAssignment((int)EButton.SEND, ref keyCode, buffer);
                     break;
                 case ButtonTypeEnum2.VolumeDown:
-                    GetButtonAssignment((int)EButton.VOL_DOWN, ref iOption, temp);
+                    GetButtonAssignment((int)EButton.VOL_DOWN, ref keyCode, buffer);
                     break;
                 case ButtonTypeEnum2.VolumeUp:
-                    GetButtonAssignment((int)EButton.VOL_UP, ref iOption, temp);
+                    GetButtonAssignment((int)EButton.VOL_UP, ref keyCode, buffer);
                     break;
                 default:
                     break;
@@ -147,7 +147,7 @@ namespace AppLock.Helper.Talvavel.System2.sys
 
             // Any key code other than Lock, including the 0 left when no case matched or the call
             // threw, reads as unlocked.
-            if (iOption == (int)ELockState.Lock)
+            if (keyCode == (int)ELockState.Lock)
             {
                 locked = true;
             }
