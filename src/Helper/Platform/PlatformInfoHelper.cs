@@ -186,35 +186,35 @@ namespace Helper.Platform
             // falls through to UnKnow.
             CoreDllHelper.GetVersionEx(ref outVersion);
             int majorVersion = outVersion.dwMajorVersion;
-            int char3 = outVersion.dwMinorVersion;
+            int minorVersion = outVersion.dwMinorVersion;
 
             // Major version 5 covers both CE 5.0 (minor 0) and the WM releases (minor 1 and 2).
             // The minor number is what separates them.
             if (majorVersion == 5)
             {
-                if (char3 == 0)
+                if (minorVersion == 0)
                 {
                     return EPlatformExID.CE_5_0;
                 }
-                else if (char3 == 1)
+                else if (minorVersion == 1)
                 {
                     return EPlatformExID.WM_6_1;
                 }
-                else if (char3 == 2)
+                else if (minorVersion == 2)
                 {
                     return EPlatformExID.WM_6_5;
                 }
             }
             else if (majorVersion == 6)
             {
-                if (char3 == 0)
+                if (minorVersion == 0)
                 {
                     return EPlatformExID.CE_6_0;
                 }
             }
             else if (majorVersion == 7)
             {
-                if (char3 == 0)
+                if (minorVersion == 0)
                 {
                     return EPlatformExID.CE_7_0;
                 }
@@ -400,7 +400,7 @@ namespace Helper.Platform
             // The capacity of 200 matches the length passed to SystemParametersInfo, so the native
             // side cannot write past the buffer.
             StringBuilder buffer = new StringBuilder(200);
-            CoreDllHelper.SystemParametersInfo((int)CoreDllHelper.MAX_PATH, 200, buffer, 0);
+            CoreDllHelper.SystemParametersInfo(CoreDllHelper.MAX_PATH, 200, buffer, 0);
             // Never true, since buffer was just constructed. An empty result reaches the caller as
             // an empty string instead.
             if (buffer == null)

@@ -18,7 +18,7 @@ namespace Helper.WM
         /// <summary>
         /// Registered once per process, and the helper must register the same string to receive it.
         /// </summary>
-        static uint MotewReg = PInvoke.RegisterWindowMessage(global::Helper.Info.StringTable.Get(16340));
+        static uint StartBarMessage = PInvoke.RegisterWindowMessage(global::Helper.Info.StringTable.Get(16340));
 
         /// <summary>
         /// Each command silently does nothing when the helper window is not found.
@@ -30,7 +30,7 @@ namespace Helper.WM
             {
                 return;
             }
-            PInvoke.SendMessage(pHandle, (uint)MotewReg, 1, 0);
+            PInvoke.SendMessage(pHandle, StartBarMessage, 1, 0);
         }
         public static void UnLock()
         {
@@ -39,7 +39,7 @@ namespace Helper.WM
             {
                 return;
             }
-            PInvoke.SendMessage(pHandle, (uint)MotewReg, 2, 0);
+            PInvoke.SendMessage(pHandle, StartBarMessage, 2, 0);
         }
 
 
@@ -81,7 +81,7 @@ namespace Helper.WM
             {
                 return;
             }
-            PInvoke.SendMessage(pHandle, (uint)MotewReg, 3, 0);
+            PInvoke.SendMessage(pHandle, StartBarMessage, 3, 0);
         }
 
 
