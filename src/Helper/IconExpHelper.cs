@@ -109,8 +109,7 @@ namespace Helper
 
             int width = 16;
             int height = 16;
-            // Type 1 is IMAGE_ICON and flags 0 is LR_DEFAULTCOLOR.
-            IntPtr hIcon = WinApi.LoadImage(hLibModule, icon_id, 1 , width , height , 0);
+            IntPtr hIcon = WinApi.LoadImage(hLibModule, icon_id, WinApi.IMAGE_ICON , width , height , WinApi.LR_DEFAULTCOLOR);
             if (hIcon != IntPtr.Zero)
             {
                 small_icon = (Icon)Icon.FromHandle(hIcon).Clone();
@@ -120,7 +119,7 @@ namespace Helper
 
             width = 32;
             height = 32;
-            hIcon = WinApi.LoadImage(hLibModule, icon_id, 1, width, height, 0);
+            hIcon = WinApi.LoadImage(hLibModule, icon_id, WinApi.IMAGE_ICON, width, height, WinApi.LR_DEFAULTCOLOR);
             if (hIcon != IntPtr.Zero)
             {
                 large_icon = (Icon)Icon.FromHandle(hIcon).Clone();
@@ -138,7 +137,7 @@ namespace Helper
         {
             uint ok;
             // SHGFI_LARGEICON is 0, so the flags come out as just SHGFI_ICON (0x100).
-            uint SHGFI_LARGEICON = 0;
+            uint SHGFI_LARGEICON = WinApi.SHGFI_LARGEICON;
             SHGFI_LARGEICON |= WinApi.SHGFI_ICON;
             ok = GetIconByFileType(filename, SHGFI_LARGEICON, ref large_icon);
             return 1;
@@ -147,7 +146,7 @@ namespace Helper
         {
             uint ok;
             // Gives 0x101, meaning SHGFI_ICON with SHGFI_SMALLICON.
-            uint SHGFI_SMALLICON = 1;
+            uint SHGFI_SMALLICON = WinApi.SHGFI_SMALLICON;
             SHGFI_SMALLICON |= WinApi.SHGFI_ICON;
             ok = GetIconByFileType(filename, SHGFI_SMALLICON, ref small_icon);
             return 1;

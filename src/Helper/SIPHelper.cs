@@ -126,9 +126,8 @@ namespace Helper
             if (form == null)
                 return;
 
-            // 0x08 equals SHFS_HIDESIPBUTTON, so only the SIP button is hidden and the taskbar and
-            // start icon stay as they are.
-            SHFullScreen(form.Handle, 0x08);
+            // Only the SIP button is hidden; the taskbar and start icon stay as they are.
+            SHFullScreen(form.Handle, SHFS_HIDESIPBUTTON);
         }
     }
 }

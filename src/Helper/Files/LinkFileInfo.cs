@@ -35,7 +35,7 @@ namespace Helper.Files
         public static LinkFileInfo getLinkFileInfo(System.IO.FileInfo link)
         {
             if (null == link) { throw new ArgumentNullException("Excepted non-null FileInfo, not \"" + link + "\"."); }
-            if (link.Extension != ".lnk") { throw new Exception("Given file \"" + link + "\" is not a shortcut."); }
+            if (link.Extension != ckConst_LNK_Extension) { throw new Exception("Given file \"" + link + "\" is not a shortcut."); }
 
             LinkFileInfo lnkFInfo = new LinkFileInfo();
             lnkFInfo.loadLinkInfo(link);

@@ -31,7 +31,7 @@ namespace Helper.WinCE
         /// </summary>
         private TaskBar()
         {
-            taskbar = WinApi.FindWindow("HHTaskBar", null);
+            taskbar = WinApi.FindWindow(TASKBAR_CLASS, null);
         }
 
         /// <summary>
@@ -72,9 +72,9 @@ namespace Helper.WinCE
             {
                 desk.Height = desk.Height - SPACE;
             }
-            // SPI_SETWORKAREA with flag 1 (SPIF_UPDATEINIFILE) makes the new work area persist,
-            // not only the current session.
-            WinApi.SystemParametersInfo((int)WinApi.SPI_SETWORKAREA, 0, ref desk, 1);
+            // SPI_SETWORKAREA with SPIF_UPDATEINIFILE makes the new work area persist, not only
+            // the current session.
+            WinApi.SystemParametersInfo(WinApi.SPI_SETWORKAREA, 0, ref desk, WinApi.SPIF_UPDATEINIFILE);
 
             // The form is resized after the work area changes so it fills the new area.
             resetTopForm(form, desk);
@@ -92,7 +92,7 @@ namespace Helper.WinCE
             //2 修改宽度
             Rectangle desk = Screen.PrimaryScreen.Bounds;
             // Hidden taskbar: the work area becomes the whole screen.
-            int result = WinApi.SystemParametersInfo((int)WinApi.SPI_SETWORKAREA, 0, ref desk, 1);
+            int result = WinApi.SystemParametersInfo(WinApi.SPI_SETWORKAREA, 0, ref desk, WinApi.SPIF_UPDATEINIFILE);
             resetTopForm(form, desk);
             return desk;
         }
@@ -120,7 +120,7 @@ namespace Helper.WinCE
         {
             // The handle is fetched again here, so disabling works even if the taskbar appeared
             // after this instance was created.
-            taskbar = WinApi.FindWindow("HHTaskBar", null);
+            taskbar = WinApi.FindWindow(TASKBAR_CLASS, null);
             return WinApi.EnableWindow(taskbar, false);
         }
 
