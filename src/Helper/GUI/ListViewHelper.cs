@@ -69,17 +69,17 @@ namespace Helper.GUI
         {
             if (PlatformInfoHelper.GetPlatformID() == EPlatformID.CE)
             {
-                InitListViewMargin(listview, (short)70, (short)70);
+                InitListViewMargin(listview, 70, 70);
                 return;
             }
             switch (PlatformInfoHelper.GetVGAType())
             {
                 case EVGA_Type.VGA:
-                    InitListViewMargin(listview, (short)150, (short)110);
+                    InitListViewMargin(listview, 150, 110);
                     break;
                 case EVGA_Type.UnKnow:
                 case EVGA_Type.QVGA:
-                    InitListViewMargin(listview, (short)70, (short)70);
+                    InitListViewMargin(listview, 70, 70);
                     break;
                 default:
                     break;

@@ -207,7 +207,6 @@ namespace Helper.Setting
             }
             fileData = null;
             properylines = null;
-            properylines = null;
             return properties;
         }
 
@@ -239,7 +238,7 @@ namespace Helper.Setting
                         FileStream _fsObj = new FileStream(xmlPath, FileMode.Open, FileAccess.Read, FileShare.Read);
                         try
                         {
-                            obj = (Manager.Setting.AppLockOptionXml)_xsObj.Deserialize(_fsObj);
+                            obj = _xsObj.Deserialize(_fsObj);
                         }
                         finally
                         {
@@ -254,7 +253,7 @@ namespace Helper.Setting
                         FileStream _fsObj = new FileStream(xmlPath, FileMode.Open, FileAccess.Read, FileShare.Read);
                         try
                         {
-                            obj = (Manager.Setting.ButtonLockSettingXml)_xsObj.Deserialize(_fsObj);
+                            obj = _xsObj.Deserialize(_fsObj);
                         }
                         finally
                         {

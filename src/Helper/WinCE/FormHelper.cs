@@ -34,7 +34,7 @@ namespace Helper.WinCE
 
             // The sender is matched by window handle, so a control is only found once its handle
             // has been created.
-            if ((IntPtr)nmhdr.hwndFrom == ctrl.Handle)
+            if (nmhdr.hwndFrom == ctrl.Handle)
             {
                 return ctrl;
             }
@@ -62,7 +62,7 @@ namespace Helper.WinCE
 
             foreach (var item in ctrls)
             {
-                if ((IntPtr)nmhdr.hwndFrom == item.Handle)
+                if (nmhdr.hwndFrom == item.Handle)
                 {
                     return item;
                 }
