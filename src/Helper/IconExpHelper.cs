@@ -50,7 +50,7 @@ namespace Helper
                 }
             }
 
-            int ok = WinApi.FreeLibrary(module);
+            WinApi.FreeLibrary(module);
             return large_icons.Count;
         }
 
@@ -83,7 +83,7 @@ namespace Helper
             foreach (int id in icon_ids) 
             {
                 large_icon = null; small_icon = null;
-                int result = GetIconFormLib(module, id, ref large_icon, ref small_icon);
+                GetIconFormLib(module, id, ref large_icon, ref small_icon);
                 if (large_icon != null)
                 {
                     large_icons.Add(large_icon);
@@ -113,7 +113,7 @@ namespace Helper
             if (hIcon != IntPtr.Zero)
             {
                 small_icon = (Icon)Icon.FromHandle(hIcon).Clone();
-                int result = WinApi.DestroyIcon(hIcon);
+                WinApi.DestroyIcon(hIcon);
             }
 
 
@@ -123,7 +123,7 @@ namespace Helper
             if (hIcon != IntPtr.Zero)
             {
                 large_icon = (Icon)Icon.FromHandle(hIcon).Clone();
-                int result = WinApi.DestroyIcon(hIcon);
+                WinApi.DestroyIcon(hIcon);
             }
 
             return 1;
@@ -135,20 +135,18 @@ namespace Helper
         /// </summary>
         public static uint GetLargeIconFormFile(string filename ,ref Icon large_icon)
         {
-            uint ok;
             // SHGFI_LARGEICON is 0, so the flags come out as just SHGFI_ICON (0x100).
             uint SHGFI_LARGEICON = WinApi.SHGFI_LARGEICON;
             SHGFI_LARGEICON |= WinApi.SHGFI_ICON;
-            ok = GetIconByFileType(filename, SHGFI_LARGEICON, ref large_icon);
+            GetIconByFileType(filename, SHGFI_LARGEICON, ref large_icon);
             return 1;
         }
         public static uint GetSmallIconFormFile(string filename, ref Icon small_icon)
         {
-            uint ok;
             // Gives 0x101, meaning SHGFI_ICON with SHGFI_SMALLICON.
             uint SHGFI_SMALLICON = WinApi.SHGFI_SMALLICON;
             SHGFI_SMALLICON |= WinApi.SHGFI_ICON;
-            ok = GetIconByFileType(filename, SHGFI_SMALLICON, ref small_icon);
+            GetIconByFileType(filename, SHGFI_SMALLICON, ref small_icon);
             return 1;
         }
 

@@ -26,7 +26,7 @@ namespace Helper
                 {
                     case EPlatformID.CE:
                         {
-                            uint result = IconExpHelper.GetLargeIconFormFile(file, ref icon);
+                            IconExpHelper.GetLargeIconFormFile(file, ref icon);
                         }
                         break;
                     case EPlatformID.WM:
@@ -38,9 +38,8 @@ namespace Helper
                 imageList.Images.Add(icon);
                 return imageList.Images.Count - 1;
             }
-            catch (Exception x)
+            catch (Exception)
             {
-                string msg = x.ToString();
                 return 0;
             }
         }

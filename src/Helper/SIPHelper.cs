@@ -68,7 +68,7 @@ namespace Helper
                 {
                     // ShowWindow's flag is 1 to show and 0 to hide, which is why the bool is
                     // turned into 0/1 above.
-                    bool result = ShowWindow(hWnd, bFlag);
+                    ShowWindow(hWnd, bFlag);
                 }
             }
         }
@@ -100,7 +100,7 @@ namespace Helper
             // call is skipped.
             if (foreHwnd != IntPtr.Zero)
             {
-                int solution = SHSipPreference(foreHwnd, SIP_UP);
+                SHSipPreference(foreHwnd, SIP_UP);
             }
         }
         public static void HideSIPKeyboard()
@@ -114,7 +114,7 @@ namespace Helper
             if (foreHwnd != IntPtr.Zero)
             {
                 // Force-down hides the SIP even where the SIP settings would keep it up.
-                int solution = SHSipPreference(foreHwnd, SIP_FORCEDOWN);
+                SHSipPreference(foreHwnd, SIP_FORCEDOWN);
             }
         }
 

@@ -47,7 +47,7 @@ namespace Helper.Files
                 optNew.StartAppLockOnStartup = opt.StartAppLockOnStartup;
 
                 // Returns true even when saving fails, because the save result is ignored.
-                bool isSaved = optNew.Save(false);
+                optNew.Save(false);
                 return true;
             }
             return false;
@@ -77,7 +77,7 @@ namespace Helper.Files
                 buttonLockXml.LockedSend = buttonLock.LockedSend;
                 buttonLockXml.LockedVolumeDown = buttonLock.LockedVolumeDown;
                 buttonLockXml.LockedVolumeUp = buttonLock.LockedVolumeUp;
-                bool isSaved = buttonLockXml.Save(false);
+                buttonLockXml.Save(false);
                 return true;
                 
             }

@@ -120,7 +120,7 @@ namespace Helper.Files
                 {
                     if (!Directory.Exists(basePath))
                     {
-                        var info= Directory.CreateDirectory(basePath);
+                        Directory.CreateDirectory(basePath);
                     }
                    
                 }
@@ -284,7 +284,6 @@ namespace Helper.Files
                 SectionData sdtemp;
                 int linecount = 0;
                 int pos;
-                int icount;
                 bool blSection = false;
                 while (temp != null)
                 {
@@ -351,8 +350,8 @@ namespace Helper.Files
                     // leaves the section in the same last position.
                     sdtemp = (SectionData)al_Data[al_Data.Count - 1];//al_Data last one;
                     al_Data.RemoveAt(al_Data.Count - 1);
-                    icount = sdtemp.alData.Add(ds);
-                    icount = al_Data.Add(sdtemp);
+                    sdtemp.alData.Add(ds);
+                    al_Data.Add(sdtemp);
                     temp = tr.ReadLine();
                 }
                 tr.Close();
@@ -472,7 +471,7 @@ namespace Helper.Files
                 ds = new DataStruct();
                 ds.strKey = strInsKey;
                 ds.strValue = strInsValue;
-                int ipos = sd.alData.Add(ds);
+                sd.alData.Add(ds);
             }
             private void InsertSectionData(ArrayList al_Data, string tempSection, string tempKey, string tempValue)
             {
@@ -484,8 +483,8 @@ namespace Helper.Files
                 ds = new DataStruct();
                 ds.strKey = tempKey;
                 ds.strValue = tempValue;
-                int newSD = sd.alData.Add(ds);
-                int iSec = al_Data.Add(sd);
+                sd.alData.Add(ds);
+                al_Data.Add(sd);
             }
             /// <summary>
             /// Only the first section with a matching name is listed. Entries with a null key are

@@ -91,7 +91,7 @@ namespace Helper.GUI
         {
             // Sends LVM_SETICONSPACING with cx in the low word and cy in the high word of lParam.
             // For example, cx 150 and cy 110 give 110*65536 + 150 = 7209110.
-            int param = ListViewHelper.WinApi.SendMessage(listview.Handle, ListViewHelper.WinApi.LVM_SETICONSPACING, 0, cy * 65536 + cx);
+            ListViewHelper.WinApi.SendMessage(listview.Handle, ListViewHelper.WinApi.LVM_SETICONSPACING, 0, cy * 65536 + cx);
             listview.Refresh();
         }
 

@@ -213,7 +213,7 @@ namespace Helper.GUI
 
             //Set Size
             form.WindowState = FormWindowState.Normal;
-            bool retBool = NativeMethods.SetWindowPos(form.Handle, HWND_TOP, left, top, wSize, hSize, SWP_SHOWWINDOW);
+            NativeMethods.SetWindowPos(form.Handle, HWND_TOP, left, top, wSize, hSize, SWP_SHOWWINDOW);
 
         }
         /// <summary>
@@ -274,7 +274,7 @@ namespace Helper.GUI
 
             //Set Size
             form.WindowState = FormWindowState.Normal;
-            bool retBool = NativeMethods.SetWindowPos(form.Handle, HWND_TOP, left, top, wSize, hSize, SWP_SHOWWINDOW);
+            NativeMethods.SetWindowPos(form.Handle, HWND_TOP, left, top, wSize, hSize, SWP_SHOWWINDOW);
         }
         /// <summary>
         /// Resets the work area to start at height / 18 with the full screen height. That top is 26
@@ -302,7 +302,7 @@ namespace Helper.GUI
                 top -= 4;
             }
             Rectangle newr = new Rectangle(left, top, wSize, old_hSize);
-            int ret = NativeMethods.SystemParametersInfo(
+            NativeMethods.SystemParametersInfo(
                 SPI_SETWORKAREA,
                 0,
                 ref newr,
@@ -322,9 +322,9 @@ namespace Helper.GUI
             IntPtr hWnd = NativeMethods.GetWindow(control.Handle, GW_CHILD);
 
 
-            uint style = NativeMethods.GetWindowLong(hWnd, GWL_STYLE);
+            NativeMethods.GetWindowLong(hWnd, GWL_STYLE);
 
-            int retint = NativeMethods.SetWindowLong(hWnd, GWL_STYLE,
+            NativeMethods.SetWindowLong(hWnd, GWL_STYLE,
                            TAB_WINDOW_STYLE);
 
             int hSize = Screen.PrimaryScreen.Bounds.Height;

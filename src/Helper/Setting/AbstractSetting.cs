@@ -91,7 +91,7 @@ namespace Helper.Setting
             {
                 return false;
             }
-            var temp = PropertyObjHelper.Load<T>((T)instance, in_file_path, null);
+            PropertyObjHelper.Load<T>((T)instance, in_file_path, null);
 
             return true;
         }
@@ -116,7 +116,7 @@ namespace Helper.Setting
             // data is applied over the default data, so keys missing from data take default
             // values.
             PropertyObjHelper.SetDefault<T>((T)instance, GetDefaultData(), true);
-            var temp = PropertyObjHelper.Load<T>((T)instance, null, data);
+            PropertyObjHelper.Load<T>((T)instance, null, data);
             updateSettingInstance(type, (AbstractSetting<T>)instance);
             return true;
         }

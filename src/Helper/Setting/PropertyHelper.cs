@@ -291,9 +291,6 @@ namespace Helper.Setting
 
                 try
                 {
-                    Type type = properties[i].GetType();
-
-                    string PropertyName = properties[i].Name;
                     // A property whose getter throws is left out of the file.
                     Properties.Add(properties[i].Name, properties[i].GetValue(source));
                 }

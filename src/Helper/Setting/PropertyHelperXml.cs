@@ -320,7 +320,7 @@ namespace Helper.Setting
                     string filePath2 = filePath.Substring(0, idx + 1);
                     if (idx >= 0 && System.IO.Directory.Exists(filePath2) == false)
                     {
-                        System.IO.DirectoryInfo diObj = System.IO.Directory.CreateDirectory(filePath2);
+                        System.IO.Directory.CreateDirectory(filePath2);
                     }
                 }
             }

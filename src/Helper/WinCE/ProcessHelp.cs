@@ -20,11 +20,11 @@ namespace Helper.WinCE
             IntPtr hProcess = IntPtr.Zero;
             if (cmdline == null || cmdline.Trim().Length <= 0)
             {
-                IntPtr ok = Process.CreateProcess(application_name, null, 0, 0, 0, 0, 0, 0, 0, processinformaion);
+                Process.CreateProcess(application_name, null, 0, 0, 0, 0, 0, 0, 0, processinformaion);
             }
             else
             {
-                IntPtr ok1 = Process.CreateProcess(application_name, cmdline, 0, 0, 0, 0, 0, 0, 0, processinformaion);
+                Process.CreateProcess(application_name, cmdline, 0, 0, 0, 0, 0, 0, 0, processinformaion);
             }
             // The short pause gives the new process time to show its window before the main form
             // is sent back.

@@ -92,7 +92,7 @@ namespace Helper.WinCE
             //2 修改宽度
             Rectangle desk = Screen.PrimaryScreen.Bounds;
             // Hidden taskbar: the work area becomes the whole screen.
-            int result = WinApi.SystemParametersInfo(WinApi.SPI_SETWORKAREA, 0, ref desk, WinApi.SPIF_UPDATEINIFILE);
+            WinApi.SystemParametersInfo(WinApi.SPI_SETWORKAREA, 0, ref desk, WinApi.SPIF_UPDATEINIFILE);
             resetTopForm(form, desk);
             return desk;
         }
@@ -133,7 +133,7 @@ namespace Helper.WinCE
             // The start icon belongs to the form's own top window, found by class and title; a
             // changed Text makes the lookup fail.
             IntPtr pwend = WinApi.FindWindow("Afx:00400000:0", form.Text);
-            bool result = WinApi.SHFullScreen(pwend, WinApi.SHFS_SHOWSTARTICON);
+            WinApi.SHFullScreen(pwend, WinApi.SHFS_SHOWSTARTICON);
         }
 
 
@@ -144,7 +144,7 @@ namespace Helper.WinCE
         public void disableStartIcon(Form form)
         {
             IntPtr pwend = WinApi.FindWindow("Afx:00400000:0", form.Text);
-            bool result = WinApi.SHFullScreen(pwend, WinApi.SHFS_HIDESTARTICON);
+            WinApi.SHFullScreen(pwend, WinApi.SHFS_HIDESTARTICON);
         }
 
         /// <summary>

@@ -20,7 +20,7 @@ namespace Helper.WinCE {
         /// checked.
         /// </summary>
         public static void Active(IntPtr hwnd) {
-            bool hide = WinApi.ShowWindow(hwnd, WinApi.SW_SHOWNORMAL);
+            WinApi.ShowWindow(hwnd, WinApi.SW_SHOWNORMAL);
             WinApi.SetForegroundWindow(hwnd);
         }
 
@@ -42,10 +42,10 @@ namespace Helper.WinCE {
             // Opening GX input passes the Send and End keys to the application, and closing it
             // gives them back to the system. The returned status is not checked.
             if (enable) {
-                short a = WinApi.GXOpenInput();
+                WinApi.GXOpenInput();
             }
             else {
-                short a = WinApi.GXCloseInput();
+                WinApi.GXCloseInput();
             }
         }
 
