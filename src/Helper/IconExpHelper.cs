@@ -154,12 +154,12 @@ namespace Helper
         static uint GetIconByFileType(string szSrcFileName, uint dwFlags, ref Icon retIcon)
         {
             WinApi.SHFILEINFO pshfi = new WinApi.SHFILEINFO();
-            IntPtr ok3 = WinApi.SHGetFileInfo(szSrcFileName, 0,
+            IntPtr result = WinApi.SHGetFileInfo(szSrcFileName, 0,
             ref pshfi, (uint)Marshal.SizeOf(pshfi),
             dwFlags);
 
             // A zero return means SHGetFileInfo failed, and retIcon is left as it was.
-            if (ok3 == IntPtr.Zero) { return 0; }
+            if (result == IntPtr.Zero) { return 0; }
 
             retIcon = (Icon)Icon.FromHandle(pshfi.hIcon).Clone();
             WinApi.DestroyIcon(pshfi.hIcon);

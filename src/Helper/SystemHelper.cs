@@ -31,11 +31,11 @@ namespace Helper
                 try
                 {
                     // The key is opened writable, since SetValue is called on it.
-                    RegistryKey hklm = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\ActiveSync", true);
+                    RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\ActiveSync", true);
                     // Writes "1" or "0" as a DWORD; the registry converts the string to the
                     // numeric value.
-                    hklm.SetValue("UsbAutoConnect", (value == true) ? "1" : "0", RegistryValueKind.DWord);
-                    hklm.Close();
+                    key.SetValue("UsbAutoConnect", (value == true) ? "1" : "0", RegistryValueKind.DWord);
+                    key.Close();
                 }
                 catch
                 {
@@ -46,9 +46,9 @@ namespace Helper
             {
                 try
                 {
-                    RegistryKey hklm = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\ActiveSync");
-                    string value = Convert.ToString(hklm.GetValue("UsbAutoConnect"));
-                    hklm.Close();
+                    RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\ActiveSync");
+                    string value = Convert.ToString(key.GetValue("UsbAutoConnect"));
+                    key.Close();
                     // Only an explicit "0" means off; a missing value converts to an empty string
                     // and reads as on.
                     if (value == "0")
@@ -81,8 +81,8 @@ namespace Helper
                     if (value)
                     {
                         #region 加入系统启动
-                        string Add = AppInfoHelper.AppPath + "\\" + AppInfoHelper.AppName + ".exe";
-                        rootRegistry.SetValue("AppLock", Add, RegistryValueKind.String);
+                        string path = AppInfoHelper.AppPath + "\\" + AppInfoHelper.AppName + ".exe";
+                        rootRegistry.SetValue("AppLock", path, RegistryValueKind.String);
                         #endregion
                     }
                     else

@@ -103,8 +103,8 @@ namespace Helper.WinCE
         /// </summary>
         private void resetTopForm(Form frm, Rectangle desk)
         {
-            IntPtr outlook = WinApi.FindWindow(null, frm.Text);
-            WinApi.SetWindowPos(outlook, WinApi.HWND_NOTOPMOST, 0, 0,
+            IntPtr hwnd = WinApi.FindWindow(null, frm.Text);
+            WinApi.SetWindowPos(hwnd, WinApi.HWND_NOTOPMOST, 0, 0,
                 desk.Width, desk.Height,
                 WinApi.SWP_NOACTIVATE);
         }
@@ -132,8 +132,8 @@ namespace Helper.WinCE
         {
             // The start icon belongs to the form's own top window, found by class and title; a
             // changed Text makes the lookup fail.
-            IntPtr pwend = WinApi.FindWindow("Afx:00400000:0", form.Text);
-            WinApi.SHFullScreen(pwend, WinApi.SHFS_SHOWSTARTICON);
+            IntPtr hwnd = WinApi.FindWindow("Afx:00400000:0", form.Text);
+            WinApi.SHFullScreen(hwnd, WinApi.SHFS_SHOWSTARTICON);
         }
 
 
@@ -143,8 +143,8 @@ namespace Helper.WinCE
         /// <param name="form"></param>
         public void disableStartIcon(Form form)
         {
-            IntPtr pwend = WinApi.FindWindow("Afx:00400000:0", form.Text);
-            WinApi.SHFullScreen(pwend, WinApi.SHFS_HIDESTARTICON);
+            IntPtr hwnd = WinApi.FindWindow("Afx:00400000:0", form.Text);
+            WinApi.SHFullScreen(hwnd, WinApi.SHFS_HIDESTARTICON);
         }
 
         /// <summary>
@@ -161,8 +161,8 @@ namespace Helper.WinCE
                     myKey = myKey.OpenSubKey(@"SOFTWARE\Microsoft\Shell\");
                     if (myKey !=null)
                     {
-                        string date = Convert.ToString(myKey.GetValue("StuckRects"));
-                        if (date == "0")
+                        string value = Convert.ToString(myKey.GetValue("StuckRects"));
+                        if (value == "0")
                         {
                             return false;
                         }
@@ -192,8 +192,8 @@ namespace Helper.WinCE
                     myKey = myKey.OpenSubKey(@"SOFTWARE\Microsoft\Shell\");
                     if (myKey != null)
                     {
-                        string date = Convert.ToString(myKey.GetValue("StuckRects"));
-                        if (date == "0")
+                        string value = Convert.ToString(myKey.GetValue("StuckRects"));
+                        if (value == "0")
                         {
                             return false;
                         }
