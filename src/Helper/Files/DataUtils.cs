@@ -72,31 +72,31 @@ namespace Helper.Files
             {
                 return null;
             }
-            List<string> title = new List<string>();
+            List<string> titles = new List<string>();
 
             if (keys.Count == 0)
             {
-                return title;
+                return titles;
             }
 
             int lastIndext;
-            string Title;
+            string title;
             foreach (string item in keys)
             {
                 lastIndext = item.LastIndexOf('\\');
                 if (lastIndext >= 0)
                 {
-                    Title = item.Substring(0, lastIndext);
-                    if (title.LastIndexOf(Title) == -1)
+                    title = item.Substring(0, lastIndext);
+                    if (titles.LastIndexOf(title) == -1)
                     {
-                        title.Add(Title);
+                        titles.Add(title);
                     }
                 }
 
             }
 
 
-            return title;
+            return titles;
         }
     }
 }

@@ -74,14 +74,14 @@ namespace Helper.Files
             {
                 icut_index++;
             }
-            int FileNameLength = full_name.LastIndexOf('.');
+            int nameEnd = full_name.LastIndexOf('.');
             // A dot that falls inside the folder part is not an extension, so the whole remainder
             // is kept.
-            if (FileNameLength < icut_index)
+            if (nameEnd < icut_index)
             {
-                FileNameLength = full_name.Length;
+                nameEnd = full_name.Length;
             }
-            int nameLength = FileNameLength - icut_index;
+            int nameLength = nameEnd - icut_index;
             string str_name = full_name.Substring(icut_index, nameLength);
 
             icut_index = str_name.IndexOf('\\');

@@ -54,13 +54,13 @@ namespace Helper.Files
             // characters.
             System.IO.FileStream fileStream = fileInfo.OpenRead();
             byte[] buffer = new byte[50];
-            System.Text.UTF8Encoding temp = new System.Text.UTF8Encoding(true);
+            System.Text.UTF8Encoding utf8 = new System.Text.UTF8Encoding(true);
 
             string lnkFileAsText = "";
             int bytesRead;
             while ((bytesRead = fileStream.Read(buffer, 0, buffer.Length)) > 0)
             {
-                lnkFileAsText += temp.GetString(buffer, 0, bytesRead);
+                lnkFileAsText += utf8.GetString(buffer, 0, bytesRead);
             }
             fileStream.Close();
             // Null characters are stripped before parsing, so UTF-16 text inside the shortcut
@@ -81,7 +81,7 @@ namespace Helper.Files
         {
             int l = input.Length;
             if (l == 0) { return; }
-            int open, windowsmsgEnd1, msgEnd;
+            int open, dividerIndex, msgEnd;
             string serviceclsid = "";
             string arg = "";
 
@@ -94,12 +94,12 @@ namespace Helper.Files
                 open++;
                 // The CLSID text runs from just after the first "{" up to the divider, or up to
                 // "msgqueue", or else to the end of the input.
-                windowsmsgEnd1 = input.IndexOf(LINK_ARGS_DIVIDER, open);
-                if (windowsmsgEnd1 > 0)
+                dividerIndex = input.IndexOf(LINK_ARGS_DIVIDER, open);
+                if (dividerIndex > 0)
                 {
-                    // The length expression reduces to windowsmsgEnd1 - open.
-                    serviceclsid = input.Substring(open, l - open - (l - windowsmsgEnd1));
-                    arg = input.Substring(windowsmsgEnd1 + 1);
+                    // The length expression reduces to dividerIndex - open.
+                    serviceclsid = input.Substring(open, l - open - (l - dividerIndex));
+                    arg = input.Substring(dividerIndex + 1);
                 }
                 else
                 {
@@ -145,12 +145,12 @@ namespace Helper.Files
                     // location fields unset.
                     if (dllSlashLast <= 0) { return; }
 
-                    int dllDot = drv_Dll.IndexOf(LINK_ARGS_DIVIDER, dllSlashLast);
-                    if (dllDot > 0)
+                    int dllDivider = drv_Dll.IndexOf(LINK_ARGS_DIVIDER, dllSlashLast);
+                    if (dllDivider > 0)
                     {
-                        _lnkLocation = drv_Dll.Substring(0, drv_Dll.Length - (drv_Dll.Length - dllDot));
+                        _lnkLocation = drv_Dll.Substring(0, drv_Dll.Length - (drv_Dll.Length - dllDivider));
                         _lnkLocation_Extension = "\\";
-                        _lnkLocation_Argument = drv_Dll.Substring(dllDot + 1);
+                        _lnkLocation_Argument = drv_Dll.Substring(dllDivider + 1);
                     }
                     else
                     {

@@ -512,9 +512,9 @@ namespace Helper.Setting
                 // a plain file name has none to create.
                 if (!File.Exists(filePath))
                 {
-                    int iii = filePath.LastIndexOfAny("\\/".ToCharArray());
-                    string path = filePath.Substring(0, iii + 1);
-                    if (iii >= 0 && !System.IO.Directory.Exists(path))
+                    int separatorIndex = filePath.LastIndexOfAny("\\/".ToCharArray());
+                    string path = filePath.Substring(0, separatorIndex + 1);
+                    if (separatorIndex >= 0 && !System.IO.Directory.Exists(path))
                     {
                         System.IO.Directory.CreateDirectory(path);
                     }
