@@ -20,11 +20,11 @@ namespace Helper.TalvaVel
             // calling it with true, and hide=false with false.
             if (hide)
             {
-                return TaskBarHelper.SetTaskBarTrueFalse();
+                return TaskBarHelper.SetTaskBarAlwaysHideOn();
             }
             else
             {
-                return TaskBarHelper.SetTaskBarFalseTrue();
+                return TaskBarHelper.SetTaskBarAlwaysHideOff();
             }
         }
 
@@ -32,7 +32,7 @@ namespace Helper.TalvaVel
         /// <summary>
         /// 設定工作列"不卡"模式。
         /// </summary>
-        public static int SetTaskBarFalseTrue()
+        public static int SetTaskBarAlwaysHideOff()
         {
             EPlatformID epid = Helper.Platform.PlatformInfoHelper.GetPlatformID();
             // Only the CE platform is handled; on every other platform -1 is returned and nothing
@@ -47,7 +47,7 @@ namespace Helper.TalvaVel
         /// <summary>
         /// 設定工作列"卡"模式。
         /// </summary>
-        public static int SetTaskBarTrueFalse()
+        public static int SetTaskBarAlwaysHideOn()
         {
             EPlatformID epid = Helper.Platform.PlatformInfoHelper.GetPlatformID();
             if (epid == EPlatformID.CE) {
