@@ -186,7 +186,7 @@ namespace Manager.Forms
             SIPHelper.EnableSIP(false);
 		}
 
-        private void toolBarButton2_ButtonClick(object sender, EventArgs e)
+        private void ActionForm_Load(object sender, EventArgs e)
         {            
         }
 
@@ -194,7 +194,7 @@ namespace Manager.Forms
         /// Brings the main form back to the front whenever this dialog closes, whichever button
         /// closed it.
         /// </summary>
-        private void FunctionForm_Closing(object sender, CancelEventArgs e)
+        private void ActionForm_Closing(object sender, CancelEventArgs e)
         {
             //還原呼叫者並關閉視窗
             Program._MainForm.Activate();
@@ -235,17 +235,17 @@ namespace Manager.Forms
             FileInfo fi = new FileInfo(FullPath);
             if (!fi.Exists)
             {
-                DialogResult dlgRet = MessageBox.Show(AppLockLanguageXml.GetInstance().ActionForm_MSG005, "Message");            
+                MessageBox.Show(AppLockLanguageXml.GetInstance().ActionForm_MSG005, "Message");            
                 return;
             }
             if (ProgramTitle.Trim().Length == 0)
             {
-                DialogResult dlgRet = MessageBox.Show(AppLockLanguageXml.GetInstance().ActionForm_MSG001, "Message");
+                MessageBox.Show(AppLockLanguageXml.GetInstance().ActionForm_MSG001, "Message");
                 return;
             }
             if (PathUtil.IsAppSelf(FullPath))
             {
-                DialogResult dlgRet = MessageBox.Show(AppLockLanguageXml.GetInstance().ActionForm_MSG004, "Message");
+                MessageBox.Show(AppLockLanguageXml.GetInstance().ActionForm_MSG004, "Message");
                 return;
             }
 
@@ -256,7 +256,7 @@ namespace Manager.Forms
             {
                 if (Program._ApplicationAction.containsProgram(_enumTabBarID, FullPath, ProgramArgument))
                 {
-                    DialogResult dlgRet = MessageBox.Show(AppLockLanguageXml.GetInstance().ActionForm_MSG006, "Message");
+                    MessageBox.Show(AppLockLanguageXml.GetInstance().ActionForm_MSG006, "Message");
                     return;
                 }
                 else
@@ -265,7 +265,7 @@ namespace Manager.Forms
                     isTitleConflict = Program._MainForm.ApplicationTitleEquals(_enumTabBarID, ProgramTitle);
                     if (isTitleConflict)
                     {
-                        DialogResult dlgRet = MessageBox.Show(AppLockLanguageXml.GetInstance().ActionForm_MSG002, "Message");
+                        MessageBox.Show(AppLockLanguageXml.GetInstance().ActionForm_MSG002, "Message");
                         return;
                     }
                     else
@@ -274,7 +274,7 @@ namespace Manager.Forms
                         m_ApplicationAction.ImageType = ApplicationActionItem._IMAGE_TYPE.ByFile;
                         // The image comes from the file's position in the combo file list. The
                         // index is stored as text.
-                        m_ApplicationAction.ImageIndex = Convert.ToString((int)ApplicationUtil.IndexOfFilePathInComboFileList(FullPath));
+                        m_ApplicationAction.ImageIndex = Convert.ToString(ApplicationUtil.IndexOfFilePathInComboFileList(FullPath));
                     }
                 }
             }
@@ -489,8 +489,8 @@ namespace Manager.Forms
             this.MinimizeBox = false;
             this.Name = "ActionForm";
             this.Text = "ActionForm";
-            this.Load += new System.EventHandler(this.toolBarButton2_ButtonClick);
-            this.Closing += new System.ComponentModel.CancelEventHandler(this.FunctionForm_Closing);
+            this.Load += new System.EventHandler(this.ActionForm_Load);
+            this.Closing += new System.ComponentModel.CancelEventHandler(this.ActionForm_Closing);
             this.ResumeLayout(false);
         }
 	}
