@@ -295,7 +295,7 @@ namespace Manager.Forms
             init_language();
 
             // The result of the base dialog is not used.
-            DialogResult re = base.ShowDialog();
+            base.ShowDialog();
             return this.dialogResult;
         }
 
@@ -448,7 +448,7 @@ namespace Manager.Forms
             string path = this.txtPath_ButtonLock.Text;
 
             // The success flag of Export is not checked.
-            bool b = Helper.Setting.AbstractSetting<ButtonLockSetting>.GetInstance().Export(path);
+            Helper.Setting.AbstractSetting<ButtonLockSetting>.GetInstance().Export(path);
         }
 
         void ExportOption()
@@ -460,7 +460,7 @@ namespace Manager.Forms
 
             string path = this.txtPath_Option.Text;
 
-            bool b = Helper.Setting.AbstractSetting<AppLockOption>.GetInstance().Export(path);
+            Helper.Setting.AbstractSetting<AppLockOption>.GetInstance().Export(path);
         }
 
         void ExportLanguage()
@@ -496,7 +496,7 @@ namespace Manager.Forms
 
             string path = this.txtPath_ButtonLock.Text;
 
-            bool b = Helper.Setting.AbstractSetting<ButtonLockSetting>.GetInstance().Import(path);
+            Helper.Setting.AbstractSetting<ButtonLockSetting>.GetInstance().Import(path);
             // The imported values are saved right away, so they persist through the soft reset
             // that follows the import.
             Helper.Setting.AbstractSetting<ButtonLockSetting>.GetInstance().Save(false);
@@ -511,9 +511,9 @@ namespace Manager.Forms
 
             string path = this.txtPath_Option.Text;
 
-            bool b = Helper.Setting.AbstractSetting<AppLockOption>.GetInstance().Import(path);
+            Helper.Setting.AbstractSetting<AppLockOption>.GetInstance().Import(path);
             // As with button lock, the option settings are saved immediately after import.
-            bool a = Helper.Setting.AbstractSetting<AppLockOption>.GetInstance().Save(false);
+            Helper.Setting.AbstractSetting<AppLockOption>.GetInstance().Save(false);
         }
 
         void ImportLanguage()

@@ -45,7 +45,7 @@ namespace Manager.Forms
         {
             this.FileSettingType = type;
             init_language();
-            DialogResult result = base.ShowDialog();
+            base.ShowDialog();
             // Returns the result the toolbar handler stored, not the base dialog's result. The
             // control box is hidden, so only the toolbar buttons set it.
             return dialogResult;
