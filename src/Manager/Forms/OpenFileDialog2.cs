@@ -46,7 +46,7 @@ namespace Manager.Forms
 		string currentDirectory;
 		string fileName;
 		DialogResult _DialogResult = DialogResult.Cancel;
-		ImageList _SamllImageList;
+		ImageList _SmallImageList;
 		ImageList toolBarImageList;
 		ToolBar toolBar1;
 		ToolBarButton toolBarButton1;
@@ -81,13 +81,13 @@ namespace Manager.Forms
 			{
 				Helper.Platform.EPlatformID p =Helper.Platform.PlatformInfoHelper.GetPlatformID ();
 				if (p == Helper.Platform.EPlatformID.WM)
-					_SamllImageList.ImageSize = new Size(32,32);
+					_SmallImageList.ImageSize = new Size(32,32);
 				else
-					_SamllImageList.ImageSize = new Size(16,16);				
+					_SmallImageList.ImageSize = new Size(16,16);				
 			}
 			else
 			{
-				_SamllImageList.ImageSize = new Size(16,16);
+				_SmallImageList.ImageSize = new Size(16,16);
 			}
 	
 			Helper.GUI.ListViewHelper.InitListView( listViewFile);
@@ -189,7 +189,7 @@ namespace Manager.Forms
 		{
 			if(extList == null || extList.Count==0)
 			{
-				int index = comboBoxExt.Items.Add(global::Helper.Info.StringTable.Get(33556).ToString());
+				comboBoxExt.Items.Add(global::Helper.Info.StringTable.Get(33556).ToString());
 			}
 			else
 			{
@@ -197,7 +197,7 @@ namespace Manager.Forms
 				foreach(object o in extList)
 				{
 					ext = (string)o;
-					int index = comboBoxExt.Items.Add(ext);
+					comboBoxExt.Items.Add(ext);
 				}
 			}
 			comboBoxExt.SelectedIndex = 0;
@@ -206,7 +206,7 @@ namespace Manager.Forms
 			comboBoxExt.SelectedIndexChanged+=new EventHandler(comboBoxExt_SelectedIndexChanged);
 
             // 讀入目錄(第一個)中的檔案
-			bool ret = _DirectoryRead(initDirectory,(string)comboBoxExt.Items[0]);
+			_DirectoryRead(initDirectory,(string)comboBoxExt.Items[0]);
 			init_file_list_click();
 			// Attached after the first read fills comboBoxDir, so filling the list does not itself
 			// start a navigation.
@@ -225,9 +225,9 @@ namespace Manager.Forms
 			int width_folder =  width_name*3;
 			int width_date = width_name*2;
 			int width_type = width_name*3;
-			ColumnHeader hName = listViewFile.Columns.Add(title_name,width_folder,HorizontalAlignment.Center);
-			ColumnHeader hFolder = listViewFile.Columns.Add(title_folder,width_date,HorizontalAlignment.Center);
-			ColumnHeader hDate = listViewFile.Columns.Add (title_date,width_type,HorizontalAlignment.Center);		
+			listViewFile.Columns.Add(title_name,width_folder,HorizontalAlignment.Center);
+			listViewFile.Columns.Add(title_folder,width_date,HorizontalAlignment.Center);
+			listViewFile.Columns.Add (title_date,width_type,HorizontalAlignment.Center);		
 		}
 
 		/// <summary>
@@ -271,7 +271,7 @@ namespace Manager.Forms
 			// root separator itself, so it is always the first combo item when present.
 			if (!dir.Equals(global::Helper.Info.StringTable.Get(16254).ToString()))
 			{
-				int index = comboBoxDir.Items.Add(global::Helper.Info.StringTable.Get(33585).ToString());
+				comboBoxDir.Items.Add(global::Helper.Info.StringTable.Get(33585).ToString());
 			}
 			DirectoryInfo[] new_dirs = di.GetDirectories();
 			if (new_dirs != null && new_dirs.Length>0)
@@ -290,13 +290,13 @@ namespace Manager.Forms
 				foreach(object o in dirList)
 				{
 					string fName = (string)o;
-					int index = comboBoxDir.Items.Add(fName);
+					comboBoxDir.Items.Add(fName);
 				}
 				dirList.Clear();
 				dirList=null;
 			}
 			init_listView();
-			_SamllImageList.Images.Clear();
+			_SmallImageList.Images.Clear();
 		
 			if (extStr == null || extStr.Trim().Length==0)
 			{
@@ -348,14 +348,14 @@ namespace Manager.Forms
 				Icon oIcon=null; 
                 _GetFileIconInfo(path, ref oIcon);
                 ListViewItem item = new ListViewItem(name);
-                ListViewItem.ListViewSubItem subitem = item.SubItems.Add(dir);
-                ListViewItem.ListViewSubItem subitem2 = item.SubItems.Add(file.CreationTime.ToString());
+                item.SubItems.Add(dir);
+                item.SubItems.Add(file.CreationTime.ToString());
                 if (oIcon != null)
                 {
                     // Every listed file with an icon appends one more image to the list, which each
                     // directory read starts empty; the item points at the image just added.
-                    this._SamllImageList.Images.Add(oIcon);
-                    item.ImageIndex = _SamllImageList.Images.Count - 1;
+                    this._SmallImageList.Images.Add(oIcon);
+                    item.ImageIndex = _SmallImageList.Images.Count - 1;
                 }
                 else
                 {
@@ -378,7 +378,7 @@ namespace Manager.Forms
 		/// On any close with a row selected, fileName becomes that row's path, even on Cancel; the
 		/// returned result stays Cancel.
 		/// </summary>
-		private void listViewFile_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+		private void OpenFileDialog2_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			ListView.SelectedIndexCollection listViewIndice = listViewFile.SelectedIndices; 
 			if (listViewIndice == null || listViewIndice.Count == 0)
@@ -445,10 +445,10 @@ namespace Manager.Forms
 
 		private void comboBoxExt_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			bool ret = _DirectoryRead(currentDirectory,(string)this.comboBoxExt.SelectedItem);
+			_DirectoryRead(currentDirectory,(string)this.comboBoxExt.SelectedItem);
 		}
 
-        void open_file_dialog_window_OnResizeEvent(object sender, EventArgs e)
+        void OpenFileDialog2_Load(object sender, EventArgs e)
         {
             Helper.GUI.ListViewHelper.InitListView(listViewFile);
 
@@ -561,7 +561,7 @@ namespace Manager.Forms
 			
 		
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(OpenFileDialog2));
-			this._SamllImageList = new System.Windows.Forms.ImageList();
+			this._SmallImageList = new System.Windows.Forms.ImageList();
 			this.toolBarImageList = new System.Windows.Forms.ImageList();
 			this.toolBar1 = new System.Windows.Forms.ToolBar();
 			this.toolBarButton1 = new System.Windows.Forms.ToolBarButton();
@@ -579,9 +579,9 @@ namespace Manager.Forms
 			this.panel1.SuspendLayout();
 			this.SuspendLayout();
 			// 
-			// _SamllImageList
+			// _SmallImageList
 			// 
-			this._SamllImageList.ImageSize = new System.Drawing.Size(32, 32);
+			this._SmallImageList.ImageSize = new System.Drawing.Size(32, 32);
 			// 
 			// toolBarImageList
 			// 
@@ -661,7 +661,7 @@ namespace Manager.Forms
 			this.listViewFile.Location = new System.Drawing.Point(0, 92);
 			this.listViewFile.Name = "listViewFile";
 			this.listViewFile.Size = new System.Drawing.Size(214, 178);
-			this.listViewFile.SmallImageList = this._SamllImageList;
+			this.listViewFile.SmallImageList = this._SmallImageList;
 			this.listViewFile.TabIndex = 5;
 			this.listViewFile.View = System.Windows.Forms.View.Details;
 			// 
@@ -696,8 +696,8 @@ namespace Manager.Forms
 			this.MinimizeBox = false;
 			this.Name = "OpenFileDialog2";
 			this.Text = "打開檔案";
-			this.Load += new System.EventHandler(this.open_file_dialog_window_OnResizeEvent);
-			this.Closing += new System.ComponentModel.CancelEventHandler(this.listViewFile_Closing);
+			this.Load += new System.EventHandler(this.OpenFileDialog2_Load);
+			this.Closing += new System.ComponentModel.CancelEventHandler(this.OpenFileDialog2_Closing);
 			this.panel1.ResumeLayout(false);
 			this.ResumeLayout(false);
 
