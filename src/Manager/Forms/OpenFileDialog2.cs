@@ -109,7 +109,7 @@ namespace Manager.Forms
 				{
 					// For an empty filter nothing is added to extList, so the default entry is
 					// used when the dialog opens.
-					value =global::Helper.Info.StringTable.Get(33556).ToString();
+					value =global::Helper.Info.StringTable.Get(33556);
 					
 					return;
 				}
@@ -132,7 +132,7 @@ namespace Manager.Forms
 				FileInfo fi = new FileInfo(fileName);
 				if (!fi.Exists)
 					return null;
-				else if (fi.Extension == global::Helper.Info.StringTable.Get(16128).ToString())
+				else if (fi.Extension == global::Helper.Info.StringTable.Get(16128))
                 {
                     Helper.Files.LinkFileInfo lfi = Helper.Files.LinkFileInfo.getLinkFileInfo(fi);
                     return lfi.Location;
@@ -189,7 +189,7 @@ namespace Manager.Forms
 		{
 			if(extList == null || extList.Count==0)
 			{
-				comboBoxExt.Items.Add(global::Helper.Info.StringTable.Get(33556).ToString());
+				comboBoxExt.Items.Add(global::Helper.Info.StringTable.Get(33556));
 			}
 			else
 			{
@@ -240,9 +240,9 @@ namespace Manager.Forms
 			{
 				string fname = lvItem.Text ;
 				// The root already ends in the separator, so no second one is added there.
-				string path = (currentDirectory == global::Helper.Info.StringTable.Get(16254).ToString())
+				string path = (currentDirectory == global::Helper.Info.StringTable.Get(16254))
 					? currentDirectory + fname
-					: currentDirectory + global::Helper.Info.StringTable.Get(16254).ToString() + fname;
+					: currentDirectory + global::Helper.Info.StringTable.Get(16254) + fname;
 				if (File.Exists(path))
 				{
 					lvItem.Selected = true;		
@@ -255,7 +255,7 @@ namespace Manager.Forms
 		bool _DirectoryRead(string dir,string extStr)
 		{
             if (dir == null || dir.Length == 0)
-                dir = global::Helper.Info.StringTable.Get(16254).ToString();
+                dir = global::Helper.Info.StringTable.Get(16254);
             DirectoryInfo di = new DirectoryInfo(dir);
 			//是否存在本目錄
 			if (!di.Exists)
@@ -269,9 +269,9 @@ namespace Manager.Forms
 			comboBoxDir.Items.Clear();
 			// The entry for going up a level is added only when the current directory is not the
 			// root separator itself, so it is always the first combo item when present.
-			if (!dir.Equals(global::Helper.Info.StringTable.Get(16254).ToString()))
+			if (!dir.Equals(global::Helper.Info.StringTable.Get(16254)))
 			{
-				comboBoxDir.Items.Add(global::Helper.Info.StringTable.Get(33585).ToString());
+				comboBoxDir.Items.Add(global::Helper.Info.StringTable.Get(33585));
 			}
 			DirectoryInfo[] new_dirs = di.GetDirectories();
 			if (new_dirs != null && new_dirs.Length>0)
@@ -281,7 +281,7 @@ namespace Manager.Forms
 				{
 					// Subdirectory names containing this table string are left out of the folder
 					// list.
-					if (subdir.Name.IndexOf(global::Helper.Info.StringTable.Get(1).ToString()) <0)
+					if (subdir.Name.IndexOf(global::Helper.Info.StringTable.Get(1)) <0)
 					{
 						dirList.Add(subdir.Name);					
 					}
@@ -300,17 +300,17 @@ namespace Manager.Forms
 		
 			if (extStr == null || extStr.Trim().Length==0)
 			{
-				extStr =global::Helper.Info.StringTable.Get(33590).ToString();
+				extStr =global::Helper.Info.StringTable.Get(33590);
 			}
 			else
 			{
 				extStr = extStr.Trim();
 				// If either marker is missing, the default pattern set below is used instead.
-				int nFirstPos = extStr.IndexOf(global::Helper.Info.StringTable.Get(33597).ToString()); 
-				int nLastPos = extStr.IndexOf(global::Helper.Info.StringTable.Get(33600).ToString());
+				int nFirstPos = extStr.IndexOf(global::Helper.Info.StringTable.Get(33597)); 
+				int nLastPos = extStr.IndexOf(global::Helper.Info.StringTable.Get(33600));
 				if (nFirstPos <0 || nLastPos <0)
 				{
-					extStr =global::Helper.Info.StringTable.Get(33590).ToString();
+					extStr =global::Helper.Info.StringTable.Get(33590);
 				}
 				else
 				{
@@ -337,13 +337,13 @@ namespace Manager.Forms
 				string path;
 				// The root already ends in the separator, so only one is joined; other directories
 				// need one added between directory and name.
-				if (dir.Equals(global::Helper.Info.StringTable.Get(16254).ToString()))
+				if (dir.Equals(global::Helper.Info.StringTable.Get(16254)))
 				{
 					path = dir + name;
 				}
 				else
 				{
-					path = dir + global::Helper.Info.StringTable.Get(16254).ToString() + name;
+					path = dir + global::Helper.Info.StringTable.Get(16254) + name;
 				}
 				Icon oIcon=null; 
                 _GetFileIconInfo(path, ref oIcon);
@@ -391,13 +391,13 @@ namespace Manager.Forms
 			}
 			int index = listViewIndice[0]; 
 			ListViewItem listViewItem = listViewFile.Items[index]; 
-			if (currentDirectory == global::Helper.Info.StringTable.Get(16254).ToString())
+			if (currentDirectory == global::Helper.Info.StringTable.Get(16254))
 			{
-				fileName = global::Helper.Info.StringTable.Get(16254).ToString() + listViewItem.Text ;
+				fileName = global::Helper.Info.StringTable.Get(16254) + listViewItem.Text ;
 			}
 			else
 			{
-				fileName = currentDirectory + global::Helper.Info.StringTable.Get(16254).ToString() + listViewItem.Text ;
+				fileName = currentDirectory + global::Helper.Info.StringTable.Get(16254) + listViewItem.Text ;
 			}
 			
 			if (_ParentForm != null)
@@ -410,34 +410,34 @@ namespace Manager.Forms
 		{
 			string selectedDir = null;
 			string curDir = (string)this.comboBoxDir.SelectedItem;
-			if (curDir.Equals (global::Helper.Info.StringTable.Get(33585).ToString()))
+			if (curDir.Equals (global::Helper.Info.StringTable.Get(33585)))
 			{
 				// At the root there is no parent, so choosing the up entry does nothing.
-				if (currentDirectory.Equals( global::Helper.Info.StringTable.Get(16254).ToString()))
+				if (currentDirectory.Equals( global::Helper.Info.StringTable.Get(16254)))
 				{
 					return;
 				}
 				// Going up cuts at the last separator; an index of 0 means the parent is the root,
 				// so the root separator is used instead of an empty string.
-				int index = currentDirectory.LastIndexOf( global::Helper.Info.StringTable.Get(16254).ToString());
+				int index = currentDirectory.LastIndexOf( global::Helper.Info.StringTable.Get(16254));
 				if (index > 0)
 				{
 					selectedDir = currentDirectory.Substring(0, index );   
 				}
 				else
 				{
-					selectedDir =  global::Helper.Info.StringTable.Get(16254).ToString();
+					selectedDir =  global::Helper.Info.StringTable.Get(16254);
 				}
 			}
 			else
 			{
-				if (currentDirectory.Equals( global::Helper.Info.StringTable.Get(16254).ToString()))
+				if (currentDirectory.Equals( global::Helper.Info.StringTable.Get(16254)))
 				{
 					selectedDir = currentDirectory + curDir;
 				}
 				else
 				{
-					selectedDir = currentDirectory + global::Helper.Info.StringTable.Get(16254).ToString() + curDir;
+					selectedDir = currentDirectory + global::Helper.Info.StringTable.Get(16254) + curDir;
 				}
 			}
 			 _DirectoryRead(selectedDir,(string)this.comboBoxExt.SelectedItem);
@@ -487,13 +487,13 @@ namespace Manager.Forms
                     }
                     int nIndex = listViewIndice[0];
                     ListViewItem listViewItem = listViewFile.Items[nIndex];
-                    if (currentDirectory == global::Helper.Info.StringTable.Get(16254).ToString())
+                    if (currentDirectory == global::Helper.Info.StringTable.Get(16254))
                     {
-                        fileName = global::Helper.Info.StringTable.Get(16254).ToString() + listViewItem.Text;
+                        fileName = global::Helper.Info.StringTable.Get(16254) + listViewItem.Text;
                     }
                     else
                     {
-                        fileName = currentDirectory + global::Helper.Info.StringTable.Get(16254).ToString() + listViewItem.Text;
+                        fileName = currentDirectory + global::Helper.Info.StringTable.Get(16254) + listViewItem.Text;
                     }
                     _DialogResult = DialogResult.OK;
                     Close();
