@@ -410,10 +410,10 @@ namespace AppLock.Tests
             {
                 TestUtil.RunProgram(form =>
                 {
-                    ShowOptions(form, options => { Check(options, "chkSaveDeviceStatusAndQuit").Checked = true; Press(options, 0); });
+                    ShowOptions(form, options => { Check(options, "chkStartAppLockOnStartup").Checked = true; Press(options, 0); });
                     Assert.EndsWith("AppLock.exe", RunValue());
 
-                    ShowOptions(form, options => { Check(options, "chkSaveDeviceStatusAndQuit").Checked = false; Press(options, 0); });
+                    ShowOptions(form, options => { Check(options, "chkStartAppLockOnStartup").Checked = false; Press(options, 0); });
                     Assert.Equal("", RunValue());
                 });
             }
@@ -554,7 +554,7 @@ namespace AppLock.Tests
         static void Press(OptionsForm options, int index)
         {
             ToolBar bar = TestUtil.Field<ToolBar>(options, "TB_Menu");
-            TestUtil.Call(options, "TB_HWKeyButton_Click", bar, new ToolBarButtonClickEventArgs(bar.Buttons[index]));
+            TestUtil.Call(options, "TB_Menu_ButtonClick", bar, new ToolBarButtonClickEventArgs(bar.Buttons[index]));
         }
 
         static CheckBox Check(Form form, string name)

@@ -136,7 +136,7 @@ namespace Manager.Forms
                 CB_Language.Enabled = true;
 
             chkAutoConnectUSB.CheckState = Program._OptionAction.EnableAutoUSBConnection;
-            chkSaveDeviceStatusAndQuit.CheckState = Program._OptionAction.StartAppLockOnStartup;
+            chkStartAppLockOnStartup.CheckState = Program._OptionAction.StartAppLockOnStartup;
             chkLogoutIfClosedOnDesktop.Checked = Program._OptionAction.LoginOnExit;
 
             // Display tab
@@ -207,8 +207,8 @@ namespace Manager.Forms
             // ComboBox
             for (int i = 10; i < 100; i += 10)
             {
-                int nIndex = CB_BatteryAlert.Items.Add(i);
-                int nIndex2 = cbLowWiFiSignalAlertAtPercent.Items.Add(i);
+                CB_BatteryAlert.Items.Add(i);
+                cbLowWiFiSignalAlertAtPercent.Items.Add(i);
                 // This is the inverse of the index-to-percent mapping. For example, a stored 30
                 // selects index 2. A stored value outside 10–90, or one that is not a multiple of
                 // 10, keeps the fallback index.
@@ -237,7 +237,7 @@ namespace Manager.Forms
             Lab_Programs.Text = AppLockLanguageXml.GetInstance().OptionsForm_ProgramsPath + ":";
             BTN_Reset.Text = AppLockLanguageXml.GetInstance().OptionsForm_Reset;
             chkAutoConnectUSB.Text = AppLockLanguageXml.GetInstance().OptionsForm_AutoUSBConnection;
-            chkSaveDeviceStatusAndQuit.Text = AppLockLanguageXml.GetInstance().OptionsForm_StartAppLockOnStartup;
+            chkStartAppLockOnStartup.Text = AppLockLanguageXml.GetInstance().OptionsForm_StartAppLockOnStartup;
 
 
             // tab --- 顯示
@@ -287,7 +287,7 @@ namespace Manager.Forms
         private System.Windows.Forms.Button BTN_Reset;
         private System.Windows.Forms.TextBox TB_Programs;
         private System.Windows.Forms.Label Lab_Programs;
-        private System.Windows.Forms.CheckBox chkSaveDeviceStatusAndQuit;
+        private System.Windows.Forms.CheckBox chkStartAppLockOnStartup;
         private System.Windows.Forms.CheckBox chkEnableTaskbar;
         private System.Windows.Forms.CheckBox chkShowTaskbar;
 
@@ -355,7 +355,7 @@ namespace Manager.Forms
             this.BTN_Reset = new System.Windows.Forms.Button();
             this.TB_Programs = new System.Windows.Forms.TextBox();
             this.Lab_Programs = new System.Windows.Forms.Label();
-            this.chkSaveDeviceStatusAndQuit = new System.Windows.Forms.CheckBox();
+            this.chkStartAppLockOnStartup = new System.Windows.Forms.CheckBox();
             this.chkEnableTaskbar = new System.Windows.Forms.CheckBox();
             this.chkShowTaskbar = new System.Windows.Forms.CheckBox();
             this.TP_Display = new System.Windows.Forms.TabPage();
@@ -398,7 +398,7 @@ namespace Manager.Forms
             this.TB_Menu.Buttons.Add(this.TB_MS_INPUTPANEL);
             this.TB_Menu.ImageList = this.IL_TaskBarIcon;
             this.TB_Menu.Name = "TB_Menu";
-            this.TB_Menu.ButtonClick += new System.Windows.Forms.ToolBarButtonClickEventHandler(this.TB_HWKeyButton_Click);
+            this.TB_Menu.ButtonClick += new System.Windows.Forms.ToolBarButtonClickEventHandler(this.TB_Menu_ButtonClick);
             // 
             // TB_OK
             // 
@@ -506,7 +506,7 @@ namespace Manager.Forms
             this.TP_General.Controls.Add(this.BTN_Reset);
             this.TP_General.Controls.Add(this.TB_Programs);
             this.TP_General.Controls.Add(this.Lab_Programs);
-            this.TP_General.Controls.Add(this.chkSaveDeviceStatusAndQuit);
+            this.TP_General.Controls.Add(this.chkStartAppLockOnStartup);
             this.TP_General.Controls.Add(this.chkEnableTaskbar);
             this.TP_General.Controls.Add(this.chkShowTaskbar);
             this.TP_General.Location = new System.Drawing.Point(4, 23);
@@ -538,13 +538,13 @@ namespace Manager.Forms
             this.Lab_Programs.Size = new System.Drawing.Size(97, 20);
             this.Lab_Programs.Text = "Programs path:";
             // 
-            // chkSaveDeviceStatusAndQuit
+            // chkStartAppLockOnStartup
             // 
-            this.chkSaveDeviceStatusAndQuit.Location = new System.Drawing.Point(8, 60);
-            this.chkSaveDeviceStatusAndQuit.Name = "chkSaveDeviceStatusAndQuit";
-            this.chkSaveDeviceStatusAndQuit.Size = new System.Drawing.Size(185, 16);
-            this.chkSaveDeviceStatusAndQuit.TabIndex = 4;
-            this.chkSaveDeviceStatusAndQuit.Text = "Start AppLock on startup";
+            this.chkStartAppLockOnStartup.Location = new System.Drawing.Point(8, 60);
+            this.chkStartAppLockOnStartup.Name = "chkStartAppLockOnStartup";
+            this.chkStartAppLockOnStartup.Size = new System.Drawing.Size(185, 16);
+            this.chkStartAppLockOnStartup.TabIndex = 4;
+            this.chkStartAppLockOnStartup.Text = "Start AppLock on startup";
             // 
             // chkEnableTaskbar
             // 
@@ -786,7 +786,7 @@ namespace Manager.Forms
             this.chkBatteryShow.Size = new System.Drawing.Size(216, 20);
             this.chkBatteryShow.TabIndex = 0;
             this.chkBatteryShow.Text = "Show battery indicator";
-            this.chkBatteryShow.CheckedChanged += new System.EventHandler(this.chkBatteryShow_CheckStateChanged_1);
+            this.chkBatteryShow.CheckedChanged += new System.EventHandler(this.chkBatteryShow_CheckStateChanged);
             // 
             // IL_TabImage
             // 
@@ -951,7 +951,7 @@ namespace Manager.Forms
         /// <summary>
         /// Toolbar responder.
         /// </summary>
-        private void TB_HWKeyButton_Click(object sender, System.Windows.Forms.ToolBarButtonClickEventArgs e)
+        private void TB_Menu_ButtonClick(object sender, System.Windows.Forms.ToolBarButtonClickEventArgs e)
         {
             if (e == null) return;
 
@@ -960,7 +960,6 @@ namespace Manager.Forms
             switch (TB_Menu.Buttons.IndexOf(e.Button))
             {
                 case 0:     // to check data and save.
-                    string strPWD = txtPWD.Text;
                     Program._OptionAction.ProgramsDirectory = TB_Programs.Text;
                     Program._OptionAction.LoginPWD = txtPWD.Text;
                     Program._OptionAction.ShowPWD = CB_ShowPWD.CheckState;
@@ -994,7 +993,7 @@ namespace Manager.Forms
                     // Handle General   
                     Program._OptionAction.ShowTaskbar = chkShowTaskbar.CheckState;
                     Program._OptionAction.EnableTaskbar = chkEnableTaskbar.CheckState;
-                    Program._OptionAction.StartAppLockOnStartup = chkSaveDeviceStatusAndQuit.CheckState;
+                    Program._OptionAction.StartAppLockOnStartup = chkStartAppLockOnStartup.CheckState;
                     Program._OptionAction.EnableVerticalPanel = chkEnableVerticalPanel.Checked;
                     Program._OptionAction.SortViewItems = chkSortViewItems.Checked;
                     Program._OptionAction.do_EnableVerticalPanel(Program._MainForm);
@@ -1049,7 +1048,7 @@ namespace Manager.Forms
             Program._MainForm.Activate();
         }
 
-        private void chkBatteryShow_CheckStateChanged_1(object sender, EventArgs e)
+        private void chkBatteryShow_CheckStateChanged(object sender, EventArgs e)
         {
             // When the indicator is shown, the interval box is enabled only if its checkbox is
             // ticked, and the alert options only if updating is also enabled. When it is hidden,
