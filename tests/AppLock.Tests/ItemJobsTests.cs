@@ -227,7 +227,7 @@ namespace AppLock.Tests
                 string device = NativeStderr(() => TestUtil.RunProgram(form =>
                 {
                     Assert.Contains("AutoTool", Titles(form.m_listViewAutoStart));
-                    Timer autoStart = TestUtil.Field<Timer>(form, "mTimerUpdateTaskbarState");
+                    Timer autoStart = TestUtil.Field<Timer>(form, "mTimerAutoStart");
                     Pump(() => !autoStart.Enabled);
                 }));
                 Assert.Contains("CreateProcess(lpApplicationName=winceStart, lpCommandLine=start --c /windows/peghelp.exe  \"" + auto + "\")", device);

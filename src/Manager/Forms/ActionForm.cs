@@ -167,9 +167,9 @@ namespace Manager.Forms
 			OpenStyleFileDialog.Filter = "程式檔(*.exe)|*.exe";			
             // The counter is raised around the nested file dialog and lowered after it returns, so
             // MainForm can tell a dialog is open. Both steps must stay paired.
-            MainForm.m_bShowDialogCount++;
+            MainForm.m_nShowDialogCount++;
 			DialogResult res =OpenStyleFileDialog.ShowDialog();	
-			MainForm.m_bShowDialogCount--;
+			MainForm.m_nShowDialogCount--;
             if (res == System.Windows.Forms.DialogResult.OK)
 			{						    
 				String	FullFilePath = OpenStyleFileDialog.FileName;				

@@ -30,7 +30,7 @@ namespace Manager.Forms
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.OpenFileDialog openFileDialog1;
 		private Microsoft.WindowsCE.Forms.InputPanel inputPanel1;
-		private System.Windows.Forms.Timer mTimerUpdateTaskbarState;
+		private System.Windows.Forms.Timer mTimerAutoStart;
 		private System.Windows.Forms.MenuItem mm_login;
 		private System.Windows.Forms.MenuItem menuItem1;
 		private System.Windows.Forms.MenuItem m_menuItemContextMenu2_Edit;
@@ -96,7 +96,7 @@ namespace Manager.Forms
 		public System.Windows.Forms.ImageList mImgsViewLarge;
 		private System.Windows.Forms.MenuItem m_menuItemContextMenu2_DeleteAll;
 		private System.Windows.Forms.MenuItem menuItem5;
-		private System.Windows.Forms.Timer mTimerSaveXml;
+		private System.Windows.Forms.Timer mTimerLogoutOnStart;
 		private System.Windows.Forms.ToolBarButton mt_Password;
 		private System.Windows.Forms.MenuItem m_menuItemContextMenu2_View;
 		private System.Windows.Forms.MenuItem menuItem2;
@@ -110,7 +110,7 @@ namespace Manager.Forms
 		private DefineKey.enumTabBarID m_beforeLoginTabBarID;
 		private bool m_afterLogined;
 		private DefineKey.enumTabBarID m_tabBarID;
-		public static int m_bShowDialogCount = 0;
+		public static int m_nShowDialogCount = 0;
 
 		[DllImport("coredll.dll", EntryPoint = "GetActiveWindow")] private static extern IntPtr GetActiveWindow();
 
@@ -277,13 +277,13 @@ namespace Manager.Forms
 				// On Windows Mobile the first auto-start run is delayed. CP60WM waits 18 s and
 				// other WM devices wait 13 s, instead of the 800 ms set for the timer at design
 				// time.
-				mTimerUpdateTaskbarState.Interval = ((ProductID == ETalvavelProductID.CP60WM) ? 18000 : 13000);
+				mTimerAutoStart.Interval = ((ProductID == ETalvavelProductID.CP60WM) ? 18000 : 13000);
 			}
 
 			// Disable SIPIcon
 			SIPHelper.EnableSIPIcon(false);
-			mTimerUpdateTaskbarState.Enabled = true;
-            mTimerSaveXml.Enabled = true;
+			mTimerAutoStart.Enabled = true;
+            mTimerLogoutOnStart.Enabled = true;
 			this.Visible = true;
 
 			// When settings were converted to XML at startup, the flags are cleared before the
@@ -297,7 +297,7 @@ namespace Manager.Forms
 				AppLock.Manager.Forms.MessageForm playmsg = new AppLock.Manager.Forms.MessageForm(false);
 				playmsg.Text = "";
 				playmsg.Message = AppLockLanguageXml.GetInstance().MainForm_MSG002;
-				DialogResult playResult = playmsg.ShowDialog();
+				playmsg.ShowDialog();
 
 				InitActiveView(DefineKey.enumTabBarID.Programs);
 			}
@@ -310,7 +310,7 @@ namespace Manager.Forms
 
 				// While a modal dialog is open the form is not resized or re-laid out, so the
 				// dialog's own layout is not disturbed.
-				if (m_bShowDialogCount > 0)
+				if (m_nShowDialogCount > 0)
 					return;
 
 				do_wm_formSize();
@@ -341,7 +341,7 @@ namespace Manager.Forms
 			do_wm_formSize();
 		}
 
-        private void MainForm_MainForm_Deactivate(object sender, EventArgs e)
+        private void MainForm_Deactivate(object sender, EventArgs e)
         {
             SIPHelper.EnableSIPIcon(true);
         }
@@ -533,7 +533,7 @@ namespace Manager.Forms
             {
                 TargetListView = getListView(tabBarID);
                 ListViewItem lvItem = ConvertUtil.ToListViewItem(tabBarID, appaction, mImgsViewLarge);
-                ListViewItem listViewItem2 = TargetListView.Items.Add(lvItem);
+                TargetListView.Items.Add(lvItem);
             }
         }
         #endregion
@@ -718,12 +718,12 @@ namespace Manager.Forms
 					SIPHelper.EnableSIP(false);
 					LoginForm login_form = new LoginForm();
 
-                    m_bShowDialogCount++;
+                    m_nShowDialogCount++;
                     DialogResult dr = login_form.ShowDialog();
 
                     InitActiveView(m_beforeLoginTabBarID);
 
-                    m_bShowDialogCount--;
+                    m_nShowDialogCount--;
 					SIPHelper.EnableSIP(false);
 					if (dr != System.Windows.Forms.DialogResult.OK) { 
 						return;
@@ -769,9 +769,9 @@ namespace Manager.Forms
 
 			LoginForm login_form = new LoginForm();
 
-            m_bShowDialogCount++;
+            m_nShowDialogCount++;
             DialogResult dr = login_form.ShowDialog();
-            m_bShowDialogCount--;
+            m_nShowDialogCount--;
 
             // A failed or cancelled login still restores the previous view below.
             if (dr == System.Windows.Forms.DialogResult.OK)
@@ -818,9 +818,9 @@ namespace Manager.Forms
             ActionForm actionForm = new ActionForm(this.m_tabBarID, true);
             actionForm.Text = AppLockLanguageXml.GetInstance().MainForm_Update;
             actionForm.ApplicationAction = appAction;
-            m_bShowDialogCount++;
+            m_nShowDialogCount++;
             DialogResult dr = actionForm.ShowDialog();
-            m_bShowDialogCount--;
+            m_nShowDialogCount--;
             if (dr == System.Windows.Forms.DialogResult.OK)
             {
                 this.Refresh();
@@ -836,7 +836,7 @@ namespace Manager.Forms
                 {
                     if (actionForm.ApplicationAction.Start)
                     {
-                        bool updated = Program._ApplicationAction.addApplicationActionItem(DefineKey.enumTabBarID.AutoStart, appAction);
+                        Program._ApplicationAction.addApplicationActionItem(DefineKey.enumTabBarID.AutoStart, appAction);
                         init_ListView(DefineKey.enumTabBarID.AutoStart, false);
                     }
                     else 
@@ -858,9 +858,9 @@ namespace Manager.Forms
             dialogForm.Text = AppLockLanguageXml.GetInstance().MainForm_Add;
             SIPHelper.EnableSIP( false );
 
-            m_bShowDialogCount++;
+            m_nShowDialogCount++;
             DialogResult dr = dialogForm.ShowDialog();
-            m_bShowDialogCount--;
+            m_nShowDialogCount--;
 
             if (dr == System.Windows.Forms.DialogResult.OK)
             {
@@ -881,7 +881,7 @@ namespace Manager.Forms
                     // The new item is added to the list of the current view, even though the
                     // conversion here uses the Programs tab ID.
                     ListViewItem lvItem = ConvertUtil.ToListViewItem(DefineKey.enumTabBarID.Programs, dialogForm.ApplicationAction,mImgsViewLarge);
-                    ListViewItem listViewItem2 = lv.Items.Add(lvItem);
+                    lv.Items.Add(lvItem);
                     // if application is autostart, reload items from ApplicationAction
                     if (dialogForm.ApplicationAction.TabBarID != DefineKey.enumTabBarID.AutoStart)
                     {
@@ -907,7 +907,7 @@ namespace Manager.Forms
 			ArrayList itemArray = new ArrayList();
 			foreach (ListViewItem lvItem in lv.Items)
 			{
-				int rel = itemArray.Add(lvItem);
+				itemArray.Add(lvItem);
 			}
 			foreach (ListViewItem lvItem in itemArray){
 				DeleteSingleItem(lv, lvItem);
@@ -1024,9 +1024,9 @@ namespace Manager.Forms
 		private void doViewOptions(){
 			SIPHelper.EnableSIP(false);
 			OptionsForm dialogForm = new OptionsForm();
-			m_bShowDialogCount++;
+			m_nShowDialogCount++;
 			DialogResult dr = dialogForm.ShowDialog();
-			m_bShowDialogCount--;
+			m_nShowDialogCount--;
 			if (dr == System.Windows.Forms.DialogResult.OK)
 			{
                 // Once Options are accepted, both indicators are redrawn at once and their polling
@@ -1068,23 +1068,23 @@ namespace Manager.Forms
 		private void doViewAbout() {
 			SIPHelper.EnableSIP(false);
 			AboutForm dialogForm = new AboutForm();
-			m_bShowDialogCount++;
-			DialogResult dr = dialogForm.ShowDialog();
-			m_bShowDialogCount--;
+			m_nShowDialogCount++;
+			dialogForm.ShowDialog();
+			m_nShowDialogCount--;
 			InitActiveView(this.m_beforeLoginTabBarID);
 			SIPHelper.EnableSIP(false);
 		}
 
 		private void doViewActivation() {
 			// No activation dialog is opened while another modal dialog is up.
-			if (m_bShowDialogCount > 0)
+			if (m_nShowDialogCount > 0)
 				return;
 
 			SIPHelper.EnableSIP(false);
 			ActivationForm dialogForm = new ActivationForm();
-			m_bShowDialogCount++;
+			m_nShowDialogCount++;
 			DialogResult dr = dialogForm.ShowDialog();
-			m_bShowDialogCount--;
+			m_nShowDialogCount--;
 			if (dialogForm.DialogResult == DialogResult.OK) {
 				// Dropping the reference stops TrialTime_Enable from reusing the old timer. If it
 				// is called again it builds a fresh one.
@@ -1097,9 +1097,9 @@ namespace Manager.Forms
 
         // check expire
 		private void check_activation_keys() {
-			// Any open modal dialog (counted in m_bShowDialogCount) postpones the reminder until
+			// Any open modal dialog (counted in m_nShowDialogCount) postpones the reminder until
 			// the next tick.
-			if (m_bShowDialogCount > 0)
+			if (m_nShowDialogCount > 0)
 				return;
 
 			// The trial timer is paused while the reminder is shown so that a second tick cannot
@@ -1111,9 +1111,9 @@ namespace Manager.Forms
 				SIPHelper.EnableSIP( false );
 				
 				AppLock.Manager.Forms.ActivationMessageForm dialogMsgBox = new AppLock.Manager.Forms.ActivationMessageForm();
-				m_bShowDialogCount++;
+				m_nShowDialogCount++;
 				DialogResult dr_msgBox = dialogMsgBox.ShowDialog();
-				m_bShowDialogCount--;
+				m_nShowDialogCount--;
                 TrialTime_Enable(true);
 
 				InitActiveView(this.m_beforeLoginTabBarID);
@@ -1212,15 +1212,15 @@ namespace Manager.Forms
 		}
 
 		private void mm_tCheckBatteryStatus_Tick( object sender, System.EventArgs e ) {
-			int iPecent = TalvavelSystemDLL.GetSystemDLL().GetPowerStatus();
+			int iPercent = TalvavelSystemDLL.GetSystemDLL().GetPowerStatus();
 			// Integer division maps the percent onto five icon steps. Example: 24% still shows the
 			// 0% icon, and 25% shows the 25% icon.
-			int iIndex = iPecent / 25;
+			int iIndex = iPercent / 25;
 			mt_TaskbarBattery.ImageIndex = 5 + iIndex;
 
 			// The alert dialog is modal and opens on every poll while the level stays at or below
 			// the threshold.
-			if (Program._OptionAction.EnableLowBatteryAlert && iPecent <= Program._OptionAction.LowBatteryAlertAtPercent)
+			if (Program._OptionAction.EnableLowBatteryAlert && iPercent <= Program._OptionAction.LowBatteryAlertAtPercent)
             {
                 CheckBatteryStatus();
             }
@@ -1228,15 +1228,15 @@ namespace Manager.Forms
 
         private void CheckBatteryStatus()
         {
-            int iPecent = TalvavelSystemDLL.GetSystemDLL().GetPowerStatus();
-            int iIndex = iPecent / 25;
+            int iPercent = TalvavelSystemDLL.GetSystemDLL().GetPowerStatus();
+            int iIndex = iPercent / 25;
             mt_TaskbarBattery.ImageIndex = 5 + iIndex;
 
             AppLock.Manager.Forms.MessageForm dialogForm = new AppLock.Manager.Forms.MessageForm(false);
 
             dialogForm.Text = "";
-            dialogForm.Message = AppLockLanguageXml.GetInstance().MainForm_BatteryLevel + "\n\n" + string.Format("{0}%", iPecent);
-            DialogResult dr = dialogForm.ShowDialog();
+            dialogForm.Message = AppLockLanguageXml.GetInstance().MainForm_BatteryLevel + "\n\n" + string.Format("{0}%", iPercent);
+            dialogForm.ShowDialog();
         }
 
 		private void KillBatteryUpdateInterval() {
@@ -1266,14 +1266,14 @@ namespace Manager.Forms
 
         private void mm_tCheckWiFiStatus_Tick(object sender, System.EventArgs e)
         {
-            int iPecent = TalvavelSystemDLL.GetSystemDLL().GetWiFiRSSI();
+            int iPercent = TalvavelSystemDLL.GetSystemDLL().GetWiFiRSSI();
             // Same five-step mapping as the battery icon, offset into the WiFi block at index 10.
-            int iIndex = iPecent / 25;
+            int iIndex = iPercent / 25;
             mt_TaskbarWiFi.ImageIndex = 10 + iIndex;
 
             if (Program._OptionAction.EnableLowWiFiSignalAlert)
             {
-                if (iPecent <= Program._OptionAction.LowWiFiSignalAlertAtPercent)
+                if (iPercent <= Program._OptionAction.LowWiFiSignalAlertAtPercent)
                 {
                     CheckWiFiStatus();
                 }
@@ -1282,15 +1282,15 @@ namespace Manager.Forms
 
         private void CheckWiFiStatus()
         {
-            int iPecent = TalvavelSystemDLL.GetSystemDLL().GetWiFiRSSI();
-            int iIndex = iPecent / 25;
+            int iPercent = TalvavelSystemDLL.GetSystemDLL().GetWiFiRSSI();
+            int iIndex = iPercent / 25;
             mt_TaskbarWiFi.ImageIndex = 10 + iIndex;
 
             AppLock.Manager.Forms.MessageForm dialogForm = new AppLock.Manager.Forms.MessageForm(false);
 
             dialogForm.Text = "";
-            dialogForm.Message = AppLockLanguageXml.GetInstance().MainForm_WiFiSignalStrength + "\n\n" + string.Format("{0}%", iPecent);
-            DialogResult dr = dialogForm.ShowDialog();
+            dialogForm.Message = AppLockLanguageXml.GetInstance().MainForm_WiFiSignalStrength + "\n\n" + string.Format("{0}%", iPercent);
+            dialogForm.ShowDialog();
         }
 
         private void KillWiFiUpdateInterval()
@@ -1322,7 +1322,7 @@ namespace Manager.Forms
 							if (etype == EVGA_Type.VGA) {
 								height = 44;
 							} else {
-								height = (int) (this.Height / 12);
+								height = this.Height / 12;
 							}
 							break;
 					}
@@ -1445,19 +1445,19 @@ namespace Manager.Forms
 		private void mm_KeyLock_Click(object sender, System.EventArgs e) {
 			// The counter is raised before the dialog is shown and lowered after the view is
 			// restored, so resize and trial handlers stay blocked for the whole time.
-			m_bShowDialogCount++;
+			m_nShowDialogCount++;
 			SIPHelper.EnableSIP(false);
 			KeyLockForm dialogForm = new KeyLockForm();
-			DialogResult dr = dialogForm.ShowDialog();
+			dialogForm.ShowDialog();
 			InitActiveView(this.m_beforeLoginTabBarID);
 			SIPHelper.EnableSIP(false);
-			m_bShowDialogCount--;
+			m_nShowDialogCount--;
 		}
 
 		private void mm_ImportXML_Click(object sender, System.EventArgs e) {
 			SIPHelper.EnableSIP(false);
 			XmlFileSettingForm dialogForm = new XmlFileSettingForm();
-			DialogResult dr = dialogForm.ShowDialog(FileSettingType.Import);
+			dialogForm.ShowDialog(FileSettingType.Import);
 			SIPHelper.EnableSIP(false);
 		}
 
@@ -1518,10 +1518,10 @@ namespace Manager.Forms
 		#endregion
 
 		#region auto start
-		private void mTimerUpdateTaskbarState_Tick(object sender, System.EventArgs e) {
+		private void mTimerAutoStart_Tick(object sender, System.EventArgs e) {
 			// This is a one-shot timer. It is never re-enabled, so auto-start applications run
 			// once per launch.
-			this.mTimerUpdateTaskbarState.Enabled = false;
+			this.mTimerAutoStart.Enabled = false;
 
 			// The auto-start entries are run only if the AutoStart list has any.
 			if (this.m_listViewAutoStart.Items.Count > 0) {
@@ -1542,11 +1542,11 @@ namespace Manager.Forms
 		}
 		#endregion
 
-		private void mTimerSaveXml_Tick(object sender, System.EventArgs e)
+		private void mTimerLogoutOnStart_Tick(object sender, System.EventArgs e)
 		{
 			// This is a one-shot timer that puts the form into the locked, logged-out state after
 			// startup.
-			this.mTimerSaveXml.Enabled = false;
+			this.mTimerLogoutOnStart.Enabled = false;
 			LoginButtonEnabled = false;
 		}
 
@@ -1596,7 +1596,7 @@ namespace Manager.Forms
             this.menuItem7 = new System.Windows.Forms.MenuItem();
             this.mImgsViewLarge = new System.Windows.Forms.ImageList();
             this.imageList1 = new System.Windows.Forms.ImageList();
-            this.mTimerUpdateTaskbarState = new System.Windows.Forms.Timer();
+            this.mTimerAutoStart = new System.Windows.Forms.Timer();
             this.toolBarMain = new System.Windows.Forms.ToolBar();
             this.mt_Action = new System.Windows.Forms.ToolBarButton();
             this.mt_Password = new System.Windows.Forms.ToolBarButton();
@@ -1639,7 +1639,7 @@ namespace Manager.Forms
             this.mm_tLoadLogoImage = new System.Windows.Forms.Timer();
             this.mTimerPowerEvent = new System.Windows.Forms.Timer();
             this.imageList2 = new System.Windows.Forms.ImageList();
-            this.mTimerSaveXml = new System.Windows.Forms.Timer();
+            this.mTimerLogoutOnStart = new System.Windows.Forms.Timer();
             this.mt_TaskbarWiFi = new System.Windows.Forms.ToolBarButton();
             this.m_panelViewMain.SuspendLayout();
             this.m_panelLogo.SuspendLayout();
@@ -1863,10 +1863,10 @@ namespace Manager.Forms
             this.imageList1.Images.Add(((System.Drawing.Icon)(resources.GetObject("resource59"))));
             this.imageList1.Images.Add(((System.Drawing.Icon)(resources.GetObject("resource60"))));
             // 
-            // mTimerUpdateTaskbarState
+            // mTimerAutoStart
             // 
-            this.mTimerUpdateTaskbarState.Interval = 800;
-            this.mTimerUpdateTaskbarState.Tick += new System.EventHandler(this.mTimerUpdateTaskbarState_Tick);
+            this.mTimerAutoStart.Interval = 800;
+            this.mTimerAutoStart.Tick += new System.EventHandler(this.mTimerAutoStart_Tick);
             // 
             // toolBarMain
             // 
@@ -2155,9 +2155,9 @@ namespace Manager.Forms
             this.imageList2.Images.Add(((System.Drawing.Icon)(resources.GetObject("resource74"))));
             this.imageList2.Images.Add(((System.Drawing.Icon)(resources.GetObject("resource75"))));
             // 
-            // mTimerSaveXml
+            // mTimerLogoutOnStart
             // 
-            this.mTimerSaveXml.Tick += new System.EventHandler(this.mTimerSaveXml_Tick);
+            this.mTimerLogoutOnStart.Tick += new System.EventHandler(this.mTimerLogoutOnStart_Tick);
             // 
             // mt_TaskbarWiFi
             // 
@@ -2182,7 +2182,7 @@ namespace Manager.Forms
             this.MinimizeBox = false;
             this.Name = "MainForm";
             this.Text = "";
-            this.Deactivate += new System.EventHandler(this.MainForm_MainForm_Deactivate);
+            this.Deactivate += new System.EventHandler(this.MainForm_Deactivate);
             this.Load += new System.EventHandler(this.MainForm_Load);
             this.Paint += new System.Windows.Forms.PaintEventHandler(this.MainForm_Paint);
             this.Activated += new System.EventHandler(this.MainForm_Activated);
