@@ -32,7 +32,7 @@ namespace Manager
         /// Name part of the application list file; Ini2Xml writes the converted list under the
         /// same name.
         /// </summary>
-        public const string SIGNATURE = "programs.ini";
+        public const string APPLICATION_LIST_FILENAME = "programs.ini";
         /// <summary>
         /// Legacy INI option file, the one Ini2Xml looks for.
         /// </summary>

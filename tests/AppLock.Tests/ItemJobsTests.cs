@@ -544,7 +544,7 @@ namespace AppLock.Tests
 
         internal static string AppListFile
         {
-            get { return Path.Combine(DefineKey.DefaultAppSettingsDirectory, DefineKey.GetIniFileNameAndVersion(DefineKey.SIGNATURE) + ".xml"); }
+            get { return Path.Combine(DefineKey.DefaultAppSettingsDirectory, DefineKey.GetIniFileNameAndVersion(DefineKey.APPLICATION_LIST_FILENAME) + ".xml"); }
         }
 
         static ProgramContainer Read(string file)

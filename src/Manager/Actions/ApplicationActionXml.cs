@@ -71,7 +71,7 @@ namespace Manager.Actions
             }
             else
             {
-                string fileName = DefineKey.GetIniFileNameAndVersion(DefineKey.SIGNATURE) + ".xml";
+                string fileName = DefineKey.GetIniFileNameAndVersion(DefineKey.APPLICATION_LIST_FILENAME) + ".xml";
                 this.Import(Path.Combine(DefineKey.DefaultAppSettingsDirectory, fileName));
             }
         }
@@ -82,14 +82,14 @@ namespace Manager.Actions
         /// <returns></returns>
         public bool Exist()
         {
-            string fileName = DefineKey.GetIniFileNameAndVersion(DefineKey.SIGNATURE) + ".xml";
+            string fileName = DefineKey.GetIniFileNameAndVersion(DefineKey.APPLICATION_LIST_FILENAME) + ".xml";
 
             return File.Exists(Path.Combine(DefineKey.DefaultAppSettingsDirectory, fileName));
         }
 
         public void Save()
         {
-            string fileName = DefineKey.GetIniFileNameAndVersion(DefineKey.SIGNATURE) + ".xml";
+            string fileName = DefineKey.GetIniFileNameAndVersion(DefineKey.APPLICATION_LIST_FILENAME) + ".xml";
 
             this.Export(Path.Combine(DefineKey.DefaultAppSettingsDirectory, fileName));
         }
