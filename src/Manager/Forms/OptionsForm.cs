@@ -302,7 +302,7 @@ namespace Manager.Forms
         private System.Windows.Forms.CheckBox chkUserLogo;
         private System.Windows.Forms.Button BTN_LogoImg;
         private System.Windows.Forms.CheckBox chkUseBackgroundImage;
-        private System.Windows.Forms.Button BTN_BIaFile;
+        private System.Windows.Forms.Button BTN_BgImgFile;
 
         private System.Windows.Forms.TabPage TP_Indicator;
         private System.Windows.Forms.ComboBox cbLowWiFiSignalAlertAtPercent;
@@ -369,7 +369,7 @@ namespace Manager.Forms
             this.chkUserLogo = new System.Windows.Forms.CheckBox();
             this.BTN_LogoImg = new System.Windows.Forms.Button();
             this.chkUseBackgroundImage = new System.Windows.Forms.CheckBox();
-            this.BTN_BIaFile = new System.Windows.Forms.Button();
+            this.BTN_BgImgFile = new System.Windows.Forms.Button();
             this.TabControl1 = new System.Windows.Forms.TabControl();
             this.TP_Indicator = new System.Windows.Forms.TabPage();
             this.cbLowWiFiSignalAlertAtPercent = new System.Windows.Forms.ComboBox();
@@ -574,7 +574,7 @@ namespace Manager.Forms
             this.TP_Display.Controls.Add(this.chkUserLogo);
             this.TP_Display.Controls.Add(this.BTN_LogoImg);
             this.TP_Display.Controls.Add(this.chkUseBackgroundImage);
-            this.TP_Display.Controls.Add(this.BTN_BIaFile);
+            this.TP_Display.Controls.Add(this.BTN_BgImgFile);
             this.TP_Display.Location = new System.Drawing.Point(4, 23);
             this.TP_Display.Name = "TP_Display";
             this.TP_Display.Size = new System.Drawing.Size(223, 223);
@@ -667,14 +667,14 @@ namespace Manager.Forms
             this.chkUseBackgroundImage.Text = "Background image";
             this.chkUseBackgroundImage.CheckedChanged += new System.EventHandler(this.chkUseBackgroundImage_CheckStateChanged);
             // 
-            // BTN_BIaFile
+            // BTN_BgImgFile
             // 
-            this.BTN_BIaFile.Location = new System.Drawing.Point(190, 72);
-            this.BTN_BIaFile.Name = "BTN_BIaFile";
-            this.BTN_BIaFile.Size = new System.Drawing.Size(25, 21);
-            this.BTN_BIaFile.TabIndex = 3;
-            this.BTN_BIaFile.Text = "...";
-            this.BTN_BIaFile.Click += new System.EventHandler(this.BTN_BIaFile_Click);
+            this.BTN_BgImgFile.Location = new System.Drawing.Point(190, 72);
+            this.BTN_BgImgFile.Name = "BTN_BgImgFile";
+            this.BTN_BgImgFile.Size = new System.Drawing.Size(25, 21);
+            this.BTN_BgImgFile.TabIndex = 3;
+            this.BTN_BgImgFile.Text = "...";
+            this.BTN_BgImgFile.Click += new System.EventHandler(this.BTN_BIaFile_Click);
             // 
             // TabControl1
             // 
@@ -891,7 +891,7 @@ namespace Manager.Forms
         {
             bool bCheckState = chkUseBackgroundImage.Checked;
             TB_BgImgFile.Enabled = bCheckState;
-            BTN_BIaFile.Enabled = bCheckState;
+            BTN_BgImgFile.Enabled = bCheckState;
         }
 
         /// <summary>
