@@ -32,7 +32,7 @@ namespace Helper.Files {
 					} else {
 						this.loadDefaultLanguage();
 					}
-				} catch(Exception e) {
+				} catch(Exception) {
 					// Any read or parse error falls back to the built-in text; the program still
 					// starts with a complete set of captions.
 					this.loadDefaultLanguage();
@@ -225,7 +225,7 @@ namespace Helper.Files {
 					if(!l.Contains(info)) {
 						l.Add(info);
 					}
-				} catch(Exception e) {
+				} catch(Exception) {
 				} finally {
 					if(stream != null) stream.Close();
 				}
@@ -251,7 +251,7 @@ namespace Helper.Files {
 					// xmlPath moves only after a successful copy, so getMessage and Save keep
 					// pointing at the file the current text came from.
 					this.xmlPath = xmlPath;
-				} catch(Exception e) {
+				} catch(Exception) {
 				} finally {
 					if(stream != null) stream.Close();
 				}
@@ -312,7 +312,7 @@ namespace Helper.Files {
 					// source file untouched.
 					this.xmlPath = Path.Combine(Path.GetDirectoryName(this.xmlPath), Path.GetFileName(file_path));
 					DuckCopyShallow(AppLock.Manager.Setting.AppLockLanguageXml.GetInstance(), language);
-				} catch(Exception e) {
+				} catch(Exception) {
 				} finally {
 					if(stream != null) stream.Close();
 				}

@@ -180,7 +180,7 @@ namespace Helper.Setting
                 sw.Write("");
                 sw.Close();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
             }

@@ -178,7 +178,7 @@ namespace Helper.Setting
                     }
 
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     //解析屬性有誤
                     continue;
@@ -229,7 +229,7 @@ namespace Helper.Setting
                     {
                         obj = info.GetValue(target, null);
                     }
-                    catch (Exception ex) { }
+                    catch (Exception) { }
                     //非強迫覆蓋 而該值有值則略過
                     if (!over && obj != null)
                     {
@@ -252,7 +252,7 @@ namespace Helper.Setting
                     
 
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     //解析屬性有誤
                     continue;
@@ -479,7 +479,7 @@ namespace Helper.Setting
                     // A repeated name throws here and is caught, so the first occurrence wins.
                     Properties.Add(PropertyName, PropertyValue);//解析錯誤不寫入
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
 
                     continue;

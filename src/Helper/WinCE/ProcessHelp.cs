@@ -17,7 +17,6 @@ namespace Helper.WinCE
         {
 
             Process.ProcessInformation processinformaion = new Process.ProcessInformation();
-            IntPtr hProcess = IntPtr.Zero;
             if (cmdline == null || cmdline.Trim().Length <= 0)
             {
                 Process.CreateProcess(application_name, null, 0, 0, 0, 0, 0, 0, 0, processinformaion);
