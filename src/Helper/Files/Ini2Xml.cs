@@ -88,7 +88,7 @@ namespace Helper.Files
         {
             // The INI list ApplicationAction reads, and the XML list written below.
             string appLockIni = @"\" + Manager.Program.AppConfigPath + Manager.Actions.ApplicationInfo._INI_FILE + "\\" + Manager.DefineKey.GetIniFileNameAndVersion(Manager.Actions.ApplicationInfo._INI_FILE_NAME) + ".ini";
-            string appLockXml = Path.Combine(Manager.DefineKey.DefaultAppSettingsDirectory, Manager.DefineKey.GetIniFileNameAndVersion("programs.ini") + ".xml");
+            string appLockXml = Path.Combine(Manager.DefineKey.DefaultAppSettingsDirectory, Manager.DefineKey.GetIniFileNameAndVersion(Manager.DefineKey.APPLICATION_LIST_FILENAME) + ".xml");
             if (File.Exists(appLockIni))
             {
                 if (!File.Exists(appLockXml))
@@ -112,7 +112,7 @@ namespace Helper.Files
                         Directory.CreateDirectory(Manager.DefineKey.DefaultAppSettingsDirectory);
                         XmlSerializer serializer = new XmlSerializer(typeof(Manager.Actions.ProgramContainer));
                         StreamWriter writer = new StreamWriter(Path.Combine(Manager.DefineKey.DefaultAppSettingsDirectory,
-                            Manager.DefineKey.GetIniFileNameAndVersion("programs.ini") + ".xml"));
+                            Manager.DefineKey.GetIniFileNameAndVersion(Manager.DefineKey.APPLICATION_LIST_FILENAME) + ".xml"));
                         serializer.Serialize(writer, conList);
                         writer.Close();
                     }

@@ -155,14 +155,14 @@ namespace Manager.Actions
             //? check valid to execute.
             if (programPath.Length == 0)
             {
-                MessageBox.Show(Program._LanguageAaction.getMessage("msgFileNotExists", "MessageBox"), "Error");
+                MessageBox.Show(Program._LanguageAaction.getMessage("msgFileNotExists", "MessageBox"), DefineKey.ERRORBOX_TITLE);
                 return;
             }
 
             //? it's self that want to execute
             if (Helper.Files.PathUtil.IsAppSelf(programPath))
             {
-                MessageBox.Show(Program._LanguageAaction.getMessage("msgNotAppToExecuteOnKiller", "MessageBox"), "Error");
+                MessageBox.Show(Program._LanguageAaction.getMessage("msgNotAppToExecuteOnKiller", "MessageBox"), DefineKey.ERRORBOX_TITLE);
                 return;
             }
 
@@ -205,7 +205,7 @@ namespace Manager.Actions
                 IntPtr pAppInfo = Helper.WinCE.ProcessHelp.createApplication("\\windows\\peghelp.exe", "\"" + programPath + "\"");
                 if (pAppInfo == IntPtr.Zero)
                 {
-                    MessageBox.Show(Program._LanguageAaction.getMessage("msgFileNotExists", "MessageBox"), "Error");
+                    MessageBox.Show(Program._LanguageAaction.getMessage("msgFileNotExists", "MessageBox"), DefineKey.ERRORBOX_TITLE);
                 }
                 return;
             }
@@ -237,7 +237,7 @@ namespace Manager.Actions
             IntPtr pAppInfo2 = Helper.WinCE.ProcessHelp.createApplication(programPath, programArgument);
             if (pAppInfo2 == IntPtr.Zero)
             {
-                MessageBox.Show(Program._LanguageAaction.getMessage("msgFileNotExists", "MessageBox"), "Error");
+                MessageBox.Show(Program._LanguageAaction.getMessage("msgFileNotExists", "MessageBox"), DefineKey.ERRORBOX_TITLE);
             }
 
             // Short pause before the timer tick is turned back on after the launch.
