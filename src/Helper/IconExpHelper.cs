@@ -136,17 +136,13 @@ namespace Helper
         public static uint GetLargeIconFormFile(string filename ,ref Icon large_icon)
         {
             // SHGFI_LARGEICON is 0, so the flags come out as just SHGFI_ICON (0x100).
-            uint SHGFI_LARGEICON = WinApi.SHGFI_LARGEICON;
-            SHGFI_LARGEICON |= WinApi.SHGFI_ICON;
-            GetIconByFileType(filename, SHGFI_LARGEICON, ref large_icon);
+            GetIconByFileType(filename, WinApi.SHGFI_LARGEICON | WinApi.SHGFI_ICON, ref large_icon);
             return 1;
         }
         public static uint GetSmallIconFormFile(string filename, ref Icon small_icon)
         {
             // Gives 0x101, meaning SHGFI_ICON with SHGFI_SMALLICON.
-            uint SHGFI_SMALLICON = WinApi.SHGFI_SMALLICON;
-            SHGFI_SMALLICON |= WinApi.SHGFI_ICON;
-            GetIconByFileType(filename, SHGFI_SMALLICON, ref small_icon);
+            GetIconByFileType(filename, WinApi.SHGFI_SMALLICON | WinApi.SHGFI_ICON, ref small_icon);
             return 1;
         }
 
